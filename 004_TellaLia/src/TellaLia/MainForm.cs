@@ -2,7 +2,7 @@ using RalreNor;
 using TellaLia.SubForms;
 using BelraRo;
 using TelteTor;
-using CALLAVIAConfigurator.SubForms;
+using TelteTor.SubForms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -196,7 +196,7 @@ namespace TellaLia
                 callavia_device.ResultCode conn_result = callavia.Connect(ip_addr, selectedNetworkIface, port);
                 // The IP is remembered only when the connection opens, and never for loopback
                 // addresses in 127.x.x.x, so the next start does not default to a local address.
-                if (conn_result == callavia_device.ResultCode.C_OPEN && ip_addr.Split(".")[0] != "127")
+                if (conn_result == callavia_device.ResultCode.C_OPEN && ip_addr.Split('.')[0] != "127")
                 {
                     configManager.SetLastIp(ip_addr);
                 }
@@ -228,10 +228,10 @@ namespace TellaLia
 
         private void btnDiscLogo_Click(object sender, EventArgs e)
         {
-            formDiscover fd = new formDiscover(Color.Silver, false);
+            ZalriVan.formZalriVan fd = new ZalriVan.formZalriVan(true);
             textIpAddr.Focus();
             fd.ShowDialog();
-            string ip = fd.DirectConnectIp();
+            string ip = fd.DirectConnectIp;
             fd.Dispose();
             // If a connection is already open, the first click disconnects it, and the second
             // click connects to the discovered IP. The text must be set between the two clicks
@@ -589,7 +589,7 @@ namespace TellaLia
             {
                 // Side buttons are enabled only while the connection is open and the device is
                 // linked.
-                bt.Enabled = callaviaConnected && (callavia != null && callavia.Linked);
+                bt.Enabled = callaviaConnected && (callavia != null && callavia.Linked) && (!fwVersionNotCompatible || bt == btnDevice);
                 if (callaviaConnected && bt.Equals(lastPressedButton) && embeddedForm != null)
                 {
                     LoadSideButtonSelectedLayout(bt); // Appearance for selected button
@@ -613,7 +613,7 @@ namespace TellaLia
                 {
                     // DSP Config is enabled only for numeric firmware versions of 1010002 and
                     // above; this overrides the enable state set in the loop above.
-                    btnDSPConfig.Enabled = (callavia.Config.device.fwVersionNumeric >= 1010002);
+                    btnDSPConfig.Enabled = !fwVersionNotCompatible && (callavia.Config.device.fwVersionNumeric >= 1010002);
                 }
             }
         }
@@ -729,7 +729,7 @@ namespace TellaLia
                     if (callavia != null)
                     {
                         bool corruptedFile = false;
-                        int[] validModules = callavia.PreImportAnalisis(filePath, out corruptedFile);
+                        int[] validModules = callavia.PreImportAnalisis(filePath, ref corruptedFile);
                         if (corruptedFile)
                         {
                             MessageBox.Show("Error file is corrupted.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -756,10 +756,10 @@ namespace TellaLia
 
         private void discoverCALLAVIAToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            formDiscover fd = new formDiscover(Color.Silver, false);
+            ZalriVan.formZalriVan fd = new ZalriVan.formZalriVan(true);
             textIpAddr.Focus();
             fd.ShowDialog();
-            string ip = fd.DirectConnectIp();
+            string ip = fd.DirectConnectIp;
             fd.Dispose();
             if (ValidateIpTextBox(ip))
             {
@@ -1016,7 +1016,7 @@ namespace TellaLia
             }
 
             // The import runs only when at least one module is selected.
-            if (checkedModulesArray.All(module => module == 0))
+            if (checkedModulesArray.Length == 0)
             {
                 MessageBox.Show("Import config aborted.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -1032,15 +1032,14 @@ namespace TellaLia
         {
             int[] checkedModulesArray;
 
-            // Below access level 6 no selection dialog is shown; all 11 entries are filled with
-            // their own index (0, 1, ..., 10), so entry 0 is 0 but the rest are non-zero and the
-            // all-zero abort check below does not trigger.
+            // Below access level 6 no selection dialog is shown; all 11 modules are exported
+            // (IDs 0 to 9 and 11: there is no module 10).
             if (userAccessLevel < 6)
             {
                 checkedModulesArray = new int[11];
                 for (int i = 0; i < 11; i++)
                 {
-                    checkedModulesArray[i] = i;
+                    checkedModulesArray[i] = (i < 10) ? i : 11;
                 }
             }
             else
@@ -1057,9 +1056,9 @@ namespace TellaLia
                 }
             }
 
-            // An all-zero selection, including one returned when the dialog is dismissed without
+            // An empty selection, including the one returned when the dialog is dismissed without
             // choices, is treated as a cancelled export and nothing is written.
-            if (checkedModulesArray.All(module => module == 0))
+            if (checkedModulesArray.Length == 0)
             {
                 MessageBox.Show("Export config aborted.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -1121,7 +1120,7 @@ namespace TellaLia
                     // A false result means the file was made by a newer application version;
                     // appTitle then holds the title recorded in the file. On success, the Power
                     // and PrioNet pages, if open, reload their values from the imported config.
-                    if (callavia.ImportDeviceConfig(filePath, checkedModules.ToArray(), out appTitle))
+                    if (callavia.ImportDeviceConfig(filePath, checkedModules.ToArray(), ref appTitle))
                     {
                         MessageBox.Show("The data was loaded correctly", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
 

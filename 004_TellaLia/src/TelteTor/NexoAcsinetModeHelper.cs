@@ -25,12 +25,12 @@ namespace TelteTor
         /// <summary>
         /// Domain sender status rests only on a non-zero domain UID; any non-zero value counts.
         /// </summary>
-        public static bool NexoIsDomainSender(nexo_device? nexo)
+        public static bool NexoIsDomainSender(callavia_device? nexo)
         {
             return nexo is not null && nexo.Config.acsinet.domainUID != 0;
         }
 
-        public static bool NexoIsClusterReceiver(nexo_device? nexo)
+        public static bool NexoIsClusterReceiver(callavia_device? nexo)
         {
             // Every Nexo* query returns false for a null device, so callers can pass an unselected
             // unit.
@@ -44,7 +44,7 @@ namespace TelteTor
         /// A unit with a hub licence is never eligible. Eligibility needs firmware at or above
         /// HubUnlicensedFreeFwMin, or an unknown firmware number of 0.
         /// </summary>
-        public static bool NexoIsHubUnlicensedFreeModeEligible(nexo_device? nexo)
+        public static bool NexoIsHubUnlicensedFreeModeEligible(callavia_device? nexo)
         {
             if (nexo == null || nexo.Config.device.gotHubLicense)
                 return false;
@@ -55,7 +55,7 @@ namespace TelteTor
         }
 
         /// <summary>True when PrioNet Tx is enabled on firmware that supports PrioNet.</summary>
-        public static bool NexoIsPrioNetTxConfigured(nexo_device? nexo)
+        public static bool NexoIsPrioNetTxConfigured(callavia_device? nexo)
         {
             if (nexo == null)
                 return false;
@@ -67,7 +67,7 @@ namespace TelteTor
             return prioNet.General.Enabled != 0 && PrioNetRoleHelper.IsTx(prioNet.General.Role);
         }
 
-        public static bool NexoIsLocalAcsiBusDisabledByClusterReceiver(nexo_device? nexo)
+        public static bool NexoIsLocalAcsiBusDisabledByClusterReceiver(callavia_device? nexo)
         {
             if (nexo == null)
                 return false;
@@ -83,7 +83,7 @@ namespace TelteTor
             return NexoIsHubUnlicensedFreeModeEligible(nexo) || hub.clusterID != 0;
         }
 
-        public static bool NexoIsClusterSender(nexo_device? nexo)
+        public static bool NexoIsClusterSender(callavia_device? nexo)
         {
             if (nexo == null)
                 return false;
@@ -91,12 +91,12 @@ namespace TelteTor
             return IsHubClusterSenderActive(in hub, nexo);
         }
 
-        public static bool NexoIsSender(nexo_device? nexo)
+        public static bool NexoIsSender(callavia_device? nexo)
         {
             return NexoIsDomainSender(nexo) || NexoIsClusterSender(nexo);
         }
 
-        public static bool NexoIsAcsiBusInputBlocked(nexo_device? nexo)
+        public static bool NexoIsAcsiBusInputBlocked(callavia_device? nexo)
         {
             // A unit that is both a sender and a cluster receiver keeps its ACSI bus input,
             // because the receiver role wins here.
@@ -106,7 +106,7 @@ namespace TelteTor
         /// <summary>
         /// True when this NEXOHUB ACSINet hub role is gateway to ACSIv1 site.
         /// </summary>
-        public static bool NexoIsClusterReceiverAcsiv1(nexo_device? nexo)
+        public static bool NexoIsClusterReceiverAcsiv1(callavia_device? nexo)
         {
             if (nexo == null)
                 return false;
@@ -116,8 +116,8 @@ namespace TelteTor
 
         /// <summary>True when cluster receiver role is active.</summary>
         public static bool IsHubClusterReceiverActive(
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo)
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo)
         {
             if (nexo == null)
                 return false;
@@ -134,8 +134,8 @@ namespace TelteTor
 
         /// <summary>True when cluster sender role is active and cluster receiver is not selected.</summary>
         public static bool IsHubClusterSenderActive(
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo)
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo)
         {
             if (nexo == null)
                 return false;
@@ -153,8 +153,8 @@ namespace TelteTor
 
         /// <summary>True when HUB gateway-to-ACSIv1 mode is configured with cluster receiver and a cluster ID.</summary>
         public static bool IsHubGatewayAcsiv1DomainMode(
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo)
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo)
         {
             // Needs a non-zero cluster ID, bit 8 (gateway to ACSIv1) and bit 2 (receiver), with no
             // licence or device ID check. The conflict checks use this looser test.
@@ -167,8 +167,8 @@ namespace TelteTor
 
         /// <summary>True when gateway to ACSIv1 is configured and cluster receiver is active (or unlicensed free mode).</summary>
         public static bool IsHubGatewayAcsiv1(
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo)
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo)
         {
             if (!IsHubGatewayAcsiv1DomainMode(in hub, nexo))
                 return false;
@@ -187,32 +187,32 @@ namespace TelteTor
         /// </summary>
         public static bool IsGatewayAcsiv1DomainConflict(
             uint domainUid,
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo)
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo)
         {
             return domainUid != 0 && IsHubGatewayAcsiv1DomainMode(in hub, nexo);
         }
 
         public static bool IsGatewayAcsiv1VirtualMicConflict(
             bool hasVirtualMic,
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo)
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo)
         {
             return hasVirtualMic && IsHubGatewayAcsiv1DomainMode(in hub, nexo);
         }
 
         public static bool IsHubClusterSenderDomainConflict(
             uint domainUid,
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo)
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo)
         {
             return domainUid != 0 && IsHubClusterSenderActive(in hub, nexo);
         }
 
         public static bool IsHubClusterReceiverVirtualMicConflict(
             bool hasVirtualMic,
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo)
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo)
         {
             return hasVirtualMic && IsHubClusterReceiverActive(in hub, nexo);
         }
@@ -224,8 +224,8 @@ namespace TelteTor
             bool hasVirtualMic,
             bool hasLocalBusMics,
             bool zoneMonitorEnabled,
-            in nexo_device.AcsinetHubConfig_t hub,
-            nexo_device? nexo,
+            in callavia_device.AcsinetHubConfig_t hub,
+            callavia_device? nexo,
             out string message,
             out AcsinetCrossConfigTab tab)
         {
@@ -321,7 +321,7 @@ namespace TelteTor
             VirtualMic
         }
 
-        public static bool NexoIsAcsinetDomainConfigDisabledByGatewayAcsiv1(nexo_device? nexo)
+        public static bool NexoIsAcsinetDomainConfigDisabledByGatewayAcsiv1(callavia_device? nexo)
         {
             if (nexo == null)
                 return false;
@@ -330,7 +330,7 @@ namespace TelteTor
         }
 
         /// <summary>True when Input2/Output2 I/O are labeled ACSIv1 — cluster receiver gw or local bus Output 2 to ACSIv1 site.</summary>
-        public static bool NexoUsesAcsiPort2AsAudioInput(nexo_device? nexo)
+        public static bool NexoUsesAcsiPort2AsAudioInput(callavia_device? nexo)
         {
             if (nexo == null)
                 return false;
@@ -338,19 +338,19 @@ namespace TelteTor
             // mode is read only on firmware that supports that topology.
             if (NexoIsClusterReceiverAcsiv1(nexo))
                 return true;
-            if (!nexo_device.FirmwareSupportsLocalAcsiBusTopology(nexo.Config.device.fwVersionNumeric))
+            if (!callavia_device.FirmwareSupportsLocalAcsiBusTopology(nexo.Config.device.fwVersionNumeric))
                 return false;
-            return nexo.Config.acsiBus.localACSIBusMode == nexo_device.Acsi2LocalBusMode_t.LOCAL_ACSI_BUS_OUTPUT2_TO_ACSIv1_SITE;
+            return nexo.Config.acsiBus.localACSIBusMode == callavia_device.Acsi2LocalBusMode_t.LOCAL_ACSI_BUS_OUTPUT2_TO_ACSIv1_SITE;
         }
 
-        public static bool NexoIsClusterReceiverGatewayToDomain(nexo_device? nexo)
+        public static bool NexoIsClusterReceiverGatewayToDomain(callavia_device? nexo)
         {
             // A receiver that is not a gateway to ACSIv1 is treated as a gateway to an ACSINet
             // domain.
             return NexoIsClusterReceiver(nexo) && !NexoIsClusterReceiverAcsiv1(nexo);
         }
 
-        public static bool NexoIsDomainMonitor(nexo_device? nexo)
+        public static bool NexoIsDomainMonitor(callavia_device? nexo)
         {
             // A monitor button ID only counts on a domain sender; a cluster sender alone never
             // makes a domain monitor.
@@ -358,35 +358,35 @@ namespace TelteTor
                    nexo.Config.acsinet.monitorBtnId != 0;
         }
 
-        public static bool IsVirtualMicPinActive(in nexo_device.VirtualMicConfig_t.virtual_mic_pins pin)
+        public static bool IsVirtualMicPinActive(in callavia_device.VirtualMicConfig_t.virtual_mic_pins pin)
         {
-            return nexo_device.VirtualMicConfig_t.IsVirtualMicPinActive(in pin);
+            return callavia_device.VirtualMicConfig_t.IsVirtualMicPinActive(in pin);
         }
 
         /// <summary>True when Virtual Mic One is configured.</summary>
-        public static bool IsVirtualMic1Configured(in nexo_device.VirtualMicConfig_t config)
+        public static bool IsVirtualMic1Configured(in callavia_device.VirtualMicConfig_t config)
         {
-            return nexo_device.VirtualMicConfig_t.IsVirtualMic1Configured(in config);
+            return callavia_device.VirtualMicConfig_t.IsVirtualMic1Configured(in config);
         }
 
-        public static bool IsVirtualMic2Configured(in nexo_device.VirtualMicConfig_t config)
+        public static bool IsVirtualMic2Configured(in callavia_device.VirtualMicConfig_t config)
         {
             return IsVirtualMicPinActive(in config.virtualMic2.pin);
         }
 
-        public static bool IsVirtualMicTriggersConfigured(in nexo_device.VirtualMicConfig_t config)
+        public static bool IsVirtualMicTriggersConfigured(in callavia_device.VirtualMicConfig_t config)
         {
             return config.virtualMicTriggers.enabled != 0;
         }
 
-        public static bool HasAnyVirtualMicConfigured(in nexo_device.VirtualMicConfig_t config)
+        public static bool HasAnyVirtualMicConfigured(in callavia_device.VirtualMicConfig_t config)
         {
             return IsVirtualMic1Configured(in config)
                    || IsVirtualMic2Configured(in config)
                    || IsVirtualMicTriggersConfigured(in config);
         }
 
-        public static bool NexoIsVirtualMicSender1(nexo_device? nexo)
+        public static bool NexoIsVirtualMicSender1(callavia_device? nexo)
         {
             // The null test follows NexoIsSender only to let the compiler narrow nexo;
             // NexoIsSender already returns false for null.
@@ -396,7 +396,7 @@ namespace TelteTor
             return IsVirtualMic1Configured(in config);
         }
 
-        public static bool NexoIsVirtualMicSender2(nexo_device? nexo)
+        public static bool NexoIsVirtualMicSender2(callavia_device? nexo)
         {
             if (!NexoIsSender(nexo) || nexo is null)
                 return false;
@@ -420,7 +420,7 @@ namespace TelteTor
         /// A null device gives default, with every channel unlocked. AES Rx2 and AES Tx1 are never
         /// locked.
         /// </summary>
-        public static AudioChannelLocks GetAudioChannelLocks(nexo_device? nexo)
+        public static AudioChannelLocks GetAudioChannelLocks(callavia_device? nexo)
         {
             if (nexo == null)
                 return default;
@@ -453,7 +453,7 @@ namespace TelteTor
         /// Uses the same rules as GetAudioChannelLocks for the four shared channels, so changes to
         /// one should be made in both.
         /// </summary>
-        public static DspChannelLocks GetDspChannelLocks(nexo_device? nexo)
+        public static DspChannelLocks GetDspChannelLocks(callavia_device? nexo)
         {
             if (nexo == null)
                 return default;

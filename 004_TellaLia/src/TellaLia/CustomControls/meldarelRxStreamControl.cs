@@ -216,11 +216,11 @@ namespace TellaLia.CustomControls {
   }
   #region Component Designer generated code
   private void InitializeComponent() {
-   this.meldarelNumChannel = new TellaLia.CustomControls.meldarelNumControl();
-   this.meldarelNumStreamId = new TellaLia.CustomControls.meldarelNumControl();
-   this.meldarelTextIPAddress = new TellaLia.CustomControls.meldarelTextControl();
-   this.meldarelNumPort = new TellaLia.CustomControls.meldarelNumControl();
-   this.meldarelCheckRxEnabled = new TellaLia.CustomControls.meldarelCheckControl();
+   this.meldarelNumChannel = new TellaLia.meldarelNumControl();
+   this.meldarelNumStreamId = new TellaLia.meldarelNumControl();
+   this.meldarelTextIPAddress = new TellaLia.meldarelTextControl();
+   this.meldarelNumPort = new TellaLia.meldarelNumControl();
+   this.meldarelCheckRxEnabled = new TellaLia.meldarelCheckControl();
    this.SuspendLayout();
    // 
    // meldarelNumChannel
@@ -311,7 +311,7 @@ namespace TellaLia.CustomControls {
    this.meldarelTextIPAddress.TabIndex = 3;
    this.meldarelTextIPAddress.TitleText = "IP Address:";
    this.meldarelTextIPAddress.TitleWidth = 125;
-   this.meldarelTextIPAddress.Validation = TellaLia.CustomControls.meldarelTextControl.ValidationMode.IpMulticast;
+   this.meldarelTextIPAddress.Validation = TellaLia.meldarelTextControl.ValidationMode.IpMulticast;
    this.meldarelTextIPAddress.ValueText = "239.0.1.123";
    // 
    // meldarelNumPort

@@ -18,7 +18,7 @@ public class formAcsiBus : BaseForm
     // Combobox index relationship with actual hardware value
     private const int ComboTopologyIndexSingle = 0;
     private const int ComboTopologyIndexDual = 1;
-    private nexo_device nexo;
+    private callavia_device nexo;
     private bool Automatico;                                            // Deshabilita las interrupciones por eventos automaticos
     
     private bool editModeActive = false;                                // Indica si el modo de edición está activo
@@ -43,12 +43,12 @@ public class formAcsiBus : BaseForm
     #region Variables y eventos para monitoreo de la solicitud de palabra ACSINet
 
     const int TALK_MONITOR_MAX_ROWS = 100;
-    nexo_device.TalkMonitorRuntimeInfo_t TalkMonitor = new nexo_device.TalkMonitorRuntimeInfo_t();
+    callavia_device.TalkMonitorRuntimeInfo_t TalkMonitor = new callavia_device.TalkMonitorRuntimeInfo_t();
     bool updateTalkMonitor = false;
 
     private int virtualMicAddr1 = 0;                                    // Dirección de microfono virtual ACSInet seleccionado como 1
     private int virtualMicAddr2 = 0;                                    // Dirección de microfono virtual ACSInet seleccionado como 2
-    private nexo_device.AcsinetHubConfig_t.nexo_control_hub nexoHubType;
+    private callavia_device.AcsinetHubConfig_t.callavia_control_hub nexoHubType;
     private TelteTor.SubForms.formNexoHub nexoHubForm;
 
     public void SetNexoHubForm(TelteTor.SubForms.formNexoHub hubForm)
@@ -83,7 +83,7 @@ public class formAcsiBus : BaseForm
     /// <summary>
     /// A null device leaves the form disposed and never subscribes to events.
     /// </summary>
-    public formAcsiBus(ref nexo_device nexoObj)
+    public formAcsiBus(ref callavia_device nexoObj)
     {
         if (nexoObj == null)
         {
@@ -503,13 +503,13 @@ public class formAcsiBus : BaseForm
             return false;
         // Nothing is drawn until both the device config and the discovered list are up to date. A
         // false return keeps updatePending set.
-        if (!nexo.CheckItemOnDate(nexo_device.NexoDataVersions.DEV_CONFIG) || !nexo.CheckItemOnDate(nexo_device.NexoDataVersions.ACSI_DISCOVERED))
+        if (!nexo.CheckItemOnDate(callavia_device.CallaviaDataVersions.DEV_CONFIG) || !nexo.CheckItemOnDate(callavia_device.CallaviaDataVersions.ACSI_DISCOVERED))
             return false;
 
         bool result = false;
 
-        nexo_device.AcsiDeviceConfig_t? itemNullConfig = null;
-        nexo_device.AcsiDiscoveredDevice_t? itemNullDiscover = null;
+        callavia_device.AcsiDeviceConfig_t? itemNullConfig = null;
+        callavia_device.AcsiDiscoveredDevice_t? itemNullDiscover = null;
 
         // Addresses run from 1 to 32. Each one is looked up in the config and discovered lists,
         // and a null entry means "not present".
@@ -526,7 +526,7 @@ public class formAcsiBus : BaseForm
                 // Busca la info de configuración del dispositivo y la carga en itemNullConfig
                 if (IN_CONFIG != null)
                 {
-                    foreach (nexo_device.AcsiDeviceConfig_t info in IN_CONFIG)
+                    foreach (callavia_device.AcsiDeviceConfig_t info in IN_CONFIG)
                     {
                         if (info.addr == i)
                         {
@@ -539,7 +539,7 @@ public class formAcsiBus : BaseForm
                 // Busca la info de dispositivo discovered y la carga en itemNullDiscover
                 if (IN_RUNTIME != null)
                 {
-                    foreach (nexo_device.AcsiDiscoveredDevice_t info in IN_RUNTIME)
+                    foreach (callavia_device.AcsiDiscoveredDevice_t info in IN_RUNTIME)
                     {
                         if (info.addr == i)
                         {
@@ -582,7 +582,7 @@ public class formAcsiBus : BaseForm
         }
         else
         {
-            int combo = nexo.Config.acsiBus.localACSIBusMode == nexo_device.Acsi2LocalBusMode_t.DUAL_BRANCH
+            int combo = nexo.Config.acsiBus.localACSIBusMode == callavia_device.Acsi2LocalBusMode_t.DUAL_BRANCH
                 ? ComboTopologyIndexDual
                 : ComboTopologyIndexSingle;
             comboBoxLocalAcsiBusMode.SelectedIndex = combo;
@@ -596,7 +596,7 @@ public class formAcsiBus : BaseForm
         if (nexo == null || !nexo.ConnectionOpen)
             return false;
 
-        return nexo_device.FirmwareSupportsLocalAcsiBusTopology(nexo.Config.device.fwVersionNumeric);
+        return callavia_device.FirmwareSupportsLocalAcsiBusTopology(nexo.Config.device.fwVersionNumeric);
     }
 
     /// <summary>
@@ -663,7 +663,7 @@ public class formAcsiBus : BaseForm
                 dgDevices.Rows[dgDevices.RowCount - 1].Cells[colAcsiAddr.Index].Value = addr.ToString();
                 dgDevices.Rows[dgDevices.RowCount - 1].Cells[colInstalled.Index].Value = false;
                 dgDevices.Rows[dgDevices.RowCount - 1].Cells[colSupervision.Index].Value = false;
-                dgDevices.Rows[dgDevices.RowCount - 1].Cells[colAcsiType.Index].Value = comboBoxItems[(byte)nexo_device.ACSIDeviceTypes_t.NONE];
+                dgDevices.Rows[dgDevices.RowCount - 1].Cells[colAcsiType.Index].Value = comboBoxItems[(byte)callavia_device.ACSIDeviceTypes_t.NONE];
                 dgDevices.Rows[dgDevices.RowCount - 1].Cells[colAcsiDescription.Index].Value = string.Empty;
 
                 // Sorting goes through dgDevices_SortCompare, so addresses are ordered by number
@@ -715,7 +715,7 @@ public class formAcsiBus : BaseForm
     /// <param name="addr">ACSI address to update</param>
     /// <param name="configInfo">Configuration info</param>
     /// <param name="discoverInfo">Discovered info</param>
-    private void UpdateDeviceOnDataGrid(byte addr, nexo_device.AcsiDeviceConfig_t? configInfo, nexo_device.AcsiDiscoveredDevice_t? discoverInfo)
+    private void UpdateDeviceOnDataGrid(byte addr, callavia_device.AcsiDeviceConfig_t? configInfo, callavia_device.AcsiDiscoveredDevice_t? discoverInfo)
     {
         bool installed;
         bool discovered;
@@ -741,7 +741,7 @@ public class formAcsiBus : BaseForm
         }
         else
         {
-            discovered = (discoverInfo.Value.type != (byte)(nexo_device.ACSIDeviceTypes_t.NONE));
+            discovered = (discoverInfo.Value.type != (byte)(callavia_device.ACSIDeviceTypes_t.NONE));
         }
 
         // Only continue if the info for the device was in config or discover info, after that, add it to the data grid.
@@ -776,7 +776,7 @@ public class formAcsiBus : BaseForm
             row.Cells[colInstalled.Index].Value = false;
             row.Cells[colSupervision.Index].Value = false;
             row.Cells[colAcsiDescription.Index].Value = string.Empty;
-            row.Cells[colAcsiType.Index].Value = comboBoxItems[(byte)nexo_device.ACSIDeviceTypes_t.NONE];
+            row.Cells[colAcsiType.Index].Value = comboBoxItems[(byte)callavia_device.ACSIDeviceTypes_t.NONE];
         }
 
         // Fill device info if it was discovered
@@ -798,11 +798,11 @@ public class formAcsiBus : BaseForm
             row.Cells[colFwVer.Index].Style.ForeColor = infoColor;
 
             // Port id
-            if (discoverInfo.Value.portId == nexo_device.AcsiDiscoveredDevice_t.AcsiPortId_t.ACSI1)
+            if (discoverInfo.Value.portId == callavia_device.AcsiDiscoveredDevice_t.AcsiPortId_t.ACSI1)
                 portIdStr = "Port 1";
-            else if (discoverInfo.Value.portId == nexo_device.AcsiDiscoveredDevice_t.AcsiPortId_t.ACSI2A)
+            else if (discoverInfo.Value.portId == callavia_device.AcsiDiscoveredDevice_t.AcsiPortId_t.ACSI2A)
                 portIdStr = "Port 2A";
-            else if (discoverInfo.Value.portId == nexo_device.AcsiDiscoveredDevice_t.AcsiPortId_t.ACSI2B)
+            else if (discoverInfo.Value.portId == callavia_device.AcsiDiscoveredDevice_t.AcsiPortId_t.ACSI2B)
                 portIdStr = "Port 2B";
             
             row.Cells[colAcsiMic.Index].Value = portIdStr;
@@ -816,8 +816,8 @@ public class formAcsiBus : BaseForm
             {
                 // Error flags are shown in hex with four digits, for example 0x0012 shows as
                 // "Local error (code 0012h)".
-                row.Cells[colMicStatus.Index].Value = (discoverInfo.Value.errorFlags == (int)nexo_device.AcsiDiscoveredDevice_t.AcsiMicrophoneErrorFlags_t.NO_ERROR) ? TEXT_OK : "Local error (code " + discoverInfo.Value.errorFlags.ToString("X4") + "h)";
-                infoColor = (discoverInfo.Value.errorFlags == (int)nexo_device.AcsiDiscoveredDevice_t.AcsiMicrophoneErrorFlags_t.NO_ERROR) ? Color.Black : Color.Red;
+                row.Cells[colMicStatus.Index].Value = (discoverInfo.Value.errorFlags == (int)callavia_device.AcsiDiscoveredDevice_t.AcsiMicrophoneErrorFlags_t.NO_ERROR) ? TEXT_OK : "Local error (code " + discoverInfo.Value.errorFlags.ToString("X4") + "h)";
+                infoColor = (discoverInfo.Value.errorFlags == (int)callavia_device.AcsiDiscoveredDevice_t.AcsiMicrophoneErrorFlags_t.NO_ERROR) ? Color.Black : Color.Red;
             }
             else
             {
@@ -857,7 +857,7 @@ public class formAcsiBus : BaseForm
             }
 
             row.Cells[colAcsiDescription.Index].Style.ForeColor = Color.Gray;
-            row.Cells[colAcsiType.Index].Value = comboBoxItems[(byte)nexo_device.ACSIDeviceTypes_t.MPS_8Z];
+            row.Cells[colAcsiType.Index].Value = comboBoxItems[(byte)callavia_device.ACSIDeviceTypes_t.MPS_8Z];
         }
 
         if (virtualMicAddr2 == addr)
@@ -874,7 +874,7 @@ public class formAcsiBus : BaseForm
             }
 
             row.Cells[colAcsiDescription.Index].Style.ForeColor = Color.Gray;
-            row.Cells[colAcsiType.Index].Value = comboBoxItems[(byte)nexo_device.ACSIDeviceTypes_t.MPS_8Z];
+            row.Cells[colAcsiType.Index].Value = comboBoxItems[(byte)callavia_device.ACSIDeviceTypes_t.MPS_8Z];
         }
 
         // When one address serves both virtual mics, this replaces the single-mic text written
@@ -897,7 +897,7 @@ public class formAcsiBus : BaseForm
             }
 
             row.Cells[colAcsiDescription.Index].Style.ForeColor = Color.Gray;
-            row.Cells[colAcsiType.Index].Value = comboBoxItems[(byte)nexo_device.ACSIDeviceTypes_t.MPS_8Z];
+            row.Cells[colAcsiType.Index].Value = comboBoxItems[(byte)callavia_device.ACSIDeviceTypes_t.MPS_8Z];
         }
 
         // Show the link status
@@ -990,7 +990,7 @@ public class formAcsiBus : BaseForm
     public bool ValidateNewAcsiConfig(ref string errorMsg)
     {
         int i;
-        nexo_device.AcsiDeviceConfig_t dev = default;
+        callavia_device.AcsiDeviceConfig_t dev = default;
 
         // An empty grid is valid and sends no devices.
         if (dgDevices.RowCount <= 0)
@@ -1021,7 +1021,7 @@ public class formAcsiBus : BaseForm
     /// Returns false if the address does not parse or the model is not one a mic can use. The other
     /// fields are still filled in.
     /// </summary>
-    private bool ReadDeviceConfigFromRow(int rowIndex, ref nexo_device.AcsiDeviceConfig_t devConfig)
+    private bool ReadDeviceConfigFromRow(int rowIndex, ref callavia_device.AcsiDeviceConfig_t devConfig)
     {
         bool rowConfigValid = true;
 
@@ -1046,7 +1046,7 @@ public class formAcsiBus : BaseForm
     private void SendNewAcsiConfig()
     {
         int i;
-        nexo_device.AcsiLocalBusConfig_t localAcsiBusConfig = new nexo_device.AcsiLocalBusConfig_t();
+        callavia_device.AcsiLocalBusConfig_t localAcsiBusConfig = new callavia_device.AcsiLocalBusConfig_t();
 
         localAcsiBusConfig.plugAndPlayEnabled = meldarelCheckPlugAndPlay.Checked;
 
@@ -1054,18 +1054,18 @@ public class formAcsiBus : BaseForm
         // shows.
         if (!IsLocalAcsiBusTopologySupported())
         {
-            localAcsiBusConfig.localACSIBusMode = nexo_device.Acsi2LocalBusMode_t.SINGLE_BRANCH;
+            localAcsiBusConfig.localACSIBusMode = callavia_device.Acsi2LocalBusMode_t.SINGLE_BRANCH;
         }
         else
         {
             localAcsiBusConfig.localACSIBusMode = comboBoxLocalAcsiBusMode.SelectedIndex == ComboTopologyIndexDual
-                ? nexo_device.Acsi2LocalBusMode_t.DUAL_BRANCH
-                : nexo_device.Acsi2LocalBusMode_t.SINGLE_BRANCH;
+                ? callavia_device.Acsi2LocalBusMode_t.DUAL_BRANCH
+                : callavia_device.Acsi2LocalBusMode_t.SINGLE_BRANCH;
         }
 
         // Starts empty and grows by one for each installed row, so only installed devices are
         // sent.
-        localAcsiBusConfig.devices = new nexo_device.AcsiDeviceConfig_t[0];            // Referencia en 0 ya que no siempre se enviarán todos los dispositivos
+        localAcsiBusConfig.devices = new callavia_device.AcsiDeviceConfig_t[0];            // Referencia en 0 ya que no siempre se enviarán todos los dispositivos
 
         // recorre las filas del dg y añade al configlocalAcsiBusConfig los dispositivos instalados
         if (dgDevices.RowCount > 0)
@@ -1123,48 +1123,48 @@ public class formAcsiBus : BaseForm
     private static bool TryParseFormDeviceModel(string modelStr, out byte type)
     {
         bool result = true;
-        nexo_device.ACSIDeviceTypes_t typeEnum = nexo_device.ACSIDeviceTypes_t.NONE;
+        callavia_device.ACSIDeviceTypes_t typeEnum = callavia_device.ACSIDeviceTypes_t.NONE;
 
         modelStr = modelStr.Trim().ToUpper();
         if (modelStr.Contains(ToolConfig.GetBrandedText("VAP1FES")))                                    // Primero de los Vap para que no detecte mal a los vap cuando busca texto MPS
         {
-            typeEnum = nexo_device.ACSIDeviceTypes_t.VAP1FES;
+            typeEnum = callavia_device.ACSIDeviceTypes_t.VAP1FES;
         }
         else if (modelStr.Contains(ToolConfig.GetBrandedText("VAP1")))
         {
-            typeEnum = nexo_device.ACSIDeviceTypes_t.VAP1;
+            typeEnum = callavia_device.ACSIDeviceTypes_t.VAP1;
         }
         else if (modelStr.Contains(ToolConfig.GetBrandedText("MPS")))
         {
             // A "+" or "PLUS" anywhere in the text selects the plus model, and any other MPS text
             // selects the plain model.
             if (modelStr.Contains("+") || modelStr.ToUpper().Contains("PLUS"))
-                typeEnum = nexo_device.ACSIDeviceTypes_t.MPS_8Z_PLUS;
+                typeEnum = callavia_device.ACSIDeviceTypes_t.MPS_8Z_PLUS;
             else
-                typeEnum = nexo_device.ACSIDeviceTypes_t.MPS_8Z;
+                typeEnum = callavia_device.ACSIDeviceTypes_t.MPS_8Z;
         }
         else if (modelStr.Contains(ToolConfig.GetBrandedText("NEXO")))
         {
-            typeEnum = nexo_device.ACSIDeviceTypes_t.NEXO_HUB;
+            typeEnum = callavia_device.ACSIDeviceTypes_t.NEXO_HUB;
 
             result = false;
         }
         else if (modelStr.Contains("ONE"))
         {
-            typeEnum = nexo_device.ACSIDeviceTypes_t.NEXO_ONE;
+            typeEnum = callavia_device.ACSIDeviceTypes_t.NEXO_ONE;
 
             result = false;
         }
         else if (modelStr.Contains(ToolConfig.GetBrandedText("NEO")))
         {
-            typeEnum = nexo_device.ACSIDeviceTypes_t.NEO_8Z;
+            typeEnum = callavia_device.ACSIDeviceTypes_t.NEO_8Z;
 
             result = false;
         }
         else
         {
             // el dispositivo no está
-            typeEnum = nexo_device.ACSIDeviceTypes_t.NONE;
+            typeEnum = callavia_device.ACSIDeviceTypes_t.NONE;
 
             result = false;
         }
@@ -1180,18 +1180,18 @@ public class formAcsiBus : BaseForm
     {
         string retval = comboBoxItems[0];
 
-        switch ((nexo_device.ACSIDeviceTypes_t)(devModel))
+        switch ((callavia_device.ACSIDeviceTypes_t)(devModel))
         {
-            case nexo_device.ACSIDeviceTypes_t.MPS_8Z:
+            case callavia_device.ACSIDeviceTypes_t.MPS_8Z:
                 retval = comboBoxItems[1];
                 break;
-            case nexo_device.ACSIDeviceTypes_t.MPS_8Z_PLUS:
+            case callavia_device.ACSIDeviceTypes_t.MPS_8Z_PLUS:
                 retval = comboBoxItems[2];
                 break;
-            case nexo_device.ACSIDeviceTypes_t.VAP1:
+            case callavia_device.ACSIDeviceTypes_t.VAP1:
                 retval = comboBoxItems[3];
                 break;
-            case nexo_device.ACSIDeviceTypes_t.VAP1FES:
+            case callavia_device.ACSIDeviceTypes_t.VAP1FES:
                 retval = comboBoxItems[4];
                 break;
             default:
@@ -1241,7 +1241,7 @@ public class formAcsiBus : BaseForm
     /// Runs on whatever thread raises the device event, so it only stores the snapshot and sets a
     /// flag. The grid itself is updated later by the UI timer in UpdateTalkMonitorDataGrid.
     /// </summary>
-    private void TalkMonitorEventHandler(nexo_device.TalkMonitorRuntimeInfo_t obj)
+    private void TalkMonitorEventHandler(callavia_device.TalkMonitorRuntimeInfo_t obj)
     {
         TalkMonitor = obj;
         updateTalkMonitor = true;
@@ -1292,9 +1292,9 @@ public class formAcsiBus : BaseForm
                 DataGridViewRow row = dgTalkMonitor.Rows.Cast<DataGridViewRow>()
                 .FirstOrDefault(r => Convert.ToUInt16(r.Cells["colTalkOperationId"].Value) == newItem.talkOperationId);
 
-                string resultStr = nexo_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.talkRequest.result);
+                string resultStr = callavia_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.talkRequest.result);
                 string stopTimestampStr = newItem.talkStop.timestamp.ToString();
-                string stopReasonStr = nexo_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.talkStop.trigger);
+                string stopReasonStr = callavia_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.talkStop.trigger);
 
                 // Update existing row
                 if (row != null)
@@ -1302,23 +1302,23 @@ public class formAcsiBus : BaseForm
                     // A stop time and stop reason only mean something once a granted talk has
                     // fully ended. While talking, while a stop is pending, or when the request was
                     // not granted, they are shown as "-".
-                    if (newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED ||
-                    newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STOP_REQUESTED ||
-                    newItem.talkRequest.result != nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_talk_result.TALK_GRANTED)
+                    if (newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED ||
+                    newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STOP_REQUESTED ||
+                    newItem.talkRequest.result != callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_talk_result.TALK_GRANTED)
                     {
                         stopTimestampStr = "-";
                         stopReasonStr = "-";
                     }
 
-                    row.Cells["colTalkStatus"].Value = nexo_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.state);
-                    row.Cells["colResult"].Value = nexo_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.talkRequest.result);
+                    row.Cells["colTalkStatus"].Value = callavia_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.state);
+                    row.Cells["colResult"].Value = callavia_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.talkRequest.result);
                     row.Cells["colStopTimestamp"].Value = stopTimestampStr;
                     row.Cells["colStopReason"].Value = stopReasonStr;
 
                     // Operations still in progress are drawn blue, and the color goes back to
                     // black once they finish.
-                    if (newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED ||
-                    newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STOP_REQUESTED)
+                    if (newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED ||
+                    newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STOP_REQUESTED)
                     {
                         row.Cells["colTalkStatus"].Style.ForeColor = Color.Blue;
                     }
@@ -1332,12 +1332,12 @@ public class formAcsiBus : BaseForm
                 {
                     // Same rule as for updated rows. In addition, a talk that has just started has
                     // no final result yet, so the result is shown as "-".
-                    if (newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED ||
-                        newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STOP_REQUESTED ||
-                        newItem.talkRequest.result != nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_talk_result.TALK_GRANTED)
+                    if (newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED ||
+                        newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STOP_REQUESTED ||
+                        newItem.talkRequest.result != callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_talk_result.TALK_GRANTED)
                     {
                         // Handle different cases where this should not be indicated
-                        if (newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED)
+                        if (newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED)
                             resultStr = "-";
 
                         stopTimestampStr = "-";
@@ -1358,22 +1358,22 @@ public class formAcsiBus : BaseForm
                     {
                         // Si no es uno de los microfonos virtuales, colocar un nombre de microfono, pero si hay error colocarlo
                         TryGetMicModelByAddr(newItem.addr, out string type);
-                        if (type != comboBoxItems[(byte)nexo_device.ACSIDeviceTypes_t.NONE])
+                        if (type != comboBoxItems[(byte)callavia_device.ACSIDeviceTypes_t.NONE])
                             micAddr += "(" + type + ")";
                     }
 
                     dgTalkMonitor.Rows.Insert(0,
                         newItem.talkOperationId.ToString(),
                         micAddr,
-                        nexo_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.state),
+                        callavia_device.TalkMonitorRuntimeInfo_t.GetDescription(newItem.state),
                         newItem.talkRequest.timestamp.ToString(),
                         resultStr,
                         stopTimestampStr,
                         stopReasonStr);
 
 
-                    if (newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED ||
-                        newItem.state == nexo_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STOP_REQUESTED)
+                    if (newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STARTED ||
+                        newItem.state == callavia_device.TalkMonitorRuntimeInfo_t.talk_monitor_state.STATE_TALK_STOP_REQUESTED)
                     {
                         dgTalkMonitor.Rows[0].Cells["colTalkStatus"].Style.ForeColor = Color.Blue;
                     }
@@ -1409,7 +1409,7 @@ public class formAcsiBus : BaseForm
     public bool TryGetMicModelByAddr(byte addr, out string type)
     {
         bool found = false;
-        type = ParseDevModelToComboBoxValue((byte)(nexo_device.ACSIDeviceTypes_t.NONE));
+        type = ParseDevModelToComboBoxValue((byte)(callavia_device.ACSIDeviceTypes_t.NONE));
 
         foreach (DataGridViewRow row in dgDevices.Rows)
         {

@@ -34,7 +34,7 @@ namespace TellaLia.SubForms
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            this.meldarelEditBar1 = new TellaLia.meldarelEditBar();
+            this.meldarelEditBar1 = new TellaLia.SubForms.meldarelEditBar();
             this.timerRefresco = new System.Windows.Forms.Timer(this.components);
             this.ch1_AesTx = new TellaLia.CustomControls.meldarelTxStreamControl();
             this.ch1_vol = new TellaLia.meldarelNumControl();
@@ -124,8 +124,8 @@ namespace TellaLia.SubForms
             this.meldarelEditBar1.Name = "meldarelEditBar1";
             this.meldarelEditBar1.Size = new System.Drawing.Size(929, 29);
             this.meldarelEditBar1.TabIndex = 0;
-            this.meldarelEditBar1.EditModeChanged += new TellaLia.EditModeChangedEventHandler(this.meldarelEditBar1_EditModeChanged);
-            this.meldarelEditBar1.ControlModeChanged += new TellaLia.ControlModeEventHandler(this.rbNormalMode_CheckedChanged);
+            this.meldarelEditBar1.EditModeChanged += new TellaLia.SubForms.EditModeChangedEventHandler(this.meldarelEditBar1_EditModeChanged);
+            this.meldarelEditBar1.ControlModeChanged += new TellaLia.SubForms.ControlModeEventHandler(this.rbNormalMode_CheckedChanged);
             // 
             // timerRefresco
             // 
@@ -1143,7 +1143,7 @@ namespace TellaLia.SubForms
 
         #endregion
 
-        private TellaLia.meldarelEditBar meldarelEditBar1;
+        private TellaLia.SubForms.meldarelEditBar meldarelEditBar1;
         private System.Windows.Forms.Timer timerRefresco;
         private TellaLia.meldarelCheckControl ch1_mute;
         private TellaLia.meldarelNumControl ch1_vol;
@@ -1263,7 +1263,7 @@ namespace TellaLia.SubForms
         const int drawDelayMs = 1000;
         private DateTime lastSetCommand = DateTime.MinValue;
         private bool enablePilotTones = false;
-        private CallaviaAcsinetModeHelper.AudioChannelLocks _acsinetLocks;
+        private NexoAcsinetModeHelper.AudioChannelLocks _acsinetLocks;
         private PrioNetAudioChannelLocks _prioNetLocks;
         private const string LabelControlledByAcsinet = "(Controlled by ACSINet)";
         private const string LabelControlledByPrioNet = "(Controlled by PrioNet)";
@@ -1673,7 +1673,7 @@ namespace TellaLia.SubForms
                 updateVumeters = false;
             }
 
-            if (CallaviaAcsinetModeHelper.CallaviaUsesAcsiPort2AsAudioInput(callavia))
+            if (NexoAcsinetModeHelper.NexoUsesAcsiPort2AsAudioInput(callavia))
             {
                 labelAcsiInput.Text = "(Port ACSI 2)";
                 labelAcsiOutput.Text = "(Port ACSI 1)";
@@ -1813,7 +1813,7 @@ namespace TellaLia.SubForms
                 return;
             }
 
-            _acsinetLocks = CallaviaAcsinetModeHelper.GetAudioChannelLocks(callavia);
+            _acsinetLocks = NexoAcsinetModeHelper.GetAudioChannelLocks(callavia);
             if (callavia.Config.device.fwVersionNumeric >= 1040100)
             {
                 BelraRo.callavia_device.CallaviaConfig_t prionetConfig = callavia.Config;

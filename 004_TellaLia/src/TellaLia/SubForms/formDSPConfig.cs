@@ -35,9 +35,9 @@ public partial class formDSPConfig : BaseForm
 
             // Unsaved changes are detected by comparing the runtime state to the stored config,
             // section by section. Any difference shows the save and discard controls.
-            bool audioChanged = !nexo_device.AudioConfig_t.SameValueAs(nexo.Runtime.audioRuntime, nexo.Config.audio);
-            bool eqChanged = !nexo_device.EqConfig_t.SameValueAs(nexo.Runtime.eqRuntime, nexo.Config.eq);
-            bool advancedChanged = !nexo_device.DspAdvConfig_t.SameValueAs(nexo.Runtime.dspAdvRuntime, nexo.Config.dspAdv);
+            bool audioChanged = !callavia_device.AudioConfig_t.SameValueAs(nexo.Runtime.audioRuntime, nexo.Config.audio);
+            bool eqChanged = !callavia_device.EqConfig_t.SameValueAs(nexo.Runtime.eqRuntime, nexo.Config.eq);
+            bool advancedChanged = !callavia_device.DspAdvConfig_t.SameValueAs(nexo.Runtime.dspAdvRuntime, nexo.Config.dspAdv);
             bool isDiscardable = audioChanged | eqChanged | advancedChanged;
 
             labelAudioRuntime.Visible = isDiscardable;
@@ -216,7 +216,7 @@ public partial class formDSPConfig : BaseForm
     /// <summary>Construye y manda las flags de atenuador/boost para una entrada.</summary>
     private void buildAndSendPreGain(byte inputCh)
     {
-        nexo_device.DspAdvConfig_t.input_pre_gain_config_t pg = new();
+        callavia_device.DspAdvConfig_t.input_pre_gain_config_t pg = new();
         pg.flags = 0;
 
         if (inputCh == 1)
@@ -300,12 +300,12 @@ public partial class formDSPConfig : BaseForm
 
         // The EQ bands are structs, so the new array starts with every field at zero until the
         // loop fills it.
-        nexo_device.EqConfig_t.nexo_eq[] EQs = new nexo_device.EqConfig_t.nexo_eq[3];
+        callavia_device.EqConfig_t.callavia_eq[] EQs = new callavia_device.EqConfig_t.callavia_eq[3];
 
         for (int i = 0; i < 3; i++)
         {
             EQs[i].frequency = (ushort)meldarelNumFrequency[i].Value;
-            EQs[i].eqType = (nexo_device.EqConfig_t.nexo_eq_type)(byte)cBFilterType[i].SelectedIndex;
+            EQs[i].eqType = (callavia_device.EqConfig_t.callavia_eq_type)(byte)cBFilterType[i].SelectedIndex;
             EQs[i].Q_Slope = (float)meldarelNumQ[i].Value;
             // This cast assumes the trackbar range fits an sbyte, -128..127.
             EQs[i].gain = (sbyte)trackbarEq[i].Value;
@@ -326,13 +326,13 @@ public partial class formDSPConfig : BaseForm
         byte inputCh = 2;
         bool enable = meldarelCheckControlEnableEq[1].Checked;
 
-        nexo_device.EqConfig_t.nexo_eq[] EQs = new nexo_device.EqConfig_t.nexo_eq[3];
+        callavia_device.EqConfig_t.callavia_eq[] EQs = new callavia_device.EqConfig_t.callavia_eq[3];
 
         for (int i = 0; i < 3; i++)
         {
             // Input 2 uses controls 3-5.
             EQs[i].frequency = (ushort)meldarelNumFrequency[i + 3].Value;
-            EQs[i].eqType = (nexo_device.EqConfig_t.nexo_eq_type)(byte)cBFilterType[i + 3].SelectedIndex;
+            EQs[i].eqType = (callavia_device.EqConfig_t.callavia_eq_type)(byte)cBFilterType[i + 3].SelectedIndex;
             EQs[i].Q_Slope = (float)meldarelNumQ[i + 3].Value;
             EQs[i].gain = (sbyte)trackbarEq[i + 3].Value;
         }
@@ -350,13 +350,13 @@ public partial class formDSPConfig : BaseForm
         byte outputCh = 1;
         bool enable = meldarelCheckControlEnableEq[2].Checked;
 
-        nexo_device.EqConfig_t.nexo_eq[] EQs = new nexo_device.EqConfig_t.nexo_eq[3];
+        callavia_device.EqConfig_t.callavia_eq[] EQs = new callavia_device.EqConfig_t.callavia_eq[3];
 
         for (int i = 0; i < 3; i++)
         {
             // Output 1 uses controls 6-8.
             EQs[i].frequency = (ushort)meldarelNumFrequency[i + 6].Value;
-            EQs[i].eqType = (nexo_device.EqConfig_t.nexo_eq_type)(byte)cBFilterType[i + 6].SelectedIndex;
+            EQs[i].eqType = (callavia_device.EqConfig_t.callavia_eq_type)(byte)cBFilterType[i + 6].SelectedIndex;
             EQs[i].Q_Slope = (float)meldarelNumQ[i + 6].Value;
             EQs[i].gain = (sbyte)trackbarEq[i + 6].Value;
         }
@@ -374,13 +374,13 @@ public partial class formDSPConfig : BaseForm
         byte outputCh = 2;
         bool enable = meldarelCheckControlEnableEq[3].Checked;
 
-        nexo_device.EqConfig_t.nexo_eq[] EQs = new nexo_device.EqConfig_t.nexo_eq[3];
+        callavia_device.EqConfig_t.callavia_eq[] EQs = new callavia_device.EqConfig_t.callavia_eq[3];
 
         for (int i = 0; i < 3; i++)
         {
             // Output 2 uses controls 9-11.
             EQs[i].frequency = (ushort)meldarelNumFrequency[i + 9].Value;
-            EQs[i].eqType = (nexo_device.EqConfig_t.nexo_eq_type)(byte)cBFilterType[i + 9].SelectedIndex;
+            EQs[i].eqType = (callavia_device.EqConfig_t.callavia_eq_type)(byte)cBFilterType[i + 9].SelectedIndex;
             EQs[i].Q_Slope = (float)meldarelNumQ[i + 9].Value;
             EQs[i].gain = (sbyte)trackbarEq[i + 9].Value;
         }
@@ -402,7 +402,7 @@ public partial class formDSPConfig : BaseForm
         byte inputCh = 1;
         bool enable = chBoxHPFEnabled1.Checked;
 
-        nexo_device.DspAdvConfig_t.high_pass_filter_config_t hpf;
+        callavia_device.DspAdvConfig_t.high_pass_filter_config_t hpf;
         hpf.freq = (ushort)freqHPF1.Value;
         hpf.gain = 0;
 
@@ -417,7 +417,7 @@ public partial class formDSPConfig : BaseForm
         byte inputCh = 2;
         bool enable = chBoxHPFEnabled2.Checked;
 
-        nexo_device.DspAdvConfig_t.high_pass_filter_config_t hpf;
+        callavia_device.DspAdvConfig_t.high_pass_filter_config_t hpf;
         hpf.freq = (ushort)freqHPF2.Value;
         hpf.gain = 0;
 
@@ -455,7 +455,7 @@ public partial class formDSPConfig : BaseForm
 
         byte inputCh = 1;
 
-        nexo_device.DspAdvConfig_t.level_detector_config_t cfg;
+        callavia_device.DspAdvConfig_t.level_detector_config_t cfg;
         cfg.rms_tc = (ushort)meldarelNumControlRms1.Value;
         cfg.hold_ms = (ushort)meldarelNumControlHold1.Value;
         cfg.decay = (ushort)meldarelNumControlDecay1.Value;
@@ -474,7 +474,7 @@ public partial class formDSPConfig : BaseForm
 
         byte inputCh = 2;
 
-        nexo_device.DspAdvConfig_t.level_detector_config_t cfg;
+        callavia_device.DspAdvConfig_t.level_detector_config_t cfg;
         cfg.rms_tc = (ushort)meldarelNumControlRms2.Value;
         cfg.hold_ms = (ushort)meldarelNumControlHold2.Value;
         cfg.decay = (ushort)meldarelNumControlDecay2.Value;

@@ -19,7 +19,7 @@ namespace TellaLia.SubForms
         //============================================================
         // Subform constructor & private members
 
-        public formDevice(ref BelraRo.nexo_device nexoObj, byte openingAccessLevel, bool fwVersionNotCompatible = false)
+        public formDevice(ref BelraRo.callavia_device nexoObj, byte openingAccessLevel, bool fwVersionNotCompatible = false)
         {
             // With a null device the form disposes itself and returns before InitializeComponent,
             // so no control or event subscription exists. Callers must not show the form in that
@@ -49,7 +49,7 @@ namespace TellaLia.SubForms
 
         }
 
-        BelraRo.nexo_device nexo = null;
+        BelraRo.callavia_device nexo = null;
         private bool updatePending = true;
         private bool updateLiveErrorsPending = true;
         private bool editModeActive = false;
@@ -804,7 +804,7 @@ namespace TellaLia.SubForms
 
             // The error list is rebuilt only once runtime info is current. The pending flag is set
             // again by the OnDate and status-flag events.
-            if (updateLiveErrorsPending && nexo.CheckItemOnDate(BelraRo.nexo_device.NexoDataVersions.DataVersion_NexoRuntimeInfo))
+            if (updateLiveErrorsPending && nexo.CheckItemOnDate(BelraRo.callavia_device.CallaviaDataVersions.DataVersion_NexoRuntimeInfo))
             {
                 updateLiveErrorsPending = false;
                 UpdateLiveErrorsOnForm();
@@ -825,7 +825,7 @@ namespace TellaLia.SubForms
                     meldarelTextFW.ValueText = nexo.Config.device.fwVersion;
                     meldarelTextUid.ValueText = nexo.Config.device.deviceId.ToString("X8");;
                     meldarelTextBL.ValueText = nexo.Config.device.blVersion;
-                    meldarelTextMcuRev.ValueText = BelraRo.nexo_device.DeviceInfo_t.FormatMcuRevision( nexo.Config.device.mcuRevision );
+                    meldarelTextMcuRev.ValueText = BelraRo.callavia_device.DeviceInfo_t.FormatMcuRevision( nexo.Config.device.mcuRevision );
                     meldarelTextSerial.ValueText = nexo.Config.device.serialNumber;
                     meldarelTextLocation.ValueText = nexo.Config.device.location;
 
@@ -879,7 +879,7 @@ namespace TellaLia.SubForms
             }
 
             listBoxErrors.ForeColor = Color.Black;
-            foreach ( var e in nexo?.Runtime.liveErrors.errors ?? Array.Empty<BelraRo.nexo_device.LiveErrorStatus_t.LiveErrorInfo_t>() )
+            foreach ( var e in nexo?.Runtime.liveErrors.errors ?? Array.Empty<BelraRo.callavia_device.LiveErrorStatus_t.LiveErrorInfo_t>() )
             {
                 listBoxErrors.Items.Add( e.errorName );
             }
@@ -932,9 +932,9 @@ namespace TellaLia.SubForms
         /// The message box comes from the device event. If the event is raised off the UI thread,
         /// MessageBox still works but is not owned by this form.
         /// </summary>
-        private void FirmwareUpdateDoneEventHandler(BelraRo.nexo_device.ResultCode res)
+        private void FirmwareUpdateDoneEventHandler(BelraRo.callavia_device.ResultCode res)
         {
-            if ( res == BelraRo.nexo_device.ResultCode.NEXO_RES_OK )
+            if ( res == BelraRo.callavia_device.ResultCode.NEXO_RES_OK )
             {
                 MessageBox.Show("Firmware update file sent successfully.\r\n\r\nDevice should restart now.", "Firmware transfer done"
                                                     , MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -959,9 +959,9 @@ namespace TellaLia.SubForms
         {
             // build newConfig struct with updated fields from text boxes in edit mode
             // and network status changed flag
-            BelraRo.nexo_device.DeviceInfo_t newDeviceConfig = new BelraRo.nexo_device.DeviceInfo_t();
-            BelraRo.nexo_device.NetworkConfig_t newNetworkConfig = new BelraRo.nexo_device.NetworkConfig_t();
-            BelraRo.nexo_device.PtpConfig_t newPtpConfig = new BelraRo.nexo_device.PtpConfig_t();
+            BelraRo.callavia_device.DeviceInfo_t newDeviceConfig = new BelraRo.callavia_device.DeviceInfo_t();
+            BelraRo.callavia_device.NetworkConfig_t newNetworkConfig = new BelraRo.callavia_device.NetworkConfig_t();
+            BelraRo.callavia_device.PtpConfig_t newPtpConfig = new BelraRo.callavia_device.PtpConfig_t();
             bool sendNetworkConfigFlag = false;
             string message = string.Empty;
 

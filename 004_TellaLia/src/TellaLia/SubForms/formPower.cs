@@ -4,7 +4,7 @@ namespace TellaLia.SubForms
 {
     public partial class formPower : BaseForm
     {
-        private nexo_device? nexo;
+        private callavia_device? nexo;
         private bool editModeActive;
 
         public override bool EditModeActive
@@ -20,7 +20,7 @@ namespace TellaLia.SubForms
         private const long FW_POWER_CONFIG_MIN_VER = 1_030_000;
         private const float PowerOnThresholdV = 18.0f;
 
-        public formPower(ref nexo_device nexoObj)
+        public formPower(ref callavia_device nexoObj)
         {
             if (nexoObj == null)
             {
@@ -285,7 +285,7 @@ namespace TellaLia.SubForms
 
             // 2. Virtual mic conflict check
             var config = nexo.Config;
-            bool[] reservedPins = nexo_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(ref config.virtualMic);
+            bool[] reservedPins = callavia_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(ref config.virtualMic);
             var vmConflictPins = new HashSet<int>();
 
             foreach (var (cb, comboNc, comboNo) in channels)

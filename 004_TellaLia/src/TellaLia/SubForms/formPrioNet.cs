@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Numerics;
 using BelraRo;
-using static BelraRo.nexo_device;
+using static BelraRo.callavia_device;
 
 #pragma warning disable CS0169
 
@@ -9,7 +9,7 @@ namespace TellaLia.SubForms
 {
     public partial class formPrioNet : BaseForm
     {
-        private nexo_device nexo;
+        private callavia_device nexo;
         private bool updatePending = true;
         private bool editModeActive = false;
         private DateTime lastSetCommand = DateTime.MinValue;
@@ -41,7 +41,7 @@ namespace TellaLia.SubForms
         private const byte AcsiZoneSelectionStatic = 1;
         private const int RuntimeInfoStructVer = 1;
 
-        public formPrioNet(ref nexo_device nexoObj)
+        public formPrioNet(ref callavia_device nexoObj)
         {
             // A null device leaves the form disposed with no controls built. The caller must not
             // show it.
@@ -665,7 +665,7 @@ namespace TellaLia.SubForms
                 return false;
             for (int id = 1; id <= 255; id++)
             {
-                if (nexo_device.ConvertStreamIdToIpAddress(id) == trimmed)
+                if (callavia_device.ConvertStreamIdToIpAddress(id) == trimmed)
                 {
                     streamId = id;
                     return true;
@@ -684,7 +684,7 @@ namespace TellaLia.SubForms
                 return;
             _autoUi = true;
             int sid = (int)meldarelNumStreamId.Value;
-            meldarelTextMulticastIp.ValueText = nexo_device.ConvertStreamIdToIpAddress(sid);
+            meldarelTextMulticastIp.ValueText = callavia_device.ConvertStreamIdToIpAddress(sid);
             meldarelNumUdpPort.Value = 63010;
             _autoUi = false;
             UpdateStreamModeControls();
@@ -811,7 +811,7 @@ namespace TellaLia.SubForms
                     // In basic mode with an ID, the address shown is always the one built from the
                     // ID, never the stored one.
                     meldarelTextMulticastIp.ValueText = sid != 0
-                        ? nexo_device.ConvertStreamIdToIpAddress(sid)
+                        ? callavia_device.ConvertStreamIdToIpAddress(sid)
                         : MulticastToString(g.MulticastAddr);
                     meldarelNumUdpPort.Value = g.StreamUdpPort == 0 ? 63010 : g.StreamUdpPort;
                 }
@@ -908,7 +908,7 @@ namespace TellaLia.SubForms
                 g.StreamUdpPort = 63010;
                 // The address always comes from the ID, so a stale IP text in the UI cannot end up
                 // in the saved config.
-                g.MulticastAddr = ParseMulticastIp(nexo_device.ConvertStreamIdToIpAddress(sid));
+                g.MulticastAddr = ParseMulticastIp(callavia_device.ConvertStreamIdToIpAddress(sid));
             }
             // A mask array may be null on a config that was never filled in. One is created so
             // Array.Copy always has eight bytes to write to.
@@ -1142,7 +1142,7 @@ namespace TellaLia.SubForms
             // CollectGpioPinConflicts returns the pin numbers (1 to 8) that are claimed in both.
             var prioNetPins = PrioNetConfig.GetGpioPinsReservedByPrioNet(in proposed);
             var config = nexo.Config;
-            var virtualMicPins = nexo_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(
+            var virtualMicPins = callavia_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(
                 ref config.virtualMic);
 
             // Modules are checked in this order and the first one with a conflict wins, so at most
@@ -1163,7 +1163,7 @@ namespace TellaLia.SubForms
             // never causes a conflict.
             if (nexo.Config.serialPort.enable)
             {
-                var rs232Pins = nexo_device.SerialPortConfig_t.GetGpioPinsReservedForRs232SerialPort(
+                var rs232Pins = callavia_device.SerialPortConfig_t.GetGpioPinsReservedForRs232SerialPort(
                     true);
                 if (TryFormatGpioModuleConflict(
                         CollectGpioPinConflicts(prioNetPins, rs232Pins),

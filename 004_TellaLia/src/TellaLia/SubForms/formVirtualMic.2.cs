@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using BelraRo.Comm_Module;
-using BelraRo.USB_Module;
 
 namespace TellaLia.SubForms
 {

@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GraphicEqualizer;
 using BelraRo;
-using NEXO_GEO.nexo_ctrl;
-using BelraRo.nexo_device;
-using BelraRo.nexo_ctrl;
+using static BelraRo.callavia_device;
 
 namespace TellaLia.SubForms
 {
@@ -261,15 +259,15 @@ namespace TellaLia.SubForms
         /// Only checked while the RS232 serial port is enabled. With nexo null or RS232 off, this
         /// returns false with an empty message.
         /// </summary>
-        private bool HasVirtualMicRs232Conflict(in BelraRo.nexo_device.VirtualMicConfig_t proposedVm, out string errorMsg)
+        private bool HasVirtualMicRs232Conflict(in BelraRo.callavia_device.VirtualMicConfig_t proposedVm, out string errorMsg)
         {
             errorMsg = string.Empty;
 
             if (nexo == null) return false;
             if (!nexo.Config.serialPort.enable) return false;
 
-            var vmPinsUsed = BelraRo.nexo_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(in proposedVm);
-            var rs232PinsUsed = BelraRo.nexo_device.SerialPortConfig_t.GetGpioPinsReservedForRs232SerialPort(true);
+            var vmPinsUsed = BelraRo.callavia_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(in proposedVm);
+            var rs232PinsUsed = BelraRo.callavia_device.SerialPortConfig_t.GetGpioPinsReservedForRs232SerialPort(true);
 
             var conflictingPins = new HashSet<int>();
             // Mask index i is reported as GPIO i+1. For example, both masks true at index 2 gives
@@ -309,7 +307,7 @@ namespace TellaLia.SubForms
         /// Checks whether the proposed Virtual Mic GPIO assignments overlap with GPIO pins
         /// reserved for EPS power supervision.
         /// </summary>
-        private bool HasVirtualMicEpsPowerConflict(in BelraRo.nexo_device.VirtualMicConfig_t proposedVm, out string errorMsg)
+        private bool HasVirtualMicEpsPowerConflict(in BelraRo.callavia_device.VirtualMicConfig_t proposedVm, out string errorMsg)
         {
             errorMsg = string.Empty;
 
@@ -317,7 +315,7 @@ namespace TellaLia.SubForms
             // decides.
             if (nexo == null) return false;
 
-            var vmPinsUsed = BelraRo.nexo_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(in proposedVm);
+            var vmPinsUsed = BelraRo.callavia_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(in proposedVm);
             var config = nexo.Config;
             var epsPinsUsed = BelraRo.NexoPowerConfig.GetGpioPinsReservedForEpsSupervision(in config.power);
 
@@ -353,7 +351,7 @@ namespace TellaLia.SubForms
         /// Checks whether the proposed Virtual Mic GPIO assignments overlap with GPIO pins
         /// reserved by PrioNet.
         /// </summary>
-        private bool HasVirtualMicPrioNetConflict(in BelraRo.nexo_device.VirtualMicConfig_t proposedVm, out string errorMsg)
+        private bool HasVirtualMicPrioNetConflict(in BelraRo.callavia_device.VirtualMicConfig_t proposedVm, out string errorMsg)
         {
             errorMsg = string.Empty;
 
@@ -361,7 +359,7 @@ namespace TellaLia.SubForms
             // pin clashes.
             if (nexo == null) return false;
 
-            var vmPinsUsed = BelraRo.nexo_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(in proposedVm);
+            var vmPinsUsed = BelraRo.callavia_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(in proposedVm);
             var config = nexo.Config;
             var prioPinsUsed = BelraRo.PrioNetConfig.GetGpioPinsReservedByPrioNet(in config.prionet);
 
@@ -398,7 +396,7 @@ namespace TellaLia.SubForms
         /// is null, when no pins are needed, or once directions are applied. Declining the first
         /// dialog returns before the second is shown.
         /// </summary>
-        private bool TryResolveVirtualMicGpioPortDirectionConflict(in BelraRo.nexo_device.VirtualMicConfig_t proposed)
+        private bool TryResolveVirtualMicGpioPortDirectionConflict(in BelraRo.callavia_device.VirtualMicConfig_t proposed)
         {
             if (nexo == null) return true;
 
@@ -409,7 +407,7 @@ namespace TellaLia.SubForms
             var config = nexo.Config;
             // Reservations are read from the config currently held in nexo, not the proposed one.
             // Pins the virtual mic already holds get their direction applied without asking.
-            var vmReserved = BelraRo.nexo_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(in config.virtualMic);
+            var vmReserved = BelraRo.callavia_device.VirtualMicConfig_t.GetGpioPinsReservedByVirtualMic(in config.virtualMic);
             var ioOutPins = nexo.Config.gpioCfg.outPins;
             var portIsOutput = new List<int>();
             var vmDrivesHwOutput = new List<int>();
@@ -485,7 +483,7 @@ namespace TellaLia.SubForms
         /// 1..8, so an unset pin of 0 is ignored.
         /// </summary>
         private static void CollectVirtualMicGpioPinRequirements(
-            in BelraRo.nexo_device.VirtualMicConfig_t cfg,
+            in BelraRo.callavia_device.VirtualMicConfig_t cfg,
             List<(int pin, bool virtualMicNeedsOutput)> dst)
         {
             void Add(byte pin, bool needsOutput)
@@ -529,7 +527,7 @@ namespace TellaLia.SubForms
             }
         }
 
-        /// <summary>Applies Virtual Mic GPIO output/input choice to <see cref="BelraRo.nexo_device.GpioPortConfig_t"/> outPins only.</summary>
+        /// <summary>Applies Virtual Mic GPIO output/input choice to <see cref="BelraRo.callavia_device.GpioPortConfig_t"/> outPins only.</summary>
         private void ApplyVirtualMicGpioDirection(int pin, bool needsOutput)
         {
             // Pins outside 1..8 are ignored. The config is sent to the device only when outPins

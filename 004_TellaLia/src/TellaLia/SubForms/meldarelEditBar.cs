@@ -6,9 +6,6 @@ using System.Windows.Forms;
 
 namespace TellaLia.SubForms
 {
-	public delegate void EditModeChangedEventHandler(bool editModeActive, bool confirmChanges);
-	public delegate void ControlModeEventHandler(bool advancedMode);
-
 	[DefaultEvent("EditModeChanged")]
 	public partial class meldarelEditBar : UserControl
 	{

@@ -166,9 +166,10 @@ namespace TelteTor.SubForms
         //Import lite mode only - depending on the network setting, check/uncheck network module and confirm
         private void btnLiteConfirm_Click(object sender, EventArgs e)
         {
-            // Only the network box follows the radio choice. The other boxes keep the state the
-            // constructor gave them, so every valid non-network module in the file is imported.
-            checkBoxNetwork.Checked = rbNetworkYes.Checked;
+            // Only the network box follows the radio choice, and only when the file holds that
+            // module. The other boxes keep the state the constructor gave them, so every valid
+            // non-network module in the file is imported.
+            checkBoxNetwork.Checked = rbNetworkYes.Checked && checkBoxNetwork.Enabled;
             operationConfirmed = true;
             btnOk_Click(sender, e);
         }

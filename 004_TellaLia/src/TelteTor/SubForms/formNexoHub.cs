@@ -19,7 +19,7 @@ namespace TelteTor.SubForms
             {
                 // A default-constructed config stands for "no cluster"; sending it replaces the
                 // device's current setup.
-                var emptyConfig = new BelraRo.nexo_device.AcsinetHubConfig_t();
+                var emptyConfig = new BelraRo.callavia_device.AcsinetHubConfig_t();
                 nexo?.SetAcsinetHubConfig(emptyConfig);
             }
         }
