@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Text;
 using static BelraRo.callavia_device.AesRuntimeInfo_t;
+using static BelraRo.firmware;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace BelraRo
@@ -34,27 +35,27 @@ namespace BelraRo
                     /// Each property reads and writes a private backing field declared in another
                     /// part of this partial struct.
                     /// </summary>
-                    public byte masterPriority1 { readonly get => aq; set => aq = value; }
-                    public byte masterPriority2 { readonly get => ar; set => ar = value; }
+                    public byte masterPriority1 { readonly get => _masterPriority1; set => _masterPriority1 = value; }
+                    public byte masterPriority2 { readonly get => _masterPriority2; set => _masterPriority2 = value; }
 
-                    public int offsetFromMasterNs { readonly get => at; set => at = value; }
-                    public int meanPathDelayNs { readonly get => au; set => au = value; }
-                    public int observedDrift { readonly get => av; set => av = value; }
+                    public int offsetFromMasterNs { readonly get => _offsetFromMasterNs; set => _offsetFromMasterNs = value; }
+                    public int meanPathDelayNs { readonly get => _meanPathDelayNs; set => _meanPathDelayNs = value; }
+                    public int observedDrift { readonly get => _observedDrift; set => _observedDrift = value; }
 
-                    public int adjPid { readonly get => aw; set => aw = value; }
+                    public int adjPid { readonly get => _adjPID; set => _adjPID = value; }
 
-                    public int resetCount { readonly get => ax; set => ax = value; }
-                    public int discardedPacket { readonly get => ay; set => ay = value; }
-                    public int masterChangeCount { readonly get => az; set => az = value; }
-                    public int tsFollowUpRecvSecs { readonly get => ba; set => ba = value; }
-                    public int tsFollowUpRecvNano { readonly get => bb; set => bb = value; }
-                    public int tsFollowUpSendSecs { readonly get => bc; set => bc = value; }
-                    public int tsFollowUpSendNano { readonly get => bd; set => bd = value; }
+                    public int resetCount { readonly get => _resetCount; set => _resetCount = value; }
+                    public int discardedPacket { readonly get => _discardedPacket; set => _discardedPacket = value; }
+                    public int masterChangeCount { readonly get => _masterChangeCount; set => _masterChangeCount = value; }
+                    public int tsFollowUpRecvSecs { readonly get => _tsFollowUpRecvSecs; set => _tsFollowUpRecvSecs = value; }
+                    public int tsFollowUpRecvNano { readonly get => _tsFollowUpRecvNano; set => _tsFollowUpRecvNano = value; }
+                    public int tsFollowUpSendSecs { readonly get => _tsFollowUpSendSecs; set => _tsFollowUpSendSecs = value; }
+                    public int tsFollowUpSendNano { readonly get => _tsFollowUpSendNano; set => _tsFollowUpSendNano = value; }
 
-                    public uint mclkResetCount { readonly get => be; set => be = value; }
-                    public uint dbg_1 { readonly get => bf; set => bf = value; }
-                    public uint dbg_2 { readonly get => bg; set => bg = value; }
-                    public uint dbg_3 { readonly get => bh; set => bh = value; }
+                    public uint mclkResetCount { readonly get => _mclkResetCount; set => _mclkResetCount = value; }
+                    public uint dbg_1 { readonly get => _dbg_1; set => _dbg_1 = value; }
+                    public uint dbg_2 { readonly get => _dbg_2; set => _dbg_2 = value; }
+                    public uint dbg_3 { readonly get => _dbg_3; set => _dbg_3 = value; }
 
                     /// <summary>
                     /// "-" marks an unknown identity and "UNKNOW" an unknown state until a report

@@ -168,7 +168,10 @@ namespace BelraRo
                 /// <summary>
                 /// Advanced AES67 transmission.
                 /// </summary>
-                TX_MODE_ENABLED_ADV = 2
+                TX_MODE_ENABLED_ADV = 2,
+                CALLAVIA_AES_TX_MODE_DISABLED = TX_MODE_DISABLED,
+                CALLAVIA_AES_TX_MODE_FROM_TOOL = TX_MODE_ENABLED,
+                CALLAVIA_AES_TX_MODE_CUSTOM = TX_MODE_ENABLED_ADV
             }
 
             /// <summary>
@@ -234,7 +237,11 @@ namespace BelraRo
                 /// <summary>
                 /// Advanced AES67 reception.
                 /// </summary>
-                RX_MODE_ENABLED_ADV = 2
+                RX_MODE_ENABLED_ADV = 2,
+                CALLAVIA_AES_RX_MODE_DISABLED = RX_MODE_DISABLED,
+                CALLAVIA_AES_RX_MODE_FROM_TOOL = RX_MODE_ENABLED,
+                CALLAVIA_AES_RX_MODE_CUSTOM = RX_MODE_ENABLED_ADV,
+                DISABLED = RX_MODE_DISABLED
             }
 
             /// <summary>
@@ -330,8 +337,8 @@ namespace BelraRo
                             audioCfg.phyInputs[i].phantom = (tmpByte & 0x02) != 0;
                             // Bit 2
                             audioCfg.phyInputs[i].eq = (tmpByte & 0x04) != 0;
-                            // Bit 3
-                            audioCfg.phyInputs[i].hpf = (tmpByte & 0x08) != 0;
+                            // Bit 4
+                            audioCfg.phyInputs[i].hpf = (tmpByte & 0x10) != 0;
 
                             //Previously "RESERVED"
                             index++;

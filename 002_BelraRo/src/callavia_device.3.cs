@@ -300,6 +300,15 @@ namespace BelraRo
                 ACSI2_PORT_3A,
                 ACSI2_PORT_3B,
                 ACSI2_PORT_INVALID = 0xFF,
+                ACSI1 = ACSI2_PORT_1A,
+                ACSI2A = ACSI2_PORT_2A,
+                ACSI2B = ACSI2_PORT_2B,
+            }
+
+            [Flags]
+            public enum AcsiMicrophoneErrorFlags_t : uint
+            {
+                NO_ERROR = 0
             }
 
             public byte addr;
@@ -799,7 +808,9 @@ namespace BelraRo
             {
                 DISABLED,
                 CALLAVIA_HUB_SENDER,
-                CALLAVIA_HUB_RECEIVER
+                CALLAVIA_HUB_RECEIVER,
+                HUB_SENDER = CALLAVIA_HUB_SENDER,
+                HUB_RECV_DOMAIN = CALLAVIA_HUB_RECEIVER
             };
 
             /// <summary>

@@ -70,7 +70,7 @@ namespace BelraRo
                 // this skip the list would be read two bytes early.
                 if (structSize > STRUCT_MIN_SIZE)
                 {
-                    clusterIpAddrInfo.paramVer = data[index];
+                    clusterIpAddrInfo.paramVer = BitConverter.ToUInt16(data, index);
                     index += 2;
                 }
 

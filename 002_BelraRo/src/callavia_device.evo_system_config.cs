@@ -608,7 +608,9 @@ namespace BelraRo
             {
                 TALK_MONITOR_IDLE,
                 TALK_MONITOR_TALKING,
-                TALK_MONITOR_TALK_REQ_IN_PROGRESS
+                TALK_MONITOR_TALK_REQ_IN_PROGRESS,
+                STATE_TALK_STARTED = TALK_MONITOR_TALK_REQ_IN_PROGRESS,
+                STATE_TALK_STOP_REQUESTED = TALK_MONITOR_TALKING
             }
 
             public enum talk_monitor_talk_result : byte
@@ -620,7 +622,8 @@ namespace BelraRo
                 TALK_RESULT_DENIED_REMOTE,
                 TALK_RESULT_DENIED_ACSINET_CLUSTER_NO_LINK,
                 TALK_RESULT_DENIED_ACSINET_DOMAIN_PRIO,
-                TALK_RESULT_DENIED_ACSINET_CLUSTER_CONCURRENCY
+                TALK_RESULT_DENIED_ACSINET_CLUSTER_CONCURRENCY,
+                TALK_GRANTED = TALK_RESULT_OK
             }
 
             public enum talk_monitor_trigger : byte

@@ -496,13 +496,13 @@ namespace BelraRo
             };
             byteCount += 2;
 
-            status.RxStreamAddress = new IPAddress(cmd.payload.AsSpan(byteCount, 4)).ToString();
+            status.RxStreamAddress = new IPAddress(cmd.payload.AsSpan(byteCount, 4).ToArray()).ToString();
             byteCount += 4;
 
             status.RxPort = BinaryPrimitives.ReadUInt16LittleEndian(cmd.payload.AsSpan(byteCount));
             byteCount += 2;
 
-            status.TxMulticastAddress = new IPAddress(cmd.payload.AsSpan(byteCount, 4)).ToString();
+            status.TxMulticastAddress = new IPAddress(cmd.payload.AsSpan(byteCount, 4).ToArray()).ToString();
             byteCount += 4;
 
             status.TxPort = BinaryPrimitives.ReadUInt16LittleEndian(cmd.payload.AsSpan(byteCount));

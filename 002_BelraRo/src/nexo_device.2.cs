@@ -9,9 +9,7 @@ using System.Security.Cryptography;
 using System.Management;
 using System.IO;
 using System.Runtime.ConstrainedExecution;
-using ralleviaLogger;
-using nmea_parser;
-using static BelraRo.nexo_device;
+using static BelraRo.callavia_device;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;             //DLLImport
@@ -19,17 +17,17 @@ using System.Runtime.InteropServices;             //DLLImport
 
 namespace BelraRo
 {
-   public partial class nexo_device : IDisposable
+   public partial class callavia_device : IDisposable
     {
         public PrioNetRuntimeInfo LastPrioNetRuntimeInfo { get; private set; }
         public event Action PrioNetRuntimeUpdated;
 
         public void SendGetPrioNetRuntimeInfo()
         {
-            SendCommandGET(NexoCommands.CMD_GET_PRIONET_RUNTIME_INFO);
+            SendCommandGET(CallaviaCommands.CMD_GET_PRIONET_RUNTIME_INFO);
         }
 
-        private void ProcessAcsiDiscoveredDevices(ref nexo_command cmd)
+        private void ProcessAcsiDiscoveredDevices(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 2)
                 return;
@@ -42,19 +40,19 @@ namespace BelraRo
                 if (AcsiRuntimeInfo_t.Deserialize(cmd.payload.Skip(2).ToArray(), ref newInfo))
                 {
                     runtime.acsiDiscovered = newInfo;
-                    dataVersion.PushDLLDataVersion(NexoDataVersions.ACSI_RUNTIME, paramVersion);
+                    dataVersion.PushDLLDataVersion(CallaviaDataVersions.ACSI_RUNTIME, paramVersion);
                     AcsiDiscoveredRuntimeUpdatedEvent?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
-        private void ProcessPowerRuntimeMeasures(ref nexo_command cmd)
+        private void ProcessPowerRuntimeMeasures(ref callavia_command cmd)
         {
             if (cmd.payload == null) return;
             var measures = new PowerMeasures_t();
             if (PowerMeasures_t.Deserialize(cmd.payload.Skip(0).ToArray(), ref measures))
                 runtime.powerMeasures = measures;
         }
-        private void ProcessAudioRuntimeStatus(ref nexo_command cmd)
+        private void ProcessAudioRuntimeStatus(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 1) return;
             byte dataVer = cmd.payload[0];
@@ -65,7 +63,7 @@ namespace BelraRo
             if (AudioConfig_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref audioConfig))
             {
                 runtime.audioRuntime = audioConfig;
-                dataVersion.PushDLLDataVersion(NexoDataVersions.AUDIO_RUNTIME_STATUS, dataVer);
+                dataVersion.PushDLLDataVersion(CallaviaDataVersions.AUDIO_RUNTIME_STATUS, dataVer);
             }
             // The 133 and 133+128 offsets are fixed positions within the payload, counted with the
             // leading version byte included. EQ data is read only when bytes exist past offset
@@ -82,26 +80,26 @@ namespace BelraRo
                 runtime.dspAdvRuntime = dspCfg;
             }
         }
-        private void ProcessGpioPortRuntimeStatus(ref nexo_command cmd)
+        private void ProcessGpioPortRuntimeStatus(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 1) return;
             byte cp = cmd.payload[0];
             GpioPortStatus_t pay = new GpioPortStatus_t();
 
-            if (GpioPortStatus_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref pay)) { runtime.gpioStatus = pay; dataVersion.PushDLLDataVersion(NexoDataVersions.GPIO, cp); }
+            if (GpioPortStatus_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref pay)) { runtime.gpioStatus = pay; dataVersion.PushDLLDataVersion(CallaviaDataVersions.GPIO, cp); }
         }
-        private void ProcessAcsinetHubConfig(ref nexo_command cmd)
+        private void ProcessAcsinetHubConfig(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 1) return;
             byte cp = cmd.payload[0];
             AcsinetHubConfig_t pay = new AcsinetHubConfig_t();
 
-            if (AcsinetHubConfig_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref pay)) { config.hub = pay; dataVersion.PushDLLDataVersion(NexoDataVersions.HUB, cp); }
+            if (AcsinetHubConfig_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref pay)) { config.hub = pay; dataVersion.PushDLLDataVersion(CallaviaDataVersions.HUB, cp); }
         }
 
         //Almacena la info de tráfico de red en el objeto runtime.
         //No requiere dataVersion — dato siempre fresco, solo sobreescribe.
-        private void ProcessEthernetTrafficStats(ref nexo_command cmd)
+        private void ProcessEthernetTrafficStats(ref callavia_command cmd)
         {
             if (cmd.payload == null) return;
             var ethernetInfo = new EthernetTrafficInfo_t();
@@ -109,7 +107,7 @@ namespace BelraRo
                 runtime.ethernetInfo = ethernetInfo;
         }
 
-        private void ProcessLiveMonitor(ref nexo_command cmd)
+        private void ProcessLiveMonitor(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 2) return;
             ushort memoryPos = 0;
@@ -142,15 +140,15 @@ namespace BelraRo
                     OnCommandGetLiveMonitor?.Invoke(this, ptp);
             }
         }
-        private void ProcessVirtualMicConfig(ref nexo_command cmd)
+        private void ProcessVirtualMicConfig(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 1) return;
             byte cp = cmd.payload[0];
             VirtualMicConfig_t vmic = new VirtualMicConfig_t();
 
-            if (VirtualMicConfig_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref vmic)) { config.virtualMic = vmic; dataVersion.PushDLLDataVersion(NexoDataVersions.VIRTUAL_MIC, cp); }
+            if (VirtualMicConfig_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref vmic)) { config.virtualMic = vmic; dataVersion.PushDLLDataVersion(CallaviaDataVersions.VIRTUAL_MIC, cp); }
         }
-        private void ProcessPowerConfig(ref nexo_command cmd)
+        private void ProcessPowerConfig(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 1) return;
             byte cp = cmd.payload[0];
@@ -158,14 +156,14 @@ namespace BelraRo
             {
                 NexoPowerConfig cfg = NexoPowerConfigSerializer.FromBytes(cmd.payload, 1);
                 config.power = cfg;
-                dataVersion.PushDLLDataVersion(NexoDataVersions.POWER, cp);
+                dataVersion.PushDLLDataVersion(CallaviaDataVersions.POWER, cp);
             }
             catch (ArgumentException ex)
             {
                 Console.WriteLine("ProcessPowerConfig: payload insuficiente — " + ex.Message);
             }
         }
-        private void ProcessPrioNetConfig(ref nexo_command cmd)
+        private void ProcessPrioNetConfig(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 1) return;
             byte cp = cmd.payload[0];
@@ -173,14 +171,14 @@ namespace BelraRo
             {
                 PrioNetConfig cfg = PrioNetConfigSerializer.FromBytes(cmd.payload, 1);
                 config.prionet = cfg;
-                dataVersion.PushDLLDataVersion(NexoDataVersions.PRIONET, cp);
+                dataVersion.PushDLLDataVersion(CallaviaDataVersions.PRIONET, cp);
             }
             catch (ArgumentException ex)
             {
                 Console.WriteLine("ProcessPrioNetConfig: payload insuficiente — " + ex.Message);
             }
         }
-        private void ProcessPrioNetRuntimeInfo(ref nexo_command cmd)
+        private void ProcessPrioNetRuntimeInfo(ref callavia_command cmd)
         {
             if (cmd.payload == null) return;
 
@@ -195,7 +193,7 @@ namespace BelraRo
                 Console.WriteLine("ProcessPrioNetRuntimeInfo: " + ex.Message);
             }
         }
-        private void ProcessEvoSystemConfig(ref nexo_command cmd)
+        private void ProcessEvoSystemConfig(ref callavia_command cmd)
         {
             if (cmd.payload == null || cmd.payload.Length < 1)
                 return;
@@ -205,10 +203,10 @@ namespace BelraRo
             if (evo_system_config.Deserialize(cmd.payload.Skip(1).ToArray(), ref system))
             {
                 this.system = system;
-                dataVersion.PushDLLDataVersion(NexoDataVersions.NEOEVO_SYSTEM, cp);
+                dataVersion.PushDLLDataVersion(CallaviaDataVersions.NEOEVO_SYSTEM, cp);
             }
         }
-        private void ProcessAcsinetClusterRuntimeInfo(ref nexo_command cmd)
+        private void ProcessAcsinetClusterRuntimeInfo(ref callavia_command cmd)
         {
             if (cmd.payload == null) return;
             ClusterRuntimeInfo_t clusterRuntime = new ClusterRuntimeInfo_t();
@@ -219,7 +217,7 @@ namespace BelraRo
                 clusterRuntimeInfoRefreshEvent?.Invoke(this, new EventArgs());
             }
         }
-        private void ProcessAcsinetTalkMonitorRuntimeInfo(ref nexo_command cmd)
+        private void ProcessAcsinetTalkMonitorRuntimeInfo(ref callavia_command cmd)
         {
             if (cmd.payload == null) return;
             var talkMonitorRuntimeInfo = new TalkMonitorRuntimeInfo_t();
@@ -236,7 +234,7 @@ namespace BelraRo
                 }
             }
         }
-        private void ProcessAcsinetClusterRuntimeIpAddrList(ref nexo_command cmd)
+        private void ProcessAcsinetClusterRuntimeIpAddrList(ref callavia_command cmd)
         {
             if (cmd.payload == null) return;
             ClusterIpAddrInfo_t ipAddrList = new ClusterIpAddrInfo_t();
@@ -295,7 +293,7 @@ namespace BelraRo
             // The device expects this fixed 4-byte value, in host byte order, as confirmation of
             // the clear command.
             byte[] magic = BitConverter.GetBytes(0x78945612u);
-            if (SendCommand(NexoCommandTypes.COMMAND, NexoCommands.CLEAR_DEVICE_LOG, magic))
+            if (SendCommand(CallaviaCommandTypes.COMMAND, CallaviaCommands.CMD_SET_CLEAR_DEVICE_LOG, magic))
                 return ResultCode.SUCCESS;
             return ResultCode.ERROR;
         }
@@ -306,7 +304,7 @@ namespace BelraRo
         }
 
         //true si el firmware usa el layout ACSI_BUS legacy de 16 bytes por slot.
-        internal static bool IsLegacyNexoAcsiBusFirmware(long fwVersionNumeric)
+        internal static bool IsLegacyCallaviaAcsiBusFirmware(long fwVersionNumeric)
         {
             // Zero and negative values mean the version is unknown, so they never count as legacy.
             // Note that long.MaxValue, the "unknown" result of the parser, counts as non-legacy.
@@ -335,7 +333,7 @@ namespace BelraRo
             }
         }
 
-        public static void AddErrorDataVersion(NexoDataVersions dataVersion)
+        public static void AddErrorDataVersion(CallaviaDataVersions dataVersion)
         {
             if (!errorDataVersion.Contains(dataVersion))
                 errorDataVersion.Add(dataVersion);
@@ -489,7 +487,7 @@ namespace BelraRo
             return flag;
         }
 
-        public void SetDataVersionSyncEnable(NexoDataVersions dataVersionId, bool enabled)
+        public void SetDataVersionSyncEnable(CallaviaDataVersions dataVersionId, bool enabled)
         {
             // Id 0 can never have sync disabled.
             if(dataVersionId == 0)

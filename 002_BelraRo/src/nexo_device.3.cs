@@ -8,11 +8,11 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using static BelraRo.nexo_device;
+using static BelraRo.callavia_device;
 
 namespace BelraRo
 {
-    public partial class nexo_device : IDisposable
+    public partial class callavia_device : IDisposable
     {
         string sph = "<password>";
 
@@ -410,12 +410,12 @@ namespace BelraRo
             
         }
 
-        public bool CheckItemOnDate(NexoDataVersions dataVersionId)
+        public bool CheckItemOnDate(CallaviaDataVersions dataVersionId)
         {
             return dataVersion.CheckOnDate(dataVersionId);
         }
 
-        public NexoConfig_t Config
+        public CallaviaConfig_t Config
         {
             get 
             { 
@@ -502,7 +502,7 @@ namespace BelraRo
         // Definición del evento OnDate
         public event EventHandler OnDateEvent;
 
-        public event Action<NexoDataVersions> OnDateDataVersionEvent;
+        public event Action<CallaviaDataVersions> OnDateDataVersionEvent;
 
         // Definición del evento RuntimeStatusFlagsChanged
         public event EventHandler RuntimeStatusFlagsChangedEvent;
@@ -532,7 +532,7 @@ namespace BelraRo
         private readonly ManualResetEventSlim zoneAudioMonitorStatusReady = new ManualResetEventSlim(false);
 
         // Constructor: crea el socket, las colas de comandos y el gestor de ficheros
-        public nexo_device()
+        public callavia_device()
         {
             socket = new MELDARELSocket();
             setCommandsQueue = new command_queue();
@@ -545,15 +545,15 @@ namespace BelraRo
             lastCommandNum = 0;
             sendCancellation = new CancellationTokenSource();
             dataVersion = new DataVersionControl_t();
-            config = new NexoConfig_t();
+            config = new CallaviaConfig_t();
             runtime = new NexoRuntime_t();
-            fileTransfer = new nexo_file_transfer();
+            fileTransfer = new callavia_file_transfer();
             // File-transfer commands are queued through SendCommand without high priority, so FILE
             // ones land in the retrying file queue.
             fileTransfer.fileCommandEvent += SendCommand;
             fileTransfer.fileTransferResult += FileTransferResultEventCallback;
             // Starts with sync disabled for the NEOEVO_SYSTEM data version.
-            dataVersion.SetSyncEnabled(NexoDataVersions.NEOEVO_SYSTEM, false);
+            dataVersion.SetSyncEnabled(CallaviaDataVersions.NEOEVO_SYSTEM, false);
         }
 
         public void Dispose()
@@ -589,7 +589,7 @@ namespace BelraRo
             disposed = true;
         }
 
-        ~nexo_device()
+        ~callavia_device()
         {
             Dispose(false);
         }
@@ -626,7 +626,7 @@ namespace BelraRo
                     ? socket.OpenUnicast(ipAddress, udpPort, interfaceName)
                     : socket.OpenUnicast(ipAddress, udpPort);
 
-                if (openResult == ResultCode.SUCCESS)
+                if (openResult == MELDARELSocket.ResultCode.SUCCESS)
                 {
                     connectionOpen = DateTime.Now;
                     connected = true;
@@ -660,12 +660,12 @@ namespace BelraRo
             SendCommand(petition.commandType, petition.commandCode, petition.payload, false);
         }
 
-        private bool SendCommand(NexoCommandTypes cmdType, NexoCommands cmdCode, bool highPrio = false)
+        private bool SendCommand(CallaviaCommandTypes cmdType, CallaviaCommands cmdCode, bool highPrio = false)
         {
             return SendCommand(cmdType, cmdCode, null, highPrio);
         }
 
-        private bool SendCommand(NexoCommandTypes cmdType, NexoCommands cmdCode, byte[]? payload, bool highPrio = false)
+        private bool SendCommand(CallaviaCommandTypes cmdType, CallaviaCommands cmdCode, byte[]? payload, bool highPrio = false)
         {
             bool result = false;
 
@@ -678,7 +678,7 @@ namespace BelraRo
             // Número de comando entre 1 y 254
             lastCommandNum = (lastCommandNum >= 254) ? (byte)1 : (byte)(lastCommandNum + 1);
 
-            nexo_command command = new nexo_command()
+            callavia_command command = new callavia_command()
             {
                 cmdNum = lastCommandNum,
                 cmdType = cmdType,
@@ -692,7 +692,7 @@ namespace BelraRo
             {
                 // A GET goes to the high-priority queue only when highPrio is set. Otherwise it
                 // falls through to the low-priority queue further down.
-                if ((cmdType == NexoCommandTypes.CMD_TYPE_GET) && highPrio)
+                if ((cmdType == CallaviaCommandTypes.CMD_TYPE_GET) && highPrio)
                 {
                     if (getCommandsQueue.Add(command.Serialize(), command.cmdNum))
                     {
@@ -700,7 +700,7 @@ namespace BelraRo
                         result = true;
                     }
                 }
-                else if (cmdType == NexoCommandTypes.CMD_TYPE_SET)
+                else if (cmdType == CallaviaCommandTypes.CMD_TYPE_SET)
                 {
                     if (setCommandsQueue.Add(command.Serialize(), command.cmdNum))
                     {
@@ -708,7 +708,7 @@ namespace BelraRo
                         result = true;
                     }
                 }
-                else if (cmdType == NexoCommandTypes.CMD_TYPE_FILE)
+                else if (cmdType == CallaviaCommandTypes.CMD_TYPE_FILE)
                 {
                     if (fileSenderQueue.Add(command.Serialize(), command.cmdNum))
                     {
@@ -716,7 +716,7 @@ namespace BelraRo
                         result = true;
                     }
                 }
-                else if (cmdType == NexoCommandTypes.CMD_TYPE_GET)
+                else if (cmdType == CallaviaCommandTypes.CMD_TYPE_GET)
                 {
                     if (getLowPriorityQueue.Add(command.Serialize(), command.cmdNum, false))
                     {
@@ -746,11 +746,11 @@ namespace BelraRo
             // command by this number.
             lastCommandNum = (lastCommandNum >= 254) ? (byte)1 : (byte)(lastCommandNum + 1);
 
-            nexo_command command = new nexo_command()
+            callavia_command command = new callavia_command()
             {
                 cmdNum = lastCommandNum,
-                cmdType = NexoCommandTypes.CMD_TYPE_GET,
-                cmdCode = (ushort)NexoCommands.CMD_PING,
+                cmdType = CallaviaCommandTypes.CMD_TYPE_GET,
+                cmdCode = (ushort)CallaviaCommands.CMD_GET_PING,
                 optionFlags = 0,
                 payloadSize = 0,
                 payload = null
@@ -881,7 +881,7 @@ namespace BelraRo
 
         private void OnDataArrival(byte[] data)
         {
-            nexo_command received = new nexo_command();
+            callavia_command received = new callavia_command();
 
             if (received.Deserialize(data))
             {
@@ -890,37 +890,37 @@ namespace BelraRo
                 lastCommandRx = DateTime.Now;
                 gotLink = true;
 
-                if (received.cmdType == NexoCommandTypes.CMD_TYPE_ACK)
+                if (received.cmdType == CallaviaCommandTypes.CMD_TYPE_ACK)
                 {
                     // An ACK's payload carries the header of the command it acknowledges, so at
                     // least 10 bytes are needed to rebuild it and read its type and number.
                     if ((received.payloadSize >= 10) && (received.payload?.Length >= 10))
                     {
-                        nexo_command acked = new nexo_command(received.payload);
+                        callavia_command acked = new callavia_command(received.payload);
 
-                        if (acked.cmdType == NexoCommandTypes.CMD_TYPE_SET)
+                        if (acked.cmdType == CallaviaCommandTypes.CMD_TYPE_SET)
                         {
                             setCommandsQueue.Remove(acked.cmdNum);
                         }
-                        else if (acked.cmdType == NexoCommandTypes.CMD_TYPE_FILE)
+                        else if (acked.cmdType == CallaviaCommandTypes.CMD_TYPE_FILE)
                         {
                             fileSenderQueue.Remove(acked.cmdNum);
                             // The acknowledged data offset is a UInt32 at payload offset 14, so it
                             // needs 14 + 4 = 18 bytes.
-                            if ((acked.cmdCode == (ushort)NexoCommands.CMD_FILE_DATA) && (received.payloadSize >= 18))
+                            if ((acked.cmdCode == (ushort)CallaviaCommands.CMD_FILE_DATA) && (received.payloadSize >= 18))
                             {
                                 fileTransfer.ReceivedDataAck(BitConverter.ToUInt32(received.payload, 14));
                             }
                         }
                     }
                 }
-                else if (received.cmdType == NexoCommandTypes.CMD_TYPE_GET)
+                else if (received.cmdType == CallaviaCommandTypes.CMD_TYPE_GET)
                 {
                     ProcessGetCommand(ref received);
                 }
-                else if (received.cmdType == NexoCommandTypes.CMD_TYPE_FILE)
+                else if (received.cmdType == CallaviaCommandTypes.CMD_TYPE_FILE)
                 {
-                    fileTransfer.ReceivedFileCommand((NexoCommands)received.cmdCode, received.payload, received.payloadSize);
+                    fileTransfer.ReceivedFileCommand((CallaviaCommands)received.cmdCode, received.payload, received.payloadSize);
                 }
             }
         }

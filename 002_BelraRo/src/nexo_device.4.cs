@@ -11,7 +11,7 @@ using static System.Net.Mime.MediaTypeNames;
 
 namespace BelraRo
 {
-    public partial class nexo_device : IDisposable
+    public partial class callavia_device : IDisposable
     {
         /* Modules returned de send_message parser or module_data_available()*/
         public static readonly string[] MODULES =
@@ -30,10 +30,10 @@ namespace BelraRo
             "PrioNet"};
 
         /// <summary>
-        /// This is a static mutable list shared by every nexo_device instance and every thread;
+        /// This is a static mutable list shared by every callavia_device instance and every thread;
         /// access to it is not synchronised here.
         /// </summary>
-        public static List<NexoDataVersions> errorDataVersion = new List<NexoDataVersions>();
+        public static List<CallaviaDataVersions> errorDataVersion = new List<CallaviaDataVersions>();
         /// <summary>
         /// Maps each event code to its text, keyed by the two-letter language codes "en" and "es".
         /// A lookup for any other language or for an unlisted code throws KeyNotFoundException with
@@ -90,63 +90,63 @@ namespace BelraRo
         internal static readonly Dictionary<NexoErrorCodesEnum, Dictionary<string, string>> ErrorDictionary = new Dictionary<NexoErrorCodesEnum, Dictionary<string, string>>
 {
         {NexoErrorCodesEnum.ERROR_WATCHDOG_RESET, new Dictionary<string, string>() { { "en", "Unexpected watchdog reset occurred" }, { "es", "Reinicio por watchdog" } } },
-        { NexoErrorCodesEnum.ERROR_MB_EXPANDER, new Dictionary<string, string>() { { "en", "Expander chip error on main board" }, { "es", "Error de comunicación con el expansor de la placa base" } } },
-        { NexoErrorCodesEnum.ERROR_MB_DSP_PAR, new Dictionary<string, string>() { { "en", "Error on ADAU-DSP" }, { "es", "Error ADAU placa base" } } },
-        { NexoErrorCodesEnum.ERROR_MB_PHY, new Dictionary<string, string>() { { "en", "Error on ethernet-phy module" }, { "es", "Error módulo phy ethernet" } } },
-        { NexoErrorCodesEnum.ERROR_MB_ADC, new Dictionary<string, string>() { { "en", "Error on external ADC converter" }, { "es", "Error en el conversor ADC externo" } } },
-        { NexoErrorCodesEnum.ERROR_MB_DAC, new Dictionary<string, string>() { { "en", "Error on external DAC converter" }, { "es", "Error en el conversor DAC externo" } } },
-        { NexoErrorCodesEnum.ERROR_MB_MAC, new Dictionary<string, string>() { { "en", "MAC reading error" }, { "es", "Error al leer la MAC" } } },
-        { NexoErrorCodesEnum.ERROR_CONFIG_NO_OK, new Dictionary<string, string>() { { "en", "Device configuration lost (unable to recover)" }, { "es", "Error al recuperar la configuración del dispositivo" } } },
-        { NexoErrorCodesEnum.ERROR_ACSI_CONFIG_NO_OK, new Dictionary<string, string>() { { "en", "ACSI configuration lost (unable to recover)" }, { "es", "Error al recuperar la configuración ACSI" } } },
-        { NexoErrorCodesEnum.ERROR_NETWORK_CONFIG_NO_OK, new Dictionary<string, string>() { { "en", "Ethernet configuration lost (unable to recover)" }, { "es", "Error al recuperar la configuración Ethernet" } } },
-        { NexoErrorCodesEnum.ERROR_SAFE_MODE, new Dictionary<string, string>() { { "en", "Safe-mode active" }, { "es", "Modo safe-mode activo" } } },
+        { NexoErrorCodesEnum.ERROR_EXPANSOR, new Dictionary<string, string>() { { "en", "Expander chip error on main board" }, { "es", "Error de comunicación con el expansor de la placa base" } } },
+        { NexoErrorCodesEnum.ERROR_ADAU, new Dictionary<string, string>() { { "en", "Error on ADAU-DSP" }, { "es", "Error ADAU placa base" } } },
+        { NexoErrorCodesEnum.ERROR_PHY_ETHERNET, new Dictionary<string, string>() { { "en", "Error on ethernet-phy module" }, { "es", "Error módulo phy ethernet" } } },
+        { NexoErrorCodesEnum.ERROR_EXTERNAL_ADC, new Dictionary<string, string>() { { "en", "Error on external ADC converter" }, { "es", "Error en el conversor ADC externo" } } },
+        { NexoErrorCodesEnum.ERROR_EXTERNAL_DAC, new Dictionary<string, string>() { { "en", "Error on external DAC converter" }, { "es", "Error en el conversor DAC externo" } } },
+        { NexoErrorCodesEnum.ERROR_ETH_READING_MAC, new Dictionary<string, string>() { { "en", "MAC reading error" }, { "es", "Error al leer la MAC" } } },
+        { NexoErrorCodesEnum.ERROR_DEV_CONFIG_LOST, new Dictionary<string, string>() { { "en", "Device configuration lost (unable to recover)" }, { "es", "Error al recuperar la configuración del dispositivo" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_CONFIG_LOST, new Dictionary<string, string>() { { "en", "ACSI configuration lost (unable to recover)" }, { "es", "Error al recuperar la configuración ACSI" } } },
+        { NexoErrorCodesEnum.ERROR_ETH_CONFIG_LOST, new Dictionary<string, string>() { { "en", "Ethernet configuration lost (unable to recover)" }, { "es", "Error al recuperar la configuración Ethernet" } } },
+        { NexoErrorCodesEnum.ERROR_SAFE_MODE_ACTIVE, new Dictionary<string, string>() { { "en", "Safe-mode active" }, { "es", "Modo safe-mode activo" } } },
         { NexoErrorCodesEnum.ERROR_SD_CARD, new Dictionary<string, string>() { { "en", "Error on SD card" }, { "es", "Error tarjeta SD" } } },
-        { NexoErrorCodesEnum.ERROR_FLASH_MEM, new Dictionary<string, string>() { { "en", "Error on internal flash spi-memory" }, { "es", "Error memoria flash" } } },
-        { NexoErrorCodesEnum.ERROR_FLASH_MEM_CORRUPT, new Dictionary<string, string>() { { "en", "Internal flash spi-memory data corrupt" }, { "es", "Error corrupción datos almacenados en flash" } } },
-        { NexoErrorCodesEnum.ERROR_USB_MEM, new Dictionary<string, string>() { { "en", "Error on USB host port" }, { "es", "Error puerto host USB" } } },
-        { NexoErrorCodesEnum.ERROR_USB_FORMAT, new Dictionary<string, string>() { { "en", "Invalid USB host format" }, { "es", "Error formato puerto host USB" } } },
-        { NexoErrorCodesEnum.ERROR_INVALID_DATETIME, new Dictionary<string, string>() { { "en", "Error date-time not valid" }, { "es", "Error fecha-hora inválida" } } },
-        { NexoErrorCodesEnum.ERROR_ACSI_PORT1_POWER, new Dictionary<string, string>() { { "en", "ACSI bus power fault (port 1)" }, { "es", "Fallo alimentación bus ACSI (puerto 1)" } } },
-        { NexoErrorCodesEnum.ERROR_SAVING_CONFIG, new Dictionary<string, string>() { { "en", "Error occurred when writing device configuration" }, { "es", "Error al escribir la configuración de dispositivo" } } },
-        { NexoErrorCodesEnum.ERROR_ACSI_SAVING_CONFIG, new Dictionary<string, string>() { { "en", "Error occurred when writing ACSI configuration" }, { "es", "Error al escribir la configuración ACSI" } } },
-        { NexoErrorCodesEnum.ERROR_NETWORK_SAVING_CONFIG, new Dictionary<string, string>() { { "en", "Error occurred when writing Ethernet configuration" }, { "es", "Error al escribir la configuración Ethernet" } } },
+        { NexoErrorCodesEnum.ERROR_FLASH_MEMORY, new Dictionary<string, string>() { { "en", "Error on internal flash spi-memory" }, { "es", "Error memoria flash" } } },
+        { NexoErrorCodesEnum.ERROR_FLASH_CONF_DATA_CORRUPT, new Dictionary<string, string>() { { "en", "Internal flash spi-memory data corrupt" }, { "es", "Error corrupción datos almacenados en flash" } } },
+        { NexoErrorCodesEnum.ERROR_USB_HOST_PORT, new Dictionary<string, string>() { { "en", "Error on USB host port" }, { "es", "Error puerto host USB" } } },
+        { NexoErrorCodesEnum.ERROR_USB_HOST_INVALID, new Dictionary<string, string>() { { "en", "Invalid USB host format" }, { "es", "Error formato puerto host USB" } } },
+        { NexoErrorCodesEnum.ERROR_DATETIME_INVALID, new Dictionary<string, string>() { { "en", "Error date-time not valid" }, { "es", "Error fecha-hora inválida" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_SINGLE_1_POWER, new Dictionary<string, string>() { { "en", "ACSI bus power fault (port 1)" }, { "es", "Fallo alimentación bus ACSI (puerto 1)" } } },
+        { NexoErrorCodesEnum.ERROR_DEV_CONFIG_WRITTING, new Dictionary<string, string>() { { "en", "Error occurred when writing device configuration" }, { "es", "Error al escribir la configuración de dispositivo" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_CONFIG_WRITTING, new Dictionary<string, string>() { { "en", "Error occurred when writing ACSI configuration" }, { "es", "Error al escribir la configuración ACSI" } } },
+        { NexoErrorCodesEnum.ERROR_ETH_CONFIG_WRITTING, new Dictionary<string, string>() { { "en", "Error occurred when writing Ethernet configuration" }, { "es", "Error al escribir la configuración Ethernet" } } },
         { NexoErrorCodesEnum.ERROR_SYSTEM_LINK, new Dictionary<string, string>() { { "en", "Error system link" }, { "es", "Error de conexión del sistema" } } },
-        { NexoErrorCodesEnum.ERROR_ACSINET_RXAUDIO_LINK, new Dictionary<string, string>() { { "en", "ACSINet RX audio link error" }, { "es", "Error enlace audio recibido desde ACSINet" } } },
+        { NexoErrorCodesEnum.ERROR_ACSINET_RX_AUDIO_LINK, new Dictionary<string, string>() { { "en", "ACSINet RX audio link error" }, { "es", "Error enlace audio recibido desde ACSINet" } } },
         { NexoErrorCodesEnum.ERROR_EN54_POWER, new Dictionary<string, string>() { { "en", "Error EN54 power supply" }, { "es", "Error de alimentación EN54" } } },
-        { NexoErrorCodesEnum.ERROR_ACSINET_RX_LINK, new Dictionary<string, string>() { { "en", "ACSINet Receiver link error" }, { "es", "Error de enlace con el receptor ACSINet" } } },
-        { NexoErrorCodesEnum.ERROR_BUTTON, new Dictionary<string, string>() { { "en", "Error in one of the buttons" }, { "es", "Error en alguno de los botones" } } },
-        { NexoErrorCodesEnum.ERROR_INVALID_DATETIME_LOST, new Dictionary<string, string>() { { "en", "Error of loss of date and time of the device" }, { "es", "Error de pérdida de la fecha y hora del equipo" } } },
-        { NexoErrorCodesEnum.ERROR_EXT_RTC_I2C, new Dictionary<string, string>() { { "en", "Error in the I2C communication from the external RTC" }, { "es", "Error en la comunicación I2C desde el RTC externo" } } },
-        { NexoErrorCodesEnum.ERROR_INT_RTC_I2C, new Dictionary<string, string>() { { "en", "Error in I2C communication from internal RTC" }, { "es", "Error en la comunicación I2C desde el RTC interno" } } },
-        { NexoErrorCodesEnum.ERROR_DATETIME_LOST, new Dictionary<string, string>() { { "en", "Error invalid date/time" }, { "es", "Error fecha/hora inválida" } } },
-        { NexoErrorCodesEnum.ERROR_CLUSTER_LINK, new Dictionary<string, string>() { { "en", "ACSINet Cluster link error" }, { "es", "Error de enlace Cluster ACSINet" } } },
-        { NexoErrorCodesEnum.ERROR_OVERFLOW_ETHERNET_TRAFFIC, new Dictionary<string, string>() { { "en", "Ethernet traffic overflow error" }, { "es", "Error de sobrecarga de tráfico ethernet" } } },
-        { NexoErrorCodesEnum.ERROR_HUB_ID_COLLISION, new Dictionary<string, string>() { { "en", "ACSINet Cluster HUB ID collision error" }, { "es", "Error de colisión de ID entre HUBs del Cluster ACSINet" } } },
-        { NexoErrorCodesEnum.ERROR_PRIONET_LINK, new Dictionary<string, string>() { { "en", "PrioNet link error" }, { "es", "Error de enlace PrioNet" } } },
-        { NexoErrorCodesEnum.ERROR_PTPDEVICE_LINK, new Dictionary<string, string>() { { "en", "PTP link error" }, { "es", "Error de enlace PTP" } } },
-        { NexoErrorCodesEnum.ERROR_ETHERNET_SOFT, new Dictionary<string, string>() { { "en", "Software ethernet error" }, { "es", "Error en el software de ethernet" } } },
-        { NexoErrorCodesEnum.ERROR_ETHERNET_RECEPTION_LINK, new Dictionary<string, string>() { { "en", "Ethernet reception error" }, { "es", "Error en la recepción ethernet" } } },
-        { NexoErrorCodesEnum.ERROR_HUB_LICENSE, new Dictionary<string, string>() { { "en", "NEXO-HUB license not found error" }, { "es", "Error licencia NEXO-HUB no encontrada" } } },
-        { NexoErrorCodesEnum.ERROR_DEVICE_ACSI_LINK, new Dictionary<string, string>() { { "en", "Link error with ACSI device 'X'" }, { "es", "Error enlace con dispositivo ACSI 'X'" } } },
-        { NexoErrorCodesEnum.ERROR_NOISE_ACSI, new Dictionary<string, string>() { { "en", "Noise on communication with ACSI device 'X'" }, { "es", "Error ruido en comunicaciones con dispositivo ACSI 'X'" } } },
-        { NexoErrorCodesEnum.ERROR_EMIC_ACSI, new Dictionary<string, string>() { { "en", "EMIC error on ACSI device 'X'" }, { "es", "Error micrófono EMG en dispositivo ACSI 'X'" } } },
-        { NexoErrorCodesEnum.ERROR_ACSI_SENDERPOOL, new Dictionary<string, string>() { { "en", "ACSI device error in Cluster Sender 'X'" }, { "es", "Error en dispositivo ACSI del Cluster Sender 'X'" } } },
-        { NexoErrorCodesEnum.ERROR_POWER_SENDERPOOL, new Dictionary<string, string>() { { "en", "Power fault in Cluster Sender 'X'" }, { "es", "Fallo de alimentación en Cluster Sender 'X'" } } },
-        { NexoErrorCodesEnum.ERROR_CLUSTER_LINK_WITH_SYSTEM, new Dictionary<string, string>() { { "en", "ACSINet Cluster link error with system 'X'" }, { "es", "Error de enlace del Cluster ACSINet con el sistema 'X'" } } },
-        { NexoErrorCodesEnum.ERROR_INPUT_POWER_POE, new Dictionary<string, string>() { { "en", "PoE power input fault" }, { "es", "Fallo de alimentación PoE" } } },
-        { NexoErrorCodesEnum.ERROR_INPUT_POWER_MAIN, new Dictionary<string, string>() { { "en", "Main power input fault" }, { "es", "Fallo de alimentación entrada principal" } } },
-        { NexoErrorCodesEnum.ERROR_INPUT_POWER_EMER, new Dictionary<string, string>() { { "en", "Emergency power input fault" }, { "es", "Fallo de alimentación entrada de emergencia" } } },
-        { NexoErrorCodesEnum.ERROR_EPS_MAIN_POWER_FAULT, new Dictionary<string, string>() { { "en", "EPS main power fault" }, { "es", "Fallo EPS alimentación principal" } } },
-        { NexoErrorCodesEnum.ERROR_EPS_CHARGER_POWER_FAULT, new Dictionary<string, string>() { { "en", "EPS charger power fault" }, { "es", "Fallo EPS alimentación cargador" } } },
-        { NexoErrorCodesEnum.ERROR_EPS_BATTERY_POWER_FAULT, new Dictionary<string, string>() { { "en", "EPS battery power fault" }, { "es", "Fallo EPS alimentación batería" } } },
-        { NexoErrorCodesEnum.ERROR_EPS_MAINS_LINK_FAULT, new Dictionary<string, string>() { { "en", "EPS mains link fault" }, { "es", "Fallo de enlace EPS Red principal" } } },
-        { NexoErrorCodesEnum.ERROR_EPS_CHARGER_LINK_FAULT, new Dictionary<string, string>() { { "en", "EPS charger link fault" }, { "es", "Fallo de enlace EPS Cargador" } } },
-        { NexoErrorCodesEnum.ERROR_EPS_BATTERY_LINK_FAULT, new Dictionary<string, string>() { { "en", "EPS battery link fault" }, { "es", "Fallo de enlace EPS Batería" } } },
-        { NexoErrorCodesEnum.ERROR_SYSTEM_CONFIGURATON, new Dictionary<string, string>() { { "en", "Error of loss of system configuration" }, { "es", "Error de pérdida configuración de sistema" } } },
-        { NexoErrorCodesEnum.ERROR_SAVING_SYSTEM_CONFIG, new Dictionary<string, string>() { { "en", "Error occurred when writing system configuration" }, { "es", "Error al escribir la configuración de sistema" } } },
-        { NexoErrorCodesEnum.ERROR_ACSI_PORT2A_POWER, new Dictionary<string, string>() { { "en", "ACSI bus power fault (port 2A)" }, { "es", "Fallo alimentación bus ACSI (puerto 2A)" } } },
-        { NexoErrorCodesEnum.ERROR_ACSI_PORT2B_POWER, new Dictionary<string, string>() { { "en", "ACSI bus power fault (port 2B)" }, { "es", "Fallo alimentación bus ACSI (puerto 2B)" } } },
-        { NexoErrorCodesEnum.ERROR_ACSIV1_GATEWAY_LINK, new Dictionary<string, string>() { { "en", "ACSIv1 gateway link error" }, { "es", "Error de enlace de la pasarella ACSIv1" } } }
+        { NexoErrorCodesEnum.ERROR_LINK_ACSINET_RECEIVER, new Dictionary<string, string>() { { "en", "ACSINet Receiver link error" }, { "es", "Error de enlace con el receptor ACSINet" } } },
+        { NexoErrorCodesEnum.ERROR_USER_BUTTONS, new Dictionary<string, string>() { { "en", "Error in one of the buttons" }, { "es", "Error en alguno de los botones" } } },
+        { NexoErrorCodesEnum.ERROR_DATETIME_LOST, new Dictionary<string, string>() { { "en", "Error of loss of date and time of the device" }, { "es", "Error de pérdida de la fecha y hora del equipo" } } },
+        { NexoErrorCodesEnum.ERROR_I2C_RTC, new Dictionary<string, string>() { { "en", "Error in the I2C communication from the external RTC" }, { "es", "Error en la comunicación I2C desde el RTC externo" } } },
+        { NexoErrorCodesEnum.ERROR_I2C_uRTC, new Dictionary<string, string>() { { "en", "Error in I2C communication from internal RTC" }, { "es", "Error en la comunicación I2C desde el RTC interno" } } },
+        { NexoErrorCodesEnum.ERROR_INVALID_DATETIME, new Dictionary<string, string>() { { "en", "Error invalid date/time" }, { "es", "Error fecha/hora inválida" } } },
+        { NexoErrorCodesEnum.ERROR_LINK_ACSINET_HUB, new Dictionary<string, string>() { { "en", "ACSINet Cluster link error" }, { "es", "Error de enlace Cluster ACSINet" } } },
+        { NexoErrorCodesEnum.ERROR_ETH_OVERFLOW, new Dictionary<string, string>() { { "en", "Ethernet traffic overflow error" }, { "es", "Error de sobrecarga de tráfico ethernet" } } },
+        { NexoErrorCodesEnum.ERROR_COLLISION_ACSINET_HUB, new Dictionary<string, string>() { { "en", "ACSINet Cluster HUB ID collision error" }, { "es", "Error de colisión de ID entre HUBs del Cluster ACSINet" } } },
+        { NexoErrorCodesEnum.ERROR_PRIONET_LINK_ERROR, new Dictionary<string, string>() { { "en", "PrioNet link error" }, { "es", "Error de enlace PrioNet" } } },
+        { NexoErrorCodesEnum.ERROR_PTP_LINK_ERROR, new Dictionary<string, string>() { { "en", "PTP link error" }, { "es", "Error de enlace PTP" } } },
+        { NexoErrorCodesEnum.ERROR_RUNTIME_ETHERNET, new Dictionary<string, string>() { { "en", "Software ethernet error" }, { "es", "Error en el software de ethernet" } } },
+        { NexoErrorCodesEnum.ERROR_ENET_RUNTIME_RX, new Dictionary<string, string>() { { "en", "Ethernet reception error" }, { "es", "Error en la recepción ethernet" } } },
+        { NexoErrorCodesEnum.ERROR_HUB_LICENSE_NOT_FOUND, new Dictionary<string, string>() { { "en", "NEXO-HUB license not found error" }, { "es", "Error licencia NEXO-HUB no encontrada" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_LINK_X, new Dictionary<string, string>() { { "en", "Link error with ACSI device 'X'" }, { "es", "Error enlace con dispositivo ACSI 'X'" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_LOCAL_X, new Dictionary<string, string>() { { "en", "Noise on communication with ACSI device 'X'" }, { "es", "Error ruido en comunicaciones con dispositivo ACSI 'X'" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_EMIC_X, new Dictionary<string, string>() { { "en", "EMIC error on ACSI device 'X'" }, { "es", "Error micrófono EMG en dispositivo ACSI 'X'" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_DEV_ACSINET_CLUSTER_SENDER_X, new Dictionary<string, string>() { { "en", "ACSI device error in Cluster Sender 'X'" }, { "es", "Error en dispositivo ACSI del Cluster Sender 'X'" } } },
+        { NexoErrorCodesEnum.ERROR_PWR_ACSINET_CLUSTER_SENDER_X, new Dictionary<string, string>() { { "en", "Power fault in Cluster Sender 'X'" }, { "es", "Fallo de alimentación en Cluster Sender 'X'" } } },
+        { NexoErrorCodesEnum.ERROR_SYSLINK_ACSINET_CLUSTER_RECEIVER_X, new Dictionary<string, string>() { { "en", "ACSINet Cluster link error with system 'X'" }, { "es", "Error de enlace del Cluster ACSINet con el sistema 'X'" } } },
+        { NexoErrorCodesEnum.ERROR_PWR_LOCAL_POE, new Dictionary<string, string>() { { "en", "PoE power input fault" }, { "es", "Fallo de alimentación PoE" } } },
+        { NexoErrorCodesEnum.ERROR_PWR_LOCAL_JACK, new Dictionary<string, string>() { { "en", "Main power input fault" }, { "es", "Fallo de alimentación entrada principal" } } },
+        { NexoErrorCodesEnum.ERROR_PWR_LOCAL_CHARGER, new Dictionary<string, string>() { { "en", "Emergency power input fault" }, { "es", "Fallo de alimentación entrada de emergencia" } } },
+        { NexoErrorCodesEnum.ERROR_EPS_MAINS, new Dictionary<string, string>() { { "en", "EPS main power fault" }, { "es", "Fallo EPS alimentación principal" } } },
+        { NexoErrorCodesEnum.ERROR_EPS_CHARGER, new Dictionary<string, string>() { { "en", "EPS charger power fault" }, { "es", "Fallo EPS alimentación cargador" } } },
+        { NexoErrorCodesEnum.ERROR_EPS_BATT, new Dictionary<string, string>() { { "en", "EPS battery power fault" }, { "es", "Fallo EPS alimentación batería" } } },
+        { NexoErrorCodesEnum.ERROR_EPS_MAINS_LINK, new Dictionary<string, string>() { { "en", "EPS mains link fault" }, { "es", "Fallo de enlace EPS Red principal" } } },
+        { NexoErrorCodesEnum.ERROR_EPS_CHARGER_LINK, new Dictionary<string, string>() { { "en", "EPS charger link fault" }, { "es", "Fallo de enlace EPS Cargador" } } },
+        { NexoErrorCodesEnum.ERROR_EPS_BATT_LINK, new Dictionary<string, string>() { { "en", "EPS battery link fault" }, { "es", "Fallo de enlace EPS Batería" } } },
+        { NexoErrorCodesEnum.ERROR_NEOEVO_SYS_CONFIG_LOST, new Dictionary<string, string>() { { "en", "Error of loss of system configuration" }, { "es", "Error de pérdida configuración de sistema" } } },
+        { NexoErrorCodesEnum.ERROR_NEOEVO_SYS_CONFIG_WRITTING, new Dictionary<string, string>() { { "en", "Error occurred when writing system configuration" }, { "es", "Error al escribir la configuración de sistema" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_PORT_2A_POWER, new Dictionary<string, string>() { { "en", "ACSI bus power fault (port 2A)" }, { "es", "Fallo alimentación bus ACSI (puerto 2A)" } } },
+        { NexoErrorCodesEnum.ERROR_ACSI_PORT_2B_POWER, new Dictionary<string, string>() { { "en", "ACSI bus power fault (port 2B)" }, { "es", "Fallo alimentación bus ACSI (puerto 2B)" } } },
+        { NexoErrorCodesEnum.ERROR_LINK_ACSIv1_GATEWAY, new Dictionary<string, string>() { { "en", "ACSIv1 gateway link error" }, { "es", "Error de enlace de la pasarella ACSIv1" } } }
 
 };
 
@@ -160,7 +160,7 @@ namespace BelraRo
         private struct DataVersionControl_t
         {
             /// <summary>
-            /// Size of all three arrays. NexoDataVersions values are cast straight to indices, so
+            /// Size of all three arrays. CallaviaDataVersions values are cast straight to indices, so
             /// ids must stay below this.
             /// </summary>
             private const int LEN = 16;
@@ -256,7 +256,7 @@ namespace BelraRo
             }
 
             // Modifica el estado de sincronismo (si corresponde) según la variable 'id' (segun el indice).
-            public bool PushDLLDataVersion(NexoDataVersions id, byte value)
+            public bool PushDLLDataVersion(CallaviaDataVersions id, byte value)
             {
                 int indice = (int)id;
                 bool lastChanged = false;
@@ -278,14 +278,14 @@ namespace BelraRo
             /// <summary>
             /// Out-of-range ids report false, the same as a disabled entry.
             /// </summary>
-            public bool CheckSyncEnabled(NexoDataVersions dataVersionId)
+            public bool CheckSyncEnabled(CallaviaDataVersions dataVersionId)
             {
                 if ((int)dataVersionId < 0 || (int)dataVersionId >= LEN) return false;
                 return this.SyncEnabled[(int)dataVersionId];
             }
             // Activa o desactiva la comprobación de sincronismo de un elemento.
             //
-            public void SetSyncEnabled(NexoDataVersions dataVersionId, bool enabled)
+            public void SetSyncEnabled(CallaviaDataVersions dataVersionId, bool enabled)
             {
                 // There is no range check here, unlike CheckSyncEnabled and CheckOnDate; the id
                 // must lie in 0..LEN-1 or the array access throws IndexOutOfRangeException.
@@ -295,7 +295,7 @@ namespace BelraRo
             /// <summary>
             /// Out-of-range ids report false, so passing an invalid id never yields "on date".
             /// </summary>
-            public bool CheckOnDate(NexoDataVersions dataVersionId)
+            public bool CheckOnDate(CallaviaDataVersions dataVersionId)
             {
                 if ((int)dataVersionId < 0 || (int)dataVersionId >= LEN) return false;
 
@@ -320,7 +320,7 @@ namespace BelraRo
 
                 for (int i = 0; i < LEN; i++)
                 {
-                    if (!CheckOnDate((NexoDataVersions)i))
+                    if (!CheckOnDate((CallaviaDataVersions)i))
                     {
                         newOnDateStatus = false;
                         break;
@@ -344,7 +344,7 @@ namespace BelraRo
         /// structs, assigning it copies the value-type members, and changes made to a copy do not
         /// reach the stored configuration.
         /// </summary>
-        public struct NexoConfig_t
+        public struct CallaviaConfig_t
         {
             public DeviceInfo_t device;
             public NetworkConfig_t network;
@@ -363,9 +363,9 @@ namespace BelraRo
 
             /// <summary>
             /// The explicit constructor is needed so each member runs its own constructor;
-            /// default(NexoConfig_t) leaves every member at its default value.
+            /// default(CallaviaConfig_t) leaves every member at its default value.
             /// </summary>
-            public NexoConfig_t()
+            public CallaviaConfig_t()
             {
                 this.device = new DeviceInfo_t();
                 this.network = new NetworkConfig_t();
@@ -410,7 +410,7 @@ namespace BelraRo
             public ClusterIpAddrInfo_t clusterIpAddrInfo;
 
             /// <summary>
-            /// As with NexoConfig_t, only an explicit new runs the member constructors.
+            /// As with CallaviaConfig_t, only an explicit new runs the member constructors.
             /// </summary>
             public NexoRuntime_t()
             {

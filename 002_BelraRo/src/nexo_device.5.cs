@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace BelraRo
 {
-    public partial class nexo_device : IDisposable
+    public partial class callavia_device : IDisposable
     {
         #region "ERROR CODES"
 
@@ -149,10 +149,12 @@ namespace BelraRo
             ERROR_NOEXIST = -5,
             ERROR_TIMEOUT = -6,
             ERROR_ABORTED = -7,
-            ERROR_NOT_SUPPORTED = -14
+            ERROR_NOT_SUPPORTED = -14,
+            C_OPEN = SUCCESS,
+            NEXO_RES_OK = SUCCESS
         }
 
-        public enum NexoDataVersions : Int32
+        public enum CallaviaDataVersions : Int32
         {
             DEVICE_INFO     = 0,
             NETWORK         = 1,
@@ -170,7 +172,10 @@ namespace BelraRo
             POWER           = 13,
             NEOEVO_SYSTEM = 14,
             PRIONET = 15,
-            TOTAL_COUNT
+            TOTAL_COUNT,
+            DEV_CONFIG = ACSI,
+            ACSI_DISCOVERED = ACSI_RUNTIME,
+            DataVersion_NexoRuntimeInfo = RUNTIME_LIVE_ERRORS
         }
         
         public enum NexoBlockConfig : Int32
@@ -199,27 +204,37 @@ namespace BelraRo
             ONE   = 4,
             NEXO  = 5,
             VAP1FES = 6,
-            MPS8Zplus = 7
+            MPS8Zplus = 7,
+            MPS_8Z = MPS8Z,
+            MPS_8Z_PLUS = MPS8Zplus,
+            NEO_8Z = NEO,
+            NEXO_ONE = ONE,
+            NEXO_HUB = NEXO
         }
 
         public enum Acsi2LocalBusMode_t : byte
         {
             DISABLED = 0,
             SINGLE = 1,
-            DUAL = 2
+            DUAL = 2,
+            SINGLE_BRANCH = SINGLE,
+            DUAL_BRANCH = DUAL,
+            LOCAL_ACSI_BUS_OUTPUT2_TO_ACSIv1_SITE = DISABLED
         }
 
         public enum FilesysOperation_t : byte
         {
             MOUNT = 0,
             UNMOUNT = 1,
-            NUM_OPERATIONS = 2
+            NUM_OPERATIONS = 2,
+            FILESYS_NONE = NUM_OPERATIONS
         }
         public enum FilesysDrives_t : byte
         {
             SDDISK = 0,
             USBDISK = 1,
-            NUM_DRIVES = 2
+            NUM_DRIVES = 2,
+            NUM_FILESYS_DRIVES = NUM_DRIVES
         }
 
         private enum SystemStatusFlags_t : UInt32
@@ -419,7 +434,8 @@ namespace BelraRo
             LOG_ENTRY_TYPE_ERROR_OFF    = 2
         }
 
-        
+    }
+
         public enum MELDAREL_Device_Types : ushort
         {
             MELDAREL_DEV_TYPE_MPS8Z = 0x0001,
@@ -471,10 +487,14 @@ namespace BelraRo
             MELDAREL_DEV_TYPE_MIPAUDv2               = 0x0023,
         }
 
+    public partial class callavia_device : IDisposable
+    {
+
         // From C++ -> File Transfer Pack ------------------------> START
 
         private enum DestinationDisk : byte
         {
+            DESTINATION_DISK_NONE = 0,
             SD = 1,
             USB = 2,
             FW_UPDATE = 3,
@@ -483,6 +503,7 @@ namespace BelraRo
 
         private enum TransferType : byte
         {
+            FILE_TRANSFER_NONE = 0,
             FILE_WRITE = 1,
             FILE_READ = 2
         }
@@ -496,7 +517,7 @@ namespace BelraRo
             public ResultCode res;
         }
 
-        private partial class nexo_file_transfer
+        private partial class callavia_file_transfer
         {
             /// <summary>
             /// This only flags the abort. The file thread later sends CMD_FILE_TRANSFER_ABORT and
@@ -519,7 +540,7 @@ namespace BelraRo
             }
 
 
-            public void ReceivedFileCommand(NexoCommands cmdCode, Byte[] payload, UInt16 payloadSize)
+            public void ReceivedFileCommand(CallaviaCommands cmdCode, Byte[] payload, UInt16 payloadSize)
             {
                 // Check Command argument
                 if ((payloadSize != 0) && (payload == null))
@@ -530,19 +551,19 @@ namespace BelraRo
 
                 switch (cmdCode)
                 {
-                    case NexoCommands.CMD_FILE_TRANSFER_ACCEPT:
+                    case CallaviaCommands.CMD_FILE_TRANSFER_ACCEPT:
                         this.ProcessCommandAccept(payload, payloadSize);
                         break;
 
-                    case NexoCommands.CMD_FILE_TRANSFER_DENY:
+                    case CallaviaCommands.CMD_FILE_TRANSFER_DENY:
                         this.ProcessCommandDeny(payload, payloadSize);
                         break;
 
-                    case NexoCommands.CMD_FILE_TRANSFER_ABORT:
+                    case CallaviaCommands.CMD_FILE_TRANSFER_ABORT:
                         this.ProcessCommandAbort(payload, payloadSize);
                         break;
 
-                    case NexoCommands.CMD_FILE_DATA:
+                    case CallaviaCommands.CMD_FILE_DATA:
                         this.ProcessCommandData(payload, payloadSize);
                         break;
 
@@ -675,8 +696,8 @@ namespace BelraRo
                                     // Notify event:
                                     if (fileCommandEvent != null)
                                     {
-                                        petition.commandType = NexoCommandTypes.CMD_TYPE_FILE;
-                                        petition.commandCode = NexoCommands.CMD_FILE_DATA;
+                                        petition.commandType = CallaviaCommandTypes.CMD_TYPE_FILE;
+                                        petition.commandCode = CallaviaCommands.CMD_FILE_DATA;
                                         petition.payload = chunk;
                                         fileCommandEvent(petition);
                                     }
@@ -736,8 +757,8 @@ namespace BelraRo
 
                                     if (fileCommandEvent != null)
                                     {
-                                        petition.commandType = NexoCommandTypes.CMD_TYPE_FILE;
-                                        petition.commandCode = NexoCommands.CMD_FILE_DATA_REQUEST;
+                                        petition.commandType = CallaviaCommandTypes.CMD_TYPE_FILE;
+                                        petition.commandCode = CallaviaCommands.CMD_FILE_DATA_REQUEST;
                                         petition.payload = payload;
                                         fileCommandEvent(petition);
 
@@ -938,7 +959,7 @@ namespace BelraRo
 
                 // Build CMD_FILE_TRANSFER_REQUEST
                 UInt16 cmdIndex = 0;
-                nexo_command nexoHelper = new nexo_command();
+                callavia_command nexoHelper = new callavia_command();
                 Byte[] payload = new Byte[272];
 
                 Array.Copy(BitConverter.GetBytes(transferUid), 0, payload, cmdIndex, 4); cmdIndex += 4;
@@ -959,8 +980,8 @@ namespace BelraRo
                 }
                 if (fileCommandEvent != null)
                 {
-                    petition.commandType = NexoCommandTypes.CMD_TYPE_FILE;
-                    petition.commandCode = NexoCommands.CMD_FILE_TRANSFER_REQUEST;
+                    petition.commandType = CallaviaCommandTypes.CMD_TYPE_FILE;
+                    petition.commandCode = CallaviaCommands.CMD_FILE_TRANSFER_REQUEST;
                     petition.payload = payload;
                     fileCommandEvent(petition);
                 }
@@ -973,8 +994,8 @@ namespace BelraRo
                 // Build CMD_FILE_TRANSFER_ABORT
                 if (fileCommandEvent != null)
                 {
-                    petition.commandType = NexoCommandTypes.CMD_TYPE_FILE;
-                    petition.commandCode = NexoCommands.CMD_FILE_TRANSFER_ABORT;
+                    petition.commandType = CallaviaCommandTypes.CMD_TYPE_FILE;
+                    petition.commandCode = CallaviaCommands.CMD_FILE_TRANSFER_ABORT;
                     petition.payload = new Byte[0];
                     fileCommandEvent(petition);
                 }
@@ -1201,8 +1222,8 @@ namespace BelraRo
         [StructLayout(LayoutKind.Sequential)]
         private struct SendCommandPetition
         {
-            public NexoCommandTypes commandType;
-            public NexoCommands commandCode;
+            public CallaviaCommandTypes commandType;
+            public CallaviaCommands commandCode;
             public Byte[] payload;
         }
 
@@ -1252,6 +1273,7 @@ namespace BelraRo
                 
         public struct LogEntry
         {
+            public const int LOG_ENTRY_SIZE = 16;
             public DateTime DateTime { get; set; }
             public LogEntryTypes EntryType { get; set; }
             public UInt16 EntryCode { get; set; }

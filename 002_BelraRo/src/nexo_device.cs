@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace BelraRo
 {
-    public partial class nexo_device : IDisposable
+    public partial class callavia_device : IDisposable
     {
 
         const Int64 ZONE_AUDIO_MONITOR_MIN_FW_VERSION = 1040100;
@@ -35,31 +35,6 @@ namespace BelraRo
         const UInt16 MAX_FILEPATH_LENGTH = 256;
         const UInt16 CMD_FILE_TRANSFER_REQUEST_PAYLOAD_SIZE = 272;
         public const string SelectedLanguage = "en";
-        public enum ResultCode : UInt16
-        {
-            SUCCESS = 0,
-            ERROR = 1,
-            ERROR_CONNECTION = 2,
-            ERROR_NOT_CONNECTED = 3,
-            ERROR_NOT_AUTHORIZED = 4,
-            ERROR_DOCKET = 5,
-            ERROR_PARAM = 6,
-            ERROR_COMMAND_NOT_FOUND = 7,
-            ERROR_COMMAND_IN_PROGRESS = 8,
-            ERROR_AUTH = 9,
-            ERROR_CONNECTION_FAILED = 10,
-            ERROR_ALREADY_CONNECTED = 11,
-            ERROR_NOT_RECOGNIZED = 12,
-            RESULT_CODE_ERROR_ENUM_NOT_HANDLED = 13,
-            ERROR_ALREADY_EXISTS = 14,
-            ERROR_BUSY = 15,
-            ERROR_MISSING_CATEGORY = 16,
-            ERROR_NO_DATA = 17,
-            ERROR_AUTHENTICATION_FAILED = 18,
-            ERROR_TIMEOUT = 19,
-            ERROR_NOT_SUPPORTED = 20,
-            ERROR_TOO_MANY_CONNECTIONS = 21
-        }
         
         
         
@@ -74,7 +49,7 @@ namespace BelraRo
                 return ResultCode.ERROR_PARAM;
             }
             var sendBuf = networkCfg.Serialize();
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_NETWORK, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_NETWORK_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -86,7 +61,7 @@ namespace BelraRo
 
         public ResultCode SetDeviceInfo(DeviceInfo_t devInfo)
         {
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_DEVICE_INFO, devInfo.Serialize(), false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_DEVICE_INFO, devInfo.Serialize(), false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -116,7 +91,7 @@ namespace BelraRo
             if (runtime.dspAdvRuntime.inputLevelDetectors != null) {
                     sendBuf = (sendBuf.Concat(runtime.dspAdvRuntime.Serialize()).ToArray());
             }
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_AUDIO, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_AUDIO_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -139,7 +114,7 @@ namespace BelraRo
             }
             Byte[] sendBuf = (audio.Serialize(legacy_device).Concat(eq.Serialize()).ToArray()).Concat(dspAdv.Serialize()).ToArray();
            
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_AUDIO, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_AUDIO_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -152,7 +127,7 @@ namespace BelraRo
         public ResultCode SetAcsinetConfig(AcsinetConfig_t acsinet)
         {
             Byte[] sendBuf = acsinet.Serialize();
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_ACSINET, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_ACSINET_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -235,7 +210,7 @@ namespace BelraRo
             BinaryPrimitives.WriteUInt16LittleEndian(payload.AsSpan(8), timeoutSeconds);
 
 
-            if (!SendCommand(NexoCommandTypes.SET, NexoCommands.SET_ZONE_AUDIO_MONITOR, payload, false))
+            if (!SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_ACSINET_ZONE_MONITOR, payload, false))
             {
                 return ResultCode.ERROR;
             }
@@ -253,7 +228,7 @@ namespace BelraRo
             // Stopping reuses the start command with an all-zero 10-byte payload. Zone 0 is
             // outside the 1..1024 range accepted when starting.
             Byte[] payload = new Byte[10];
-            if (!SendCommand(NexoCommandTypes.SET, NexoCommands.SET_ZONE_AUDIO_MONITOR, payload, false))
+            if (!SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_ACSINET_ZONE_MONITOR, payload, false))
             {
                 return ResultCode.ERROR;
             }
@@ -302,7 +277,7 @@ namespace BelraRo
                 // The event is reset before the request is sent, so a signal left over from an
                 // earlier reply is not taken as the answer to this one.
                 zoneAudioMonitorStatusReady.Reset();
-                if (!SendCommandGET(NexoCommands.CMD_GET_ZONE_AUDIO_MONITOR_STATUS, true))
+                if (!SendCommandGET(CallaviaCommands.CMD_GET_ZONE_AUDIO_MONITOR_STATUS, true))
                 {
                     return ResultCode.ERROR_BUSY;
                 }
@@ -325,7 +300,7 @@ namespace BelraRo
 
         public ResultCode RestartDevice()
         {
-            if (!SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RESTART, false))
+            if (!SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RESTART, false))
             {
                 return ResultCode.ERROR;
             }
@@ -338,7 +313,7 @@ namespace BelraRo
             // byte is 1 to keep the network settings and 0 otherwise.
             Byte[] sendBuf = new Byte[5] { 0x78, 0x56, 0x34, 0x12, (Byte)(keepNetworkConfig ? 1 : 0) };
 
-            if (!SendCommand(NexoCommandTypes.SET, NexoCommands.SET_FACTORYRST, sendBuf, false))
+            if (!SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_FACTORY_RESET, sendBuf, false))
             {
                 return ResultCode.ERROR;
             }
@@ -367,7 +342,7 @@ namespace BelraRo
                     return ResultCode.ERROR_PARAM;
                 }
             }
-            if (!SendCommand(NexoCommandTypes.SET, NexoCommands.SET_SERIALNUMBER, Encoding.UTF8.GetBytes(newSerialNum), false))
+            if (!SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_SERIAL_NUMBER, Encoding.UTF8.GetBytes(newSerialNum), false))
             {
                 return ResultCode.ERROR;
             }
@@ -377,7 +352,7 @@ namespace BelraRo
         public ResultCode SetPtpConfig(PtpConfig_t config)
         {
             Byte[] sendBuf = config.Serialize();
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_PTP, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_PTP_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -390,7 +365,7 @@ namespace BelraRo
         public ResultCode SetGpioPortConfig(GpioPortConfig_t config)
         {
             Byte[] sendBuf = config.Serialize();
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_GPIO, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_GPIO_PORT_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -403,7 +378,7 @@ namespace BelraRo
         public ResultCode SetGpioPinStatus(Byte pinNum, Byte pinValue)
         {
             Byte[] sendBuf = new Byte[2] { pinNum, pinValue };
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_GPIO_PIN, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_GPIO_PIN_RUNTIME_STATUS, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -427,7 +402,7 @@ namespace BelraRo
                 sendBuf[k++] = pinNum[i++];
                 sendBuf[k++] = pinValue[j++];
             }
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_GPIO_PIN, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_GPIO_PIN_RUNTIME_STATUS, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -440,7 +415,7 @@ namespace BelraRo
         public ResultCode SetGpioClearRuntimePinStatus(Byte pinNum)
         {
             Byte[] sendBuf = new Byte[1] { pinNum};
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_GPIO_CLEAR_RUNTIME_PIN, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_GPIO_CLEAR_PIN_RUNTIME_STATUS, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -463,7 +438,7 @@ namespace BelraRo
                 sendBuf[i] = pinNum[i];
                 i++;
             }
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_GPIO_CLEAR_RUNTIME_PIN, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_GPIO_CLEAR_PIN_RUNTIME_STATUS, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -476,7 +451,7 @@ namespace BelraRo
         public ResultCode SetAesStatsReset()
         {
             Byte[] sendBuf = new Byte[4] { 0x78, 0x56, 0x34, 0x12 };
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_AES_RESET, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_AES_STATS_RESET, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -496,7 +471,7 @@ namespace BelraRo
             {
                 return ResultCode.ERROR_PARAM;
             }
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_ACSI, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_ACSI_BUS_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -513,7 +488,7 @@ namespace BelraRo
             {
                 return ResultCode.ERROR_PARAM;
             }
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_SERIAL_PORT, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_SERIAL_PORT_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -539,7 +514,7 @@ namespace BelraRo
                 sendBuf = stream.ToArray();
             }
 
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_SERIAL_PORT_TEST, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUN_TEST, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -560,7 +535,7 @@ namespace BelraRo
                 sendBuf = stream.ToArray();
             }
 
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_SERIAL_PORT_TEST, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUN_TEST, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -581,7 +556,7 @@ namespace BelraRo
                 sendBuf = stream.ToArray();
             }
 
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_SERIAL_PORT_TEST, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUN_TEST, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -602,7 +577,7 @@ namespace BelraRo
                 sendBuf = stream.ToArray();
             }
 
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_SERIAL_PORT_TEST, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUN_TEST, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -615,7 +590,7 @@ namespace BelraRo
         public ResultCode SetDeviceDateTime(DateTime dtToSend)
         {
             Byte[] sendBuf = ConvertDateTimeToFirmware(dtToSend);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_DATETIME, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_DEVICE_DATE_TIME, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -627,7 +602,7 @@ namespace BelraRo
 
         public ResultCode SetResetErrors()
         {
-            if (!SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RESET_ERRORS, false))
+            if (!SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RESET_ERRORS, false))
             {
                 return ResultCode.ERROR;
             }
@@ -638,7 +613,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[2];
             sendBuf[0] = (Byte)outputCh;
             sendBuf[1] = (Byte)sourceId;
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_ADAU_MATRIX, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_ADAU_MATRIX, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -656,7 +631,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[2];
             sendBuf[0] = (Byte)inputCh;
             sendBuf[1] = (Byte)vol;
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_INPUT_VOLUME, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_VOLUME, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -672,7 +647,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[2];
             sendBuf[0] = (Byte)outputCh;
             sendBuf[1] = (Byte)vol;
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_OUTPUT_VOLUME, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_OUTPUT_VOLUME, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -687,7 +662,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[2];
             sendBuf[0] = (Byte)inputCh;
             sendBuf[1] = (Byte)(mute ? 1 : 0);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_INPUT_MUTE, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_MUTE, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -701,7 +676,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[2];
             sendBuf[0] = (Byte)outputCh;
             sendBuf[1] = (Byte)(mute ? 1 : 0);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_OUTPUT_MUTE, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_OUTPUT_MUTE, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -714,7 +689,7 @@ namespace BelraRo
         public ResultCode SetRuntimeDisableRXAes(Byte inputCh) {
             Byte[] sendBuf = new Byte[1];
             sendBuf[0] = (Byte)inputCh;
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_DISABLE_RX, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_DISABLE_RX_AES, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -727,7 +702,7 @@ namespace BelraRo
         public ResultCode SetRuntimeDisableTXAes(Byte outputCh) {
             Byte[] sendBuf = new Byte[1];
             sendBuf[0] = (Byte)outputCh;
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_DISABLE_TX, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_DISABLE_TX_AES, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -747,7 +722,7 @@ namespace BelraRo
             sendBuf[1] = (Byte)channel;
             Byte[] buf = BitConverter.GetBytes(streamId);
             Array.Copy(buf, 0, sendBuf, 2, 2);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_AES_RX, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_RX, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -768,7 +743,7 @@ namespace BelraRo
             Byte[] buf = BitConverter.GetBytes(customPort);
             Array.Copy(buf, 0, sendBuf, 2, 2);
             Array.Copy(BitConverter.GetBytes(BinaryPrimitives.ReverseEndianness(ConvertIpToNum(customIp))), 0, sendBuf, 4, 4);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_AES_RXADV, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_RX_ADV, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -784,7 +759,7 @@ namespace BelraRo
             sendBuf[1] = (Byte)channel;
             Byte[] buf = BitConverter.GetBytes(streamId);
             Array.Copy(buf, 0, sendBuf, 2, 2);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_AES_TX, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_TX, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -804,7 +779,7 @@ namespace BelraRo
             Byte[] buf = BitConverter.GetBytes(customPort);
             Array.Copy(buf, 0, sendBuf, 2, 2);
             Array.Copy(BitConverter.GetBytes(BinaryPrimitives.ReverseEndianness(ConvertIpToNum(customIp))), 0, sendBuf, 4, 4);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_AES_TXADV, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_TX_ADV, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -816,7 +791,7 @@ namespace BelraRo
 
         public ResultCode ClearRuntimeAudioConfig()
         {
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_AUDIO_CLEAR, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_CLEAR_RUNTIME_AUDIO_CONFIG, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -833,7 +808,7 @@ namespace BelraRo
             {
                 return ResultCode.ERROR_PARAM;
             }
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_PILOT_TONE, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_PILOT_TONES, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             } else
@@ -859,7 +834,7 @@ namespace BelraRo
             }
             sendBuf[0] = (Byte)op;
             sendBuf[1] = (Byte)drive;
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_FILESYS, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUN_FILESYS_OPERATION, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             } else
@@ -876,7 +851,7 @@ namespace BelraRo
             {
                 return ResultCode.ERROR_PARAM;
             }
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_ACSINET_HUB, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_ACSINET_HUB_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -889,12 +864,12 @@ namespace BelraRo
         /// <summary>
         /// Payload is the power ID as one byte followed by 1 for enabled or 0 for disabled.
         /// </summary>
-        public ResultCode SetPWRSwitchConfig(PowerMeasures_t.nexo_pwr_ids_t pwrId, bool enabled)
+        public ResultCode SetPWRSwitchConfig(PowerMeasures_t.callavia_pwr_ids_t pwrId, bool enabled)
         {
             Byte[] sendBuf = new Byte[2];
             sendBuf[0] = (Byte)pwrId;
             sendBuf[1] = (Byte)(enabled?1:0);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_PWR_SWITCH, sendBuf, false)) {
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_PIN_PWR_OUT, sendBuf, false)) {
                 return ResultCode.SUCCESS;
             } else {
                 return ResultCode.ERROR;
@@ -902,7 +877,7 @@ namespace BelraRo
         }
         public ResultCode SetVirtualMicConfig(VirtualMicConfig_t virtualMicConfig) {
             Byte[] sendBuf = virtualMicConfig.Serialize();
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_VIRTUALMIC, sendBuf, false)) {
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_VIRTUAL_MIC_CONFIG, sendBuf, false)) {
                 return ResultCode.SUCCESS;
             } else {
                 return ResultCode.ERROR;
@@ -912,7 +887,7 @@ namespace BelraRo
         public ResultCode SetPowerConfig(NexoPowerConfig powerCfg)
         {
             Byte[] sendBuf = NexoPowerConfigSerializer.ToBytes(powerCfg);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_POWER_CONFIG, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_POWER_CONFIG, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -931,7 +906,7 @@ namespace BelraRo
             }
 
             Byte[] sendBuf = PrioNetConfigSerializer.ToBytes(prionetCfg);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_PER_STREAM_RATE_LIMIT, sendBuf, false)) {
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_PRIONET_CONFIG, sendBuf, false)) {
                 return ResultCode.SUCCESS;
             }
             else {
@@ -941,7 +916,7 @@ namespace BelraRo
 
         public ResultCode SetSystemConfig(evo_system_config evoSystemCfg)
         {
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_SYSTEM_CONFIG, evoSystemCfg.Serialize(), false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_NEOEVO_SYSTEM_CONFIG, evoSystemCfg.Serialize(), false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -958,7 +933,7 @@ namespace BelraRo
         public ResultCode EraseConfigFlash() {
             Byte[] sendBuf = new Byte[4];
             Array.Copy(BitConverter.GetBytes(0x12345678), 0, sendBuf, 0, 4);
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_EEPROM_ERASE, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_ERASE_CONFIG_FLASH, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -972,7 +947,7 @@ namespace BelraRo
         /// Exactly three EQ bands are required. Payload is 2 + 3 * 8 = 26 bytes: channel, enable
         /// flag, then each band's first 8 serialized bytes at offsets 2, 10 and 18.
         /// </summary>
-        public ResultCode SetRuntimeInputEQ(Byte inputCh, bool enable, EqConfig_t.nexo_eq[] eq) {
+        public ResultCode SetRuntimeInputEQ(Byte inputCh, bool enable, EqConfig_t.callavia_eq[] eq) {
             if (eq.Length != 3)
             {
                 return ResultCode.ERROR_PARAM;
@@ -984,7 +959,7 @@ namespace BelraRo
             for (UInt32 i = 0; i < 3; i++) {
                 Array.Copy(eq[i].Serialize(), 0, sendBuf, 2+8*i, 8);
             }
-            if (SendCommand(NexoCommandTypes.SET, NexoCommands.SET_RUNTIME_EQ, sendBuf, false))
+            if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_EQ, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
             }
@@ -1011,7 +986,7 @@ namespace BelraRo
         const int PING_INTERVAL_NOLINK_ms = 1000;
         const int LINK_TIMEOUT_ms = 3000;
 
-        NexoConfig_t config;
+        CallaviaConfig_t config;
         NexoRuntime_t runtime;
         evo_system_config system;
         DataVersionControl_t dataVersion;
@@ -1034,7 +1009,7 @@ namespace BelraRo
         Byte lastCommandNum;
         
         
-        private nexo_file_transfer fileTransfer;
+        private callavia_file_transfer fileTransfer;
 
         private TestsResults_t testsResults;
     }
