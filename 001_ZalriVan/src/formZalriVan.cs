@@ -1332,6 +1332,7 @@ namespace ZalriVan
             // This string is read back by Timer1_Tick through ParseExact. If the format changes,
             // the parse format there must change with it.
             dataGridViewRow.Cells[5].Value = DateTime.Now.ToString("HH:mm:ss");
+            this.dgDevices_SelectionChanged(null, null);
         }
 
         private int devTable_SeekDevice(MELDAREL.Tools.ZalriVan.sMELDAREL_DEVICE dev)

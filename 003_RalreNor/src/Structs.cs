@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Net;
 using System.Runtime.InteropServices;
+using BelraRo;
 
 namespace RalreNor
 {
@@ -359,8 +360,7 @@ namespace RalreNor
 
         public string lastSeen
         {
-            // Text form of the last-seen time; it is not kept in step with lastSeenData and is not
-            // used by IsDisconnected.
+            // Text form of the last-seen time; it is not used by IsDisconnected.
             set;
             get;
         }

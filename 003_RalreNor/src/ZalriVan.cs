@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.Net;
 using System.Reflection;
 using MELDAREL.Tools;
 using RalreNor;
+using BelraRo;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -29,6 +31,7 @@ namespace RalreNor
         private ZalriVan_Protocol_Software_Reset softwareReset;
         private ZalriVan_Protocol_Enable_Broadcast enableBroadcast;
         private ZalriVan_Protocol_Disable_Broadcast disableBroadcast;
+        private ZalriVan_Protocol_Factory_Reset factoryReset;
         private List<MELDAREL_Device_Timed> deviceList;
         private List<MELDAREL_Device_ACSI> ACSIDeviceList;
         private ZalriVan_Protocol_Session session;
@@ -39,6 +42,9 @@ namespace RalreNor
 
         private bool requestUnicastResponse;
         private bool unicastRequest;
+
+        // Group address of the discovery protocol; the appSetting "discovery_addr" replaces it.
+        private static readonly string groupAddress = ConfigurationManager.AppSettings["discovery_addr"] ?? "224.0.2.11";
 
         public event EventHandler? DeviceListChangedEvent;
         public event EventHandler? DeviceACSIListChangedEvent;
@@ -80,6 +86,7 @@ namespace RalreNor
             softwareReset = new ZalriVan_Protocol_Software_Reset();
             enableBroadcast = new ZalriVan_Protocol_Enable_Broadcast();
             disableBroadcast = new ZalriVan_Protocol_Disable_Broadcast();
+            factoryReset = new ZalriVan_Protocol_Factory_Reset();
             session = new ZalriVan_Protocol_Session();
             session.LoginEvent += Session_LoginEvent;
             session.HeartBeatEvent += Session_HeartBeatEvent;
@@ -89,7 +96,7 @@ namespace RalreNor
             ACSIDeviceList = new List<MELDAREL_Device_ACSI>();
 
             sckM = new UDP();
-            sckM.RemoteHost = "224.0.2.11";
+            sckM.RemoteHost = groupAddress;
             sckM.RemotePort = 60001;
             sckM.LocalPort = 60002;
             if (networkInterfaceName != null && networkInterfaceName.Length > 0)
@@ -97,7 +104,7 @@ namespace RalreNor
                 sckM.SelectNetworkInterface(networkInterfaceName);
             }
             sckM.Bind();
-            sckM.AddMulticast(IPAddress.Parse("224.0.2.11"));
+            sckM.AddMulticast(IPAddress.Parse(groupAddress));
             sckM.DataArrival += DataArrivalEventHandler;
             this.requestUnicastResponse = requestUnicastResponse;
             this.unicastRequest = unicastRequest;
@@ -144,14 +151,14 @@ namespace RalreNor
         {
             // Send discover request
             discoverRequest.SetUnicastResponse(Convert.ToByte(requestUnicastResponse));
-            sckM.SendData(discoverRequest.GetSerializedPacket(), IPAddress.Parse("224.0.2.11"), 60001);
+            sckM.SendData(discoverRequest.GetSerializedPacket(), IPAddress.Parse(groupAddress), 60001);
         }
 
         public void SendACSIRequest()
         {
             // Send discover request
             extendedDiscoverRequest.SetUnicastResponse(Convert.ToByte(requestUnicastResponse));
-            sckM.SendData(extendedDiscoverRequest.GetSerializedPacket(), IPAddress.Parse("224.0.2.11"), 60001);
+            sckM.SendData(extendedDiscoverRequest.GetSerializedPacket(), IPAddress.Parse(groupAddress), 60001);
         }
 
         public void SendACSIRequest(IPAddress? unicastRequestAddress)
@@ -175,13 +182,24 @@ namespace RalreNor
             }
         }
 
-        public void SendIdentify(MELDAREL_Device_t device)
+        public void SendIdentify(MELDAREL_Device_t device, ushort seconds = 0)
         {
             // Send identify request
             if (device != null)
             {
                 identifyRequest.SetMacAddress((unicastRequest) ? new byte[6] : device.MACAddressInByte);
-                sckM.SendData(identifyRequest.GetSerializedPacket(), (unicastRequest) ? device.IPAddressEffective : IPAddress.Parse("224.0.2.11"), 60001);
+                identifyRequest.SetDuration(seconds);
+                sckM.SendData(identifyRequest.GetSerializedPacket(), (unicastRequest) ? device.IPAddressEffective : IPAddress.Parse(groupAddress), 60001);
+            }
+        }
+
+        public void SendFactoryReset(MELDAREL_Device_t device)
+        {
+            // Send factory reset
+            if (device != null)
+            {
+                factoryReset.SetMacAddress((unicastRequest) ? new byte[6] : device.MACAddressInByte);
+                sckM.SendData(factoryReset.GetSerializedPacket(), (unicastRequest) ? device.IPAddressEffective : IPAddress.Parse(groupAddress), 60001);
             }
         }
 
@@ -197,7 +215,7 @@ namespace RalreNor
                 
                 loginRequest.SetUnicastResponse(Convert.ToByte(requestUnicastResponse));
                 loginRequest.SetMacAddress((unicastRequest) ? new byte[6] : device.MACAddressInByte);
-                sckM.SendData(loginRequest.GetSerializedPacket(), (unicastRequest) ? device.IPAddressEffective : IPAddress.Parse("224.0.2.11"), 60001);
+                sckM.SendData(loginRequest.GetSerializedPacket(), (unicastRequest) ? device.IPAddressEffective : IPAddress.Parse(groupAddress), 60001);
             }
         }
 
@@ -211,7 +229,7 @@ namespace RalreNor
             lastNetworkTimestamp = DateTime.Now;
 
             // Send login send ack response
-            sckM.SendData(login.GetSerializedPacket(), (unicastRequest) ? session.Device.IPAddressEffective : IPAddress.Parse("224.0.2.11"), 60001);
+            sckM.SendData(login.GetSerializedPacket(), (unicastRequest) ? session.Device.IPAddressEffective : IPAddress.Parse(groupAddress), 60001);
         }
 
         private void SendHeartBeat()
@@ -221,7 +239,7 @@ namespace RalreNor
                 // Send heartbeat
                 heartbeat.SetUnicastResponse(Convert.ToByte(requestUnicastResponse));
                 heartbeat.SetMacAddress((unicastRequest) ? new byte[6] : session.Device.MACAddressInByte);
-                sckM.SendData(heartbeat.GetSerializedPacket(), (unicastRequest) ? session.Device.IPAddressEffective : IPAddress.Parse("224.0.2.11"), 60001);
+                sckM.SendData(heartbeat.GetSerializedPacket(), (unicastRequest) ? session.Device.IPAddressEffective : IPAddress.Parse(groupAddress), 60001);
             }
         }
 
@@ -232,7 +250,7 @@ namespace RalreNor
                 // Send software reset
                 softwareReset.SetMacAddress((unicastRequest) ? new byte[6] : session.Device.MACAddressInByte);
                 softwareReset.SetSessionID((ushort)IPAddress.HostToNetworkOrder((short)session.Id));
-                sckM.SendData(softwareReset.GetSerializedPacket(), (unicastRequest) ? session.Device.IPAddressEffective : IPAddress.Parse("224.0.2.11"), 60001);
+                sckM.SendData(softwareReset.GetSerializedPacket(), (unicastRequest) ? session.Device.IPAddressEffective : IPAddress.Parse(groupAddress), 60001);
             }
         }
 
@@ -242,7 +260,7 @@ namespace RalreNor
             if (device != null)
             {
                 enableBroadcast.SetMacAddress(device.MACAddressInByte);
-                sckM.SendData(enableBroadcast.GetSerializedPacket(), (multicast) ? IPAddress.Parse("224.0.2.11") : device.IPAddressEffective, 60001);
+                sckM.SendData(enableBroadcast.GetSerializedPacket(), (multicast) ? IPAddress.Parse(groupAddress) : device.IPAddressEffective, 60001);
             }
         }
 
@@ -252,7 +270,7 @@ namespace RalreNor
             if (device != null)
             {
                 disableBroadcast.SetMacAddress(device.MACAddressInByte);
-                sckM.SendData(disableBroadcast.GetSerializedPacket(), IPAddress.Parse("224.0.2.11"), 60001);
+                sckM.SendData(disableBroadcast.GetSerializedPacket(), IPAddress.Parse(groupAddress), 60001);
             }
         }
 
@@ -264,7 +282,7 @@ namespace RalreNor
                 configRequest.SetUnicastResponse(Convert.ToByte(requestUnicastResponse));
                 configRequest.SetParams(session.Id, device.IPAddressStatic, device.SubnetMask, device.Gateway, device.NetworkFlags);
                 configRequest.SetMacAddress((unicastRequest) ? new byte[6] : session.Device.MACAddressInByte);
-                sckM.SendData(configRequest.GetSerializedPacket(), (unicastRequest) ? device.IPAddressEffective : IPAddress.Parse("224.0.2.11"), 60001);
+                sckM.SendData(configRequest.GetSerializedPacket(), (unicastRequest) ? device.IPAddressEffective : IPAddress.Parse(groupAddress), 60001);
                 runtimeFlags |= 4;
                 lastNetworkTimestamp = DateTime.Now;
             }
@@ -289,7 +307,7 @@ namespace RalreNor
             if (session.Device != null)
             {
                 logout.SetMacAddress((unicastRequest) ? new byte[6] : session.Device.MACAddressInByte);
-                sckM.SendData(logout.GetSerializedPacket(), (unicastRequest) ? session.Device.IPAddressEffective : IPAddress.Parse("224.0.2.11"), 60001);
+                sckM.SendData(logout.GetSerializedPacket(), (unicastRequest) ? session.Device.IPAddressEffective : IPAddress.Parse(groupAddress), 60001);
                 session.End();
             }
         }
@@ -583,6 +601,7 @@ namespace RalreNor
             dev.Gateway = IPAddress.Parse(resp.ipGateway.ToString());
             dev.NetworkFlags = resp.networkFlags;
             dev.lastSeen = DateTime.Now.ToString("HH:mm:ss");
+            dev.lastSeenData = DateTime.Now;
             dev.NetworkFlags = (UInt32)IPAddress.NetworkToHostOrder((Int32)resp.networkFlags);
             dev.bootloaderVersion = System.Text.Encoding.Default.GetString(resp.bootloaderVerText).Trim('\0');
         }
@@ -604,6 +623,7 @@ namespace RalreNor
             dev.Gateway = IPAddress.Parse(resp.discover.ipGateway.ToString());
             dev.NetworkFlags = resp.discover.networkFlags;
             dev.lastSeen = DateTime.Now.ToString("HH:mm:ss");
+            dev.lastSeenData = DateTime.Now;
             dev.NetworkFlags = (UInt32)IPAddress.NetworkToHostOrder((Int32)resp.discover.networkFlags);
             dev.bootloaderVersion = System.Text.Encoding.Default.GetString(resp.discover.bootloaderVerText).Trim('\0');
             dev.devErrorFlags = resp.devErrorFlags;
