@@ -252,6 +252,7 @@ namespace BelraRo
         public void RequestTestsResults() { SendCommandGET(CallaviaCommands.CMD_GET_TESTS_RESULTS); }
         public void RequestDeviceDateTime() { SendCommandGET(CallaviaCommands.CMD_GET_DEVICE_DATE_TIME); }
         public void RequestPowerRuntimeMeasures() { SendCommandGET(CallaviaCommands.CMD_GET_POWER_RUNTIME_MEASURES); }
+        public void RequestGpioPortRuntimeStatus() { SendCommandGET(CallaviaCommands.CMD_GET_GPIO_PORT_RUNTIME_STATUS); }
         /// <summary>
         /// Both of these use the high-priority flag, the same one the sync requests use.
         /// </summary>
@@ -348,6 +349,11 @@ namespace BelraRo
                     {
                         ProcessGpioConfig(ref cmd);
                         if (CheckItemOnDate(CallaviaDataVersions.GPIO)) OnDateDataVersionEvent?.Invoke(CallaviaDataVersions.GPIO);
+                        break;
+                    }
+                case CallaviaCommands.CMD_GET_GPIO_PORT_RUNTIME_STATUS:
+                    {
+                        ProcessGpioPortRuntimeStatus(ref cmd);
                         break;
                     }
 

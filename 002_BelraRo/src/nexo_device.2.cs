@@ -86,7 +86,7 @@ namespace BelraRo
             byte cp = cmd.payload[0];
             GpioPortStatus_t pay = new GpioPortStatus_t();
 
-            if (GpioPortStatus_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref pay)) { runtime.gpioStatus = pay; dataVersion.PushDLLDataVersion(CallaviaDataVersions.GPIO, cp); }
+            if (GpioPortStatus_t.Deserialize(cmd.payload.Skip(1).ToArray(), ref pay)) { runtime.gpioStatus = pay; }
         }
         private void ProcessAcsinetHubConfig(ref callavia_command cmd)
         {

@@ -419,7 +419,11 @@ namespace BelraRo
         {
             get 
             { 
-                return config; 
+                // The copy gets its own PrioNet mask arrays, so editing them leaves the stored
+                // config as it is.
+                CallaviaConfig_t copy = config;
+                copy.prionet = PrioNetConfigSerializer.FromBytes(PrioNetConfigSerializer.ToBytes(config.prionet), 0);
+                return copy; 
             }
         }
 
@@ -799,6 +803,7 @@ namespace BelraRo
                 // The thread wakes when sendEvent is set or after 50 ms at the latest, so pings
                 // and retries still run when nothing new is queued.
                 sendEvent.WaitOne(50);
+                sendEvent.Reset();
 
                 int extraDelay = 0;
 
