@@ -1331,7 +1331,7 @@ namespace TellaLia.SubForms
             // All 64 bits set shows the summary text. Otherwise the IDs are listed. If the list
             // does not fit the column, the mask is shown as hex, for example bits 1 and 3 give
             // 0x0000000000000005.
-            int count = BitOperations.PopCount(mask);
+            int count = Convert.ToString((long)mask, 2).Count(c => c == '1');
             if (count == AcsiTriggerButtonIdMax)
                 return FormatCallDestinationSummary(count);
 

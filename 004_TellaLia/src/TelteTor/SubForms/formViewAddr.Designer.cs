@@ -130,7 +130,6 @@ namespace TelteTor.SubForms
             Controls.Add(dataGridTitleLabel);
             MaximizeBox = false;
             MaximumSize = new System.Drawing.Size(400, 480);
-            MdiChildrenMinimizedAnchorBottom = false;
             MinimizeBox = false;
             MinimumSize = new System.Drawing.Size(333, 0);
             Name = "formViewAddr";
