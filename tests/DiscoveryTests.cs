@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -105,13 +106,14 @@ public class DiscoveryTests
     }
 
     // Opens the window as the program does and drives it from its own message loop.
-    private static void InWindow(Action<Window> drive)
+    private static void InWindow(Action<Window> drive, Action<Window> setup = null)
     {
         ExceptionDispatchInfo failure = null;
         var ui = new Thread(() =>
         {
             using (var window = new Window(true))
             {
+                setup?.Invoke(window);
                 bool closing = false;
                 window.Closing += (s, e) => closing = true;
                 window.Shown += (s, e) =>
@@ -151,6 +153,46 @@ public class DiscoveryTests
         using (new DiscoveryDevice())
         {
             InWindow(window => Assert.Equal(new object[] { DiscoveryDevice.Model, DiscoveryDevice.Serial, "127.0.0.1" }, new[] { 0, 1, 3 }.Select(i => Grid(window).Rows[0].Cells[i].Value)));
+        }
+    }
+
+    [Fact]
+    public void Window_UnicastSend_AsksTheTypedAddress()
+    {
+        using (new DiscoveryDevice("127.0.0.5"))
+        {
+            InWindow(window => Assert.Equal("127.0.0.5", IpCell(window)), window =>
+            {
+                Get<TextBox>(window, "textIP").Text = "127.0.0.5";
+                Get<CheckBox>(window, "checkUnicastSend").Checked = true;
+            });
+        }
+    }
+
+    [Fact]
+    public void Window_ManualDiscover_ListsTheAnswers()
+    {
+        using (new DiscoveryDevice())
+        {
+            InWindow(window =>
+            {
+                Get<CheckBox>(window, "chkAutoDiscover").Checked = false;
+                Get<Button>(window, "btnDiscover").PerformClick();
+                Assert.Equal(1, Grid(window).Rows.Count);
+            });
+        }
+    }
+
+    [Fact]
+    public void Window_LostDeviceTurnsRed()
+    {
+        using (var device = new DiscoveryDevice())
+        {
+            InWindow(window =>
+            {
+                device.Dispose();
+                WaitFor(() => Grid(window).Rows[0].Cells[5].Style.ForeColor == Color.Red, 10);
+            });
         }
     }
 
