@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GraphicEqualizer;
 using BelraRo;
 using static BelraRo.callavia_device;
 
@@ -11,6 +10,285 @@ namespace TellaLia.SubForms
 {
     public partial class formVirtualMic : BaseForm
     {
+        #region GLOBAL PARAMS
+        private callavia_device nexo;
+        public override bool EditModeActive { get { return meldarelEditBar1.EditModeActive; } }
+
+        private bool updatePending = true;
+        private bool updateVumeter = false;
+        private bool updateVirtualMicAddr = false;
+        private bool busA1Mode = false;
+        private DateTime lastSetCommand = DateTime.MinValue;
+
+        private meldarelCheckControl[] meldarelCheckControlVimc;
+        private meldarelNumControl[] meldarelNumControlButtonIds;
+        private System.Windows.Forms.Panel[] meldarelLedVirtualMic;
+        private meldarelCheckControl[] meldarelCheckControlTriggers;
+        private System.Windows.Forms.ComboBox[] cBActivationLvlTriggers;
+        private meldarelNumControl[] meldarelNumButtonTriggers;
+
+        // Same owner API as formAcsiBus: the owner (formACSINet) answers these with
+        // EnterEditMode / ExitEditMode, and is told the virtual mic addresses (0 = none).
+        public event Action<bool> EditModeEnterEvent;
+        public event Action<bool> EditModeExitEvent;
+        public event Action<int, int> VirtualMicAddressChangedEvent;
+        #endregion
+
+        #region FORM EVENTS
+        public formVirtualMic(ref callavia_device nexoObj)
+        {
+            if (nexoObj == null)
+            {
+                Dispose();
+                return;
+            }
+
+            InitializeComponent();
+
+            meldarelCheckControlVimc = new[] { meldarelCheckA1Bus1, meldarelCheckA1Bus2, meldarelCheckA1Bus3, meldarelCheckA1Bus4 };
+            meldarelNumControlButtonIds = new[] { meldarelNumControlButtonIdA1Bus1, meldarelNumControlButtonIdA1Bus2, meldarelNumControlButtonIdA1Bus3, meldarelNumControlButtonIdA1Bus4 };
+            meldarelLedVirtualMic = new[] { ledVirtualMic11, ledVirtualMic12, ledVirtualMic13, ledVirtualMic14 };
+            meldarelCheckControlTriggers = new[] { meldarelCheckControlGPIO1Trigger, meldarelCheckControlGPIO2Trigger, meldarelCheckControlGPIO3Trigger, meldarelCheckControlGPIO4Trigger,
+                meldarelCheckControlGPIO5Trigger, meldarelCheckControlGPIO6Trigger, meldarelCheckControlGPIO7Trigger, meldarelCheckControlGPIO8Trigger };
+            cBActivationLvlTriggers = new[] { cBActivationLvl1Trigger, cBActivationLvl2Trigger, cBActivationLvl3Trigger, cBActivationLvl4Trigger,
+                cBActivationLvl5Trigger, cBActivationLvl6Trigger, cBActivationLvl7Trigger, cBActivationLvl8Trigger };
+            meldarelNumButtonTriggers = new[] { meldarelNumButtonID1Trigger, meldarelNumButtonID2Trigger, meldarelNumButtonID3Trigger, meldarelNumButtonID4Trigger,
+                meldarelNumButtonID5Trigger, meldarelNumButtonID6Trigger, meldarelNumButtonID7Trigger, meldarelNumButtonID8Trigger };
+
+            nexo = nexoObj;
+            nexo.OnDateEvent += OnDateEventHandler;
+            nexo.vumetersRefreshEvent += VumetersEventHandler;
+        }
+
+        // Template name kept from formExample; the designer wires it.
+        private void formExample_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (nexo != null)
+            {
+                nexo.OnDateEvent -= OnDateEventHandler;
+                nexo.vumetersRefreshEvent -= VumetersEventHandler;
+            }
+        }
+
+        private void OnDateEventHandler(object sender, EventArgs e)
+        {
+            updatePending = true;
+        }
+
+        private void VumetersEventHandler(object sender, EventArgs e)
+        {
+            updateVumeter = true;
+        }
+
+        private void meldarelEditBar1_EditModeChanged(bool editModeActive, bool confirmChanges)
+        {
+            if (editModeActive)
+                EditModeEnterEvent?.Invoke(false);
+            else
+                EditModeExitEvent?.Invoke(confirmChanges);
+        }
+
+        public void EnterEditMode()
+        {
+            meldarelEditBar1.EditModeActive = true;
+            UpdateFormLayout();
+        }
+
+        /// <summary>
+        /// Save = validate, resolve the GPIO directions (may prompt), then send. A rejected save
+        /// stays in edit mode with the user's values.
+        /// </summary>
+        public void ExitEditMode(bool confirmChanges)
+        {
+            string errorMsg = string.Empty;
+
+            if (confirmChanges)
+            {
+                var proposed = BuildVirtualMicConfigFromUi();
+                if (!ValidateNewVirtualMicConfig(ref errorMsg))
+                {
+                    MessageBox.Show(errorMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    EnterEditMode();
+                    return;
+                }
+                if (!TryResolveVirtualMicGpioPortDirectionConflict(in proposed))
+                {
+                    EnterEditMode();
+                    return;
+                }
+                nexo.SetVirtualMicConfig(proposed);
+                lastSetCommand = DateTime.Now;
+            }
+
+            meldarelEditBar1.EditModeActive = false;
+            updatePending = true;
+            // Re-send the addresses once the controls are reloaded (a cancel restores them).
+            updateVirtualMicAddr = false;
+            UpdateFormLayout();
+        }
+        #endregion
+
+        #region Layout
+        /// <summary>
+        /// Edit state of the controls that follow the edit bar, the mic enables and the timeout checks.
+        /// </summary>
+        private void UpdateFormLayout()
+        {
+            bool edit = meldarelEditBar1.EditModeActive;
+            bool mic1 = edit && meldarelCheck1.Checked;
+            bool mic2 = edit && meldarelCheck2.Checked;
+
+            meldarelCheck1.EditModeActive = edit;
+            meldarelNumControlACSIAddr1.EditModeActive = mic1;
+            meldarelNumControlButtonId1.EditModeActive = mic1;
+            meldarelCheckControlTimeout1.EditModeActive = mic1;
+            meldarelNumControlTimeout1.EditModeActive = mic1 && meldarelCheckControlTimeout1.Checked;
+            labelTimeout01.Visible = !meldarelCheckControlTimeout1.Checked;
+            meldarelCheckBusy1.EditModeActive = mic1;
+            meldarelNCGPIOIdBusy1.EditModeActive = mic1;
+            cBActivationLvlBusy1.Enabled = mic1;
+
+            meldarelCheck2.EditModeActive = edit;
+            meldarelNumControlACSIAddr2.EditModeActive = mic2;
+            meldarelNumControlButtonId2.EditModeActive = mic2;
+            meldarelCheckControlTimeout2.EditModeActive = mic2;
+            meldarelNumControlTimeout2.EditModeActive = mic2 && meldarelCheckControlTimeout2.Checked;
+            labelTimeout02.Visible = !meldarelCheckControlTimeout2.Checked;
+            meldarelCheckBusy2.EditModeActive = mic2;
+            meldarelNCGPIOIdBusy2.EditModeActive = mic2;
+            cBActivationLvlBusy2.Enabled = mic2;
+
+            meldarelNumControlACSIAddrA1Bus.EditModeActive = edit;
+            meldarelCheckControlTimeoutA1Bus.EditModeActive = edit;
+            meldarelNumControlTimeoutA1Bus.EditModeActive = edit && meldarelCheckControlTimeoutA1Bus.Checked;
+            labelTimeout0A1Bus.Visible = !meldarelCheckControlTimeoutA1Bus.Checked;
+            for (int i = 0; i < meldarelCheckControlVimc.Length; i++)
+            {
+                meldarelCheckControlVimc[i].EditModeActive = edit;
+                meldarelNumControlButtonIds[i].EditModeActive = edit && meldarelCheckControlVimc[i].Checked;
+            }
+
+            meldarelNumControlACSIAddr3.EditModeActive = edit;
+            for (int i = 0; i < 8; i++)
+            {
+                meldarelCheckControlTriggers[i].EditModeActive = edit;
+                cBActivationLvlTriggers[i].Enabled = edit;
+                meldarelNumButtonTriggers[i].EditModeActive = edit;
+            }
+        }
+
+        /// <summary>
+        /// Runs every tick: the radio buttons (which have no handlers of their own), the talk GPIO
+        /// controls they select, the cluster receiver lock and, outside edit mode, the Generic /
+        /// A1 Mic Bus choice from the config (bus mics 2-4 only exist in A1 bus mode).
+        /// </summary>
+        private void Updaterb()
+        {
+            bool edit = meldarelEditBar1.EditModeActive;
+
+            rBGenericMic.Enabled = edit;
+            rbA1MicBus.Enabled = edit;
+            rbGPIO1.Enabled = rbAudioLvl1.Enabled = edit && meldarelCheck1.Checked;
+            rbGPIO2.Enabled = rbAudioLvl2.Enabled = edit && meldarelCheck2.Checked;
+            meldarelNCGPIOIdTalk1.EditModeActive = rbGPIO1.Enabled && rbGPIO1.Checked;
+            cBActivationLvlTalk1.Enabled = meldarelNCGPIOIdTalk1.EditModeActive;
+            meldarelNCGPIOIdTalk2.EditModeActive = rbGPIO2.Enabled && rbGPIO2.Checked;
+            cBActivationLvlTalk2.Enabled = meldarelNCGPIOIdTalk2.EditModeActive;
+            labelVumValue1.Visible = rbAudioLvl1.Checked;
+            labelVumValue2.Visible = rbAudioLvl2.Checked;
+
+            AcsiDisabledLabel.Visible = TelteTor.NexoAcsinetModeHelper.NexoIsClusterReceiver(nexo) && !edit;
+            meldarelEditBar1.EditModeEntryEnabled = !TelteTor.NexoAcsinetModeHelper.NexoIsClusterReceiver(nexo);
+
+            if (!edit && !updatePending && nexo.Config.virtualMic.virtualMic1.pin != null)
+            {
+                var pins = nexo.Config.virtualMic.virtualMic1.pin;
+                rbA1MicBus.Checked = pins.Skip(1).Any(p => VirtualMicConfig_t.IsVirtualMicPinActive(in p));
+                rBGenericMic.Checked = !rbA1MicBus.Checked;
+            }
+        }
+
+        /// <summary>
+        /// Tells the owner the ACSI addresses the enabled virtual mics use (0 = none).
+        /// </summary>
+        private void MeldarelNumControlMicAddr_ValueChanged(object sender, EventArgs e)
+        {
+            int addr1 = busA1Mode
+                ? (meldarelCheckControlVimc.Any(c => c.Checked) ? (int)meldarelNumControlACSIAddrA1Bus.Value : 0)
+                : (meldarelCheck1.Checked ? (int)meldarelNumControlACSIAddr1.Value : 0);
+            int addr2 = meldarelCheck2.Checked ? (int)meldarelNumControlACSIAddr2.Value : 0;
+            VirtualMicAddressChangedEvent?.Invoke(addr1, addr2);
+        }
+        #endregion
+
+        #region Config from UI
+        /// <summary>
+        /// In A1 Mic Bus mode, bus mic i uses the fixed pair shown on the page: talk GPIO 2i+1 and
+        /// busy GPIO 2i+2, both active LOW.
+        /// </summary>
+        public VirtualMicConfig_t BuildVirtualMicConfigFromUi()
+        {
+            var cfg = new VirtualMicConfig_t();
+            cfg.virtualMic1.source = nexo.Config.virtualMic.virtualMic1.source;
+            cfg.virtualMic2.source = nexo.Config.virtualMic.virtualMic2.source;
+
+            if (!busA1Mode)
+            {
+                cfg.virtualMic1.addr = (byte)meldarelNumControlACSIAddr1.Value;
+                cfg.virtualMic1.talkTimeout = (ushort)(meldarelCheckControlTimeout1.Checked ? meldarelNumControlTimeout1.Value : 0);
+                cfg.virtualMic1.pin[0] = BuildPinFromUi(meldarelCheck1, rbAudioLvl1, meldarelCheckBusy1, meldarelNumControlButtonId1,
+                    meldarelNCGPIOIdTalk1, meldarelNCGPIOIdBusy1, cBActivationLvlTalk1, cBActivationLvlBusy1);
+            }
+            else
+            {
+                cfg.virtualMic1.addr = (byte)meldarelNumControlACSIAddrA1Bus.Value;
+                cfg.virtualMic1.talkTimeout = (ushort)(meldarelCheckControlTimeoutA1Bus.Checked ? meldarelNumControlTimeoutA1Bus.Value : 0);
+                for (int i = 0; i < meldarelCheckControlVimc.Length; i++)
+                {
+                    byte on = (byte)(meldarelCheckControlVimc[i].Checked ? VirtualMicConfig_t.virtual_mic_mode.VIRTUAL_MIC_GPIO : VirtualMicConfig_t.virtual_mic_mode.Disabled);
+                    cfg.virtualMic1.pin[i].enabled = on;
+                    cfg.virtualMic1.pin[i].enabledBusy = on;
+                    cfg.virtualMic1.pin[i].buttonId = (byte)meldarelNumControlButtonIds[i].Value;
+                    cfg.virtualMic1.pin[i].GPIOTalk = (byte)(i * 2 + 1);
+                    cfg.virtualMic1.pin[i].GPIOBusy = (byte)(i * 2 + 2);
+                }
+            }
+
+            cfg.virtualMic2.addr = (byte)meldarelNumControlACSIAddr2.Value;
+            cfg.virtualMic2.talkTimeout = (ushort)(meldarelCheckControlTimeout2.Checked ? meldarelNumControlTimeout2.Value : 0);
+            cfg.virtualMic2.pin = BuildPinFromUi(meldarelCheck2, rbAudioLvl2, meldarelCheckBusy2, meldarelNumControlButtonId2,
+                meldarelNCGPIOIdTalk2, meldarelNCGPIOIdBusy2, cBActivationLvlTalk2, cBActivationLvlBusy2);
+
+            cfg.virtualMicTriggers.addr = (byte)meldarelNumControlACSIAddr3.Value;
+            for (int i = 0; i < 8; i++)
+            {
+                if (meldarelCheckControlTriggers[i].Checked)
+                    cfg.virtualMicTriggers.enabled |= (byte)(1 << i);
+                if (cBActivationLvlTriggers[i].SelectedIndex == 1)
+                    cfg.virtualMicTriggers.activationValue |= (byte)(1 << i);
+                cfg.virtualMicTriggers.buttonID[i] = (byte)meldarelNumButtonTriggers[i].Value;
+            }
+
+            return cfg;
+        }
+
+        private static VirtualMicConfig_t.virtual_mic_pins BuildPinFromUi(meldarelCheckControl enable, RadioButton audioLvl, meldarelCheckControl busy,
+            meldarelNumControl buttonId, meldarelNumControl gpioTalk, meldarelNumControl gpioBusy, ComboBox modeTalk, ComboBox modeBusy)
+        {
+            return new VirtualMicConfig_t.virtual_mic_pins
+            {
+                enabled = (byte)(!enable.Checked ? VirtualMicConfig_t.virtual_mic_mode.Disabled
+                    : audioLvl.Checked ? VirtualMicConfig_t.virtual_mic_mode.VIRTUAL_MIC_AUDIO_LVL : VirtualMicConfig_t.virtual_mic_mode.VIRTUAL_MIC_GPIO),
+                enabledBusy = (byte)(busy.Checked ? 1 : 0),
+                buttonId = (byte)buttonId.Value,
+                GPIOTalk = (byte)gpioTalk.Value,
+                GPIOBusy = (byte)gpioBusy.Value,
+                modeTalk = (byte)modeTalk.SelectedIndex,
+                modeBusy = (byte)modeBusy.SelectedIndex
+            };
+        }
+        #endregion
+
         #region Private Methods
 
         private void timerRefresco_Tick(object sender, EventArgs e)
