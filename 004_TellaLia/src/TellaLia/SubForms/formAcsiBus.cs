@@ -395,6 +395,8 @@ public class formAcsiBus : BaseForm
 
         colInstalled.Visible = editModeActive;
         dgDevices.ReadOnly = !editModeActive;
+        // Mono keeps the designer's column ReadOnly when the grid's ReadOnly is cleared; .NET does not.
+        colInstalled.ReadOnly = colSupervision.ReadOnly = colAcsiType.ReadOnly = colAcsiDescription.ReadOnly = !editModeActive;
         dgDevices.Columns[colAcsiAddr.Index].ReadOnly = true;
         dgDevices.Columns[colLinkStatus.Index].ReadOnly = true;
         dgDevices.Columns[colMicStatus.Index].ReadOnly = true;

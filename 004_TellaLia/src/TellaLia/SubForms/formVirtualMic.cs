@@ -58,6 +58,9 @@ namespace TellaLia.SubForms
             nexo = nexoObj;
             nexo.OnDateEvent += OnDateEventHandler;
             nexo.vumetersRefreshEvent += VumetersEventHandler;
+
+            // Shows the panel of the mode the designer checks (Generic Mic).
+            RBGenericMic_CheckedChanged(null, EventArgs.Empty);
         }
 
         // Template name kept from formExample; the designer wires it.
