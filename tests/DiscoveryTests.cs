@@ -12,6 +12,9 @@ using Xunit;
 using Window = ZalriVan.formZalriVan;
 
 // Discovery against an in-process DiscoveryDevice; Tests.dll.config points "discovery_addr" at 127.0.0.1.
+// Tests that open a discovery client or stand-in share this collection, so they never run at once
+// (each binds the fixed discovery ports).
+[Collection("Discovery")]
 public class DiscoveryTests
 {
     private static void WaitFor(Func<bool> done, double seconds = 5)
