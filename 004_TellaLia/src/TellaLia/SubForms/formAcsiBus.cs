@@ -49,9 +49,9 @@ public class formAcsiBus : BaseForm
     private int virtualMicAddr1 = 0;                                    // Dirección de microfono virtual ACSInet seleccionado como 1
     private int virtualMicAddr2 = 0;                                    // Dirección de microfono virtual ACSInet seleccionado como 2
     private callavia_device.AcsinetHubConfig_t.callavia_control_hub nexoHubType;
-    private TelteTor.SubForms.formNexoHub nexoHubForm;
+    private TelteTor.SubForms.formCallaviaHub nexoHubForm;
 
-    public void SetNexoHubForm(TelteTor.SubForms.formNexoHub hubForm)
+    public void SetNexoHubForm(TelteTor.SubForms.formCallaviaHub hubForm)
     {
         nexoHubForm = hubForm;
     }

@@ -3,14 +3,14 @@ using System.Windows.Forms;
 
 namespace TelteTor.SubForms
 {
-    public partial class formNexoHub : TellaLia.BaseForm
+    public partial class formCallaviaHub : TellaLia.BaseForm
     {
-        private void nexoHubClearCfgBtn_Click(object sender, EventArgs e)
+        private void callaviaHubClearCfgBtn_Click(object sender, EventArgs e)
         {
             // Clearing is offered only without a hub licence and only when a cluster setup exists;
             // the prompt comes last, so it never shows when either check fails.
-            if (!nexo.Config.device.gotHubLicense
-                && nexoHubIsConfigured()
+            if (!callavia.Config.device.gotHubLicense
+                && callaviaHubIsConfigured()
                 && MessageBox.Show(
                     "ACSINet Cluster configuration will be deleted. Do you want to continue?",
                     "Warning",
@@ -20,7 +20,7 @@ namespace TelteTor.SubForms
                 // A default-constructed config stands for "no cluster"; sending it replaces the
                 // device's current setup.
                 var emptyConfig = new BelraRo.callavia_device.AcsinetHubConfig_t();
-                nexo?.SetAcsinetHubConfig(emptyConfig);
+                callavia?.SetAcsinetHubConfig(emptyConfig);
             }
         }
 
