@@ -71,6 +71,8 @@ namespace TellaLia.SubForms
             form.Dock = DockStyle.Fill;
             page.Controls.Add(form);
             form.Show();
+            // A handle now, so Close() raises the tab's FormClosing (it unsubscribes) even if never shown.
+            _ = form.Handle;
         }
 
         private void formACSINet_FormClosing(object sender, FormClosingEventArgs e)

@@ -19,6 +19,8 @@ namespace TellaLia.SubForms
         private bool updateVirtualMicAddr = false;
         private bool busA1Mode = false;
         private DateTime lastSetCommand = DateTime.MinValue;
+        // GPIO config as changed by this save so far; nexo.Config keeps the old one until re-read.
+        private GpioPortConfig_t? gpioCfgPending;
 
         private meldarelCheckControl[] meldarelCheckControlVimc;
         private meldarelNumControl[] meldarelNumControlButtonIds;
@@ -680,6 +682,7 @@ namespace TellaLia.SubForms
         private bool TryResolveVirtualMicGpioPortDirectionConflict(in BelraRo.callavia_device.VirtualMicConfig_t proposed)
         {
             if (nexo == null) return true;
+            gpioCfgPending = null;
 
             var virtualMicGpioPins = new List<(int pin, bool virtualMicNeedsOutput)>();
             CollectVirtualMicGpioPinRequirements(in proposed, virtualMicGpioPins);
@@ -815,12 +818,13 @@ namespace TellaLia.SubForms
             // actually changes. For example, with outPins 0x00, making pin 4 an output gives 0x08.
             if (nexo == null || pin < 1 || pin > 8) return;
             int bit = 1 << (pin - 1);
-            var gc = nexo.Config.gpioCfg;
+            var gc = gpioCfgPending ?? nexo.Config.gpioCfg;
             byte before = gc.outPins;
             if (needsOutput)
                 gc.outPins |= (byte)bit;
             else
                 gc.outPins &= (byte)~bit;
+            gpioCfgPending = gc;
             if (gc.outPins != before)
                 nexo.SetGpioPortConfig(gc);
         }
