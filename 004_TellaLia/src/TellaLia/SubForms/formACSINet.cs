@@ -71,17 +71,18 @@ namespace TellaLia.SubForms
             form.Dock = DockStyle.Fill;
             page.Controls.Add(form);
             form.Show();
-            // A handle now, so Close() raises the tab's FormClosing (it unsubscribes) even if never shown.
-            _ = form.Handle;
         }
 
         private void formACSINet_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (callavia != null)
                 callavia.OnDateEvent -= OnDateEventHandler;
-            hubForm?.Close();
-            acsiBusForm?.Close();
-            virtualMicForm?.Close();
+            foreach (Form tab in new Form[] { hubForm, acsiBusForm, virtualMicForm })
+            {
+                // A tab never shown has no handle, and Close() would then skip its FormClosing (where it unsubscribes).
+                _ = tab.Handle;
+                tab.Close();
+            }
         }
 
         private void OnDateEventHandler(object sender, EventArgs e)
