@@ -560,11 +560,11 @@ namespace TellaLia
 
                 if (formObj != null)
                 {
-                    // The new page is embedded as a borderless MDI child that fills Panel2; its
+                    // The new page is embedded as a borderless child form that fills Panel2; its
                     // layout stays suspended while it is reparented and docked.
                     StyleManager.ApplyTheme((Form)formObj);
                     embeddedForm = (BaseForm)formObj;
-                    embeddedForm.MdiParent = this;
+                    embeddedForm.TopLevel = false;
                     embeddedForm.SuspendLayout();
                     embeddedForm.FormBorderStyle = FormBorderStyle.None; // Borderless form
                     embeddedForm.Parent = SplitContainerMain.Panel2;
