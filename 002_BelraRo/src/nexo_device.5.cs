@@ -621,6 +621,7 @@ namespace BelraRo
                 {
                     // Wait for event. Max delay is the timer resolution
                     fileEvent.WaitOne(100);
+                    fileEvent.Reset();
 
                     try
                     {
