@@ -155,8 +155,11 @@ public class DeviceLibraryTests
             LogEntry[] entries = null;
             var done = new AutoResetEvent(false);
             d.ReadLogFileDoneEvent += (e, result) => { entries = result == ResultCode.SUCCESS ? e : null; done.Set(); };
+            for (int i = 0; i < 63; i++) d.SetResetErrors(); // each one logged: 65 entries outgrow one 1024-byte chunk
+            Assert.True(WaitFor(() => f.StandIn.ReceivedSets.Count == 63));
             Assert.Equal(ResultCode.SUCCESS, d.ReadDeviceLog());
             Assert.True(done.WaitOne(5000));
+            Assert.Equal(65, entries.Length);
             Assert.Contains(entries, e => e.EntryCode == 1 && e.EntryText.StartsWith("====="));
             Assert.Equal(ResultCode.SUCCESS, d.ClearDeviceLog());
             Assert.True(WaitFor(() => f.StandIn.ReceivedSets.Any(s => s.Key == (ushort)CallaviaCommands.CMD_SET_CLEAR_DEVICE_LOG)));
@@ -275,7 +278,7 @@ public class DeviceLibraryTests
         Assert.False(queue.TryPeek(out frame));
     }
 
-    private static int CountSets(UdpClient device, bool ackFirst)
+    private static int CountSets(UdpClient device, int ackAfterMs)
     {
         int count = 0;
         var from = new IPEndPoint(IPAddress.Any, 0);
@@ -286,8 +289,9 @@ public class DeviceLibraryTests
                 var cmd = new callavia_command();
                 cmd.Deserialize(device.Receive(ref from));
                 if (cmd.cmdType != CallaviaCommandTypes.CMD_TYPE_SET) continue;
-                if (ackFirst && count == 0)
+                if (ackAfterMs >= 0 && count == 0)
                 {
+                    Thread.Sleep(ackAfterMs);
                     byte[] ack = new callavia_command { cmdNum = cmd.cmdNum, cmdType = CallaviaCommandTypes.CMD_TYPE_ACK, cmdCode = cmd.cmdCode, payloadSize = 10, payload = cmd.Serialize().Take(10).ToArray() }.Serialize();
                     device.Send(ack, ack.Length, from);
                 }
@@ -301,16 +305,16 @@ public class DeviceLibraryTests
     }
 
     [Fact]
-    public void SendLoop_RetriesAnUnackedSetFiveTimesAndStopsOnAck()
+    public void SendLoop_RetriesAnUnackedSetFiveTimesAndStopsOnALateAck()
     {
         using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)) { Client = { ReceiveTimeout = 1000 } })
         using (var d = new callavia_device())
         {
             d.Connect("127.0.0.1", null, (ushort)((IPEndPoint)device.Client.LocalEndPoint).Port);
             d.SetResetErrors();
-            Assert.Equal(5, CountSets(device, false));
+            Assert.Equal(5, CountSets(device, -1));
             d.SetResetErrors();
-            Assert.Equal(1, CountSets(device, true));
+            Assert.InRange(CountSets(device, 100), 1, 4); // retries are paced, so an ACK 100 ms late still stops them
         }
     }
 
