@@ -52,9 +52,8 @@ namespace DeviceStandIn
         private void RuntimeAudio(CallaviaCommands code, byte[] p)
         {
             var a = Audio();
-            int port = p[0] - 1;
-            int slot = p[0] >= 3 ? p[0] - 3 : p[0] - 1;
-            if (port < 0 || slot > 1) return;
+            int port = p[0] >= 3 ? p[0] - 3 : p[0] - 1, slot = port;
+            if (port < 0 || port > 1) return;
             switch (code)
             {
                 case CallaviaCommands.CMD_SET_RUNTIME_ADAU_MATRIX: a.phyOutputs[port].sourceId = p[1]; break;
