@@ -121,7 +121,7 @@ namespace TellaLia
                 if (config.AppSettings.Settings[KEY_PASSWORD] != null)
                 {
                     config.AppSettings.Settings.Remove(KEY_PASSWORD);
-                    config.Save(ConfigurationSaveMode.Modified);
+                    config.Save(ConfigurationSaveMode.Full); // Mono writes no removal in Modified mode
                     ConfigurationManager.RefreshSection("appSettings");
                 }
             }
