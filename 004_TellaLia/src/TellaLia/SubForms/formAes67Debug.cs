@@ -138,6 +138,7 @@ namespace TellaLia.SubForms
             if (!callavia.ConnectionOpen) return;
 
             if (!isLogging) return;
+            callavia.RequestLiveMonitor((byte)BelraRo.callavia_device.LiveMonitorInfo_t.MONITOR_CODE.PTP);
         }
 
         private void refreshPtpDataGrid()

@@ -1772,10 +1772,10 @@ namespace TellaLia.SubForms
         }
         private void ch1_PilotTone_output_Load(object sender, EventArgs e)
         {
-            var cb1 = ch1_PilotTone_output.Controls.OfType<CheckBox>().FirstOrDefault();
-            var cb2 = ch2_PilotTone_output.Controls.OfType<CheckBox>().FirstOrDefault();
-            var cb3 = ch3_PilotTone_output.Controls.OfType<CheckBox>().FirstOrDefault();
-            var cb4 = ch4_PilotTone_output.Controls.OfType<CheckBox>().FirstOrDefault();
+            var cb1 = ch1_PilotTone_output;
+            var cb2 = ch2_PilotTone_output;
+            var cb3 = ch3_PilotTone_output;
+            var cb4 = ch4_PilotTone_output;
 
             if (cb1 != null) cb1.CheckedChanged += PilotTone_Click;
             if (cb2 != null) cb2.CheckedChanged += PilotTone_Click;

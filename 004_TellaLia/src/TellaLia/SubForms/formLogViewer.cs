@@ -69,12 +69,11 @@ namespace TellaLia.SubForms
 
         private void formLogViewer_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only OnDateEvent is unsubscribed here. ReadLogFileDoneEvent stays attached to the
-            // device object after the form closes.
             if (callavia != null)
             {
                  // Stop our local tasks
                  callavia.OnDateEvent -= OnDateEventHandler;
+                 callavia.ReadLogFileDoneEvent -= ReadLogFileDoneEventCallback;
             }
         }
 
