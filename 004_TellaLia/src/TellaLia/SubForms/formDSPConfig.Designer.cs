@@ -354,7 +354,6 @@ namespace TellaLia.SubForms
             chBoxMute1.EditModeActive = true;
             chBoxMute1.Location = new System.Drawing.Point(2, 222);
             chBoxMute1.Margin = new System.Windows.Forms.Padding(0);
-            chBoxMute1.ReadOnly = false;
             chBoxMute1.Size = new System.Drawing.Size(60, 23);
             chBoxMute1.TabIndex = 8;
             chBoxMute1.TitleText = "Mute";
@@ -367,7 +366,6 @@ namespace TellaLia.SubForms
             meldarelCheckControlEnableEq1.EditModeActive = true;
             meldarelCheckControlEnableEq1.Location = new System.Drawing.Point(70, 14);
             meldarelCheckControlEnableEq1.Margin = new System.Windows.Forms.Padding(0);
-            meldarelCheckControlEnableEq1.ReadOnly = false;
             meldarelCheckControlEnableEq1.Size = new System.Drawing.Size(95, 23);
             meldarelCheckControlEnableEq1.TabIndex = 9;
             meldarelCheckControlEnableEq1.TitleText = "EQ enabled:";
@@ -381,7 +379,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency1.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency1.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency1.ReadOnly = false;
             meldarelNumFrequency1.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency1.TabIndex = 10;
             meldarelNumFrequency1.TitleText = "Freq (Hz):";
@@ -409,7 +406,6 @@ namespace TellaLia.SubForms
             meldarelNumQ1.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ1.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ1.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ1.ReadOnly = false;
             meldarelNumQ1.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ1.TabIndex = 12;
             meldarelNumQ1.TitleText = "Q:";
@@ -447,7 +443,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency2.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency2.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency2.ReadOnly = false;
             meldarelNumFrequency2.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency2.TabIndex = 15;
             meldarelNumFrequency2.TitleText = "Freq (Hz):";
@@ -475,7 +470,6 @@ namespace TellaLia.SubForms
             meldarelNumQ2.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ2.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ2.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ2.ReadOnly = false;
             meldarelNumQ2.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ2.TabIndex = 17;
             meldarelNumQ2.TitleText = "Q:";
@@ -513,7 +507,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency3.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency3.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency3.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency3.ReadOnly = false;
             meldarelNumFrequency3.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency3.TabIndex = 20;
             meldarelNumFrequency3.TitleText = "Freq (Hz):";
@@ -541,7 +534,6 @@ namespace TellaLia.SubForms
             meldarelNumQ3.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ3.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ3.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ3.ReadOnly = false;
             meldarelNumQ3.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ3.TabIndex = 22;
             meldarelNumQ3.TitleText = "Q:";
@@ -586,7 +578,6 @@ namespace TellaLia.SubForms
             chBoxHPFEnabled1.EditModeActive = true;
             chBoxHPFEnabled1.Location = new System.Drawing.Point(70, 232);
             chBoxHPFEnabled1.Margin = new System.Windows.Forms.Padding(0);
-            chBoxHPFEnabled1.ReadOnly = false;
             chBoxHPFEnabled1.Size = new System.Drawing.Size(60, 23);
             chBoxHPFEnabled1.TabIndex = 26;
             chBoxHPFEnabled1.TitleText = "HPF:";
@@ -600,7 +591,6 @@ namespace TellaLia.SubForms
             freqHPF1.Margin = new System.Windows.Forms.Padding(0);
             freqHPF1.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             freqHPF1.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            freqHPF1.ReadOnly = false;
             freqHPF1.Size = new System.Drawing.Size(130, 23);
             freqHPF1.TabIndex = 27;
             freqHPF1.TitleText = "Freq (Hz):";
@@ -655,7 +645,6 @@ namespace TellaLia.SubForms
             meldarelNumControlRms1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlRms1.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlRms1.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlRms1.ReadOnly = false;
             meldarelNumControlRms1.Size = new System.Drawing.Size(114, 23);
             meldarelNumControlRms1.TabIndex = 32;
             meldarelNumControlRms1.TitleText = "RMS (ms):";
@@ -671,7 +660,6 @@ namespace TellaLia.SubForms
             meldarelNumControlHold1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlHold1.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlHold1.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlHold1.ReadOnly = false;
             meldarelNumControlHold1.Size = new System.Drawing.Size(114, 23);
             meldarelNumControlHold1.TabIndex = 33;
             meldarelNumControlHold1.TitleText = "Hold (ms):";
@@ -687,7 +675,6 @@ namespace TellaLia.SubForms
             meldarelNumControlDecay1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlDecay1.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlDecay1.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlDecay1.ReadOnly = false;
             meldarelNumControlDecay1.Size = new System.Drawing.Size(114, 23);
             meldarelNumControlDecay1.TabIndex = 34;
             meldarelNumControlDecay1.TitleText = "Decay (ms):";
@@ -703,7 +690,6 @@ namespace TellaLia.SubForms
             meldarelNumControlThreshold1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlThreshold1.Maximum = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold1.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
-            meldarelNumControlThreshold1.ReadOnly = false;
             meldarelNumControlThreshold1.Size = new System.Drawing.Size(114, 23);
             meldarelNumControlThreshold1.TabIndex = 35;
             meldarelNumControlThreshold1.TitleText = "Thr. (dB):";
@@ -793,7 +779,6 @@ namespace TellaLia.SubForms
             chBoxMute2.EditModeActive = true;
             chBoxMute2.Location = new System.Drawing.Point(2, 222);
             chBoxMute2.Margin = new System.Windows.Forms.Padding(0);
-            chBoxMute2.ReadOnly = false;
             chBoxMute2.Size = new System.Drawing.Size(60, 23);
             chBoxMute2.TabIndex = 40;
             chBoxMute2.TitleText = "Mute";
@@ -806,7 +791,6 @@ namespace TellaLia.SubForms
             meldarelCheckControlEnableEq2.EditModeActive = true;
             meldarelCheckControlEnableEq2.Location = new System.Drawing.Point(70, 14);
             meldarelCheckControlEnableEq2.Margin = new System.Windows.Forms.Padding(0);
-            meldarelCheckControlEnableEq2.ReadOnly = false;
             meldarelCheckControlEnableEq2.Size = new System.Drawing.Size(95, 23);
             meldarelCheckControlEnableEq2.TabIndex = 41;
             meldarelCheckControlEnableEq2.TitleText = "EQ enabled:";
@@ -831,7 +815,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency4.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency4.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency4.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency4.ReadOnly = false;
             meldarelNumFrequency4.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency4.TabIndex = 43;
             meldarelNumFrequency4.TitleText = "Freq (Hz):";
@@ -859,7 +842,6 @@ namespace TellaLia.SubForms
             meldarelNumQ4.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ4.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ4.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ4.ReadOnly = false;
             meldarelNumQ4.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ4.TabIndex = 45;
             meldarelNumQ4.TitleText = "Q:";
@@ -897,7 +879,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency5.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency5.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency5.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency5.ReadOnly = false;
             meldarelNumFrequency5.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency5.TabIndex = 48;
             meldarelNumFrequency5.TitleText = "Freq (Hz):";
@@ -925,7 +906,6 @@ namespace TellaLia.SubForms
             meldarelNumQ5.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ5.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ5.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ5.ReadOnly = false;
             meldarelNumQ5.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ5.TabIndex = 50;
             meldarelNumQ5.TitleText = "Q:";
@@ -963,7 +943,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency6.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency6.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency6.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency6.ReadOnly = false;
             meldarelNumFrequency6.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency6.TabIndex = 53;
             meldarelNumFrequency6.TitleText = "Freq (Hz):";
@@ -991,7 +970,6 @@ namespace TellaLia.SubForms
             meldarelNumQ6.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ6.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ6.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ6.ReadOnly = false;
             meldarelNumQ6.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ6.TabIndex = 55;
             meldarelNumQ6.TitleText = "Q:";
@@ -1036,7 +1014,6 @@ namespace TellaLia.SubForms
             chBoxHPFEnabled2.EditModeActive = true;
             chBoxHPFEnabled2.Location = new System.Drawing.Point(70, 232);
             chBoxHPFEnabled2.Margin = new System.Windows.Forms.Padding(0);
-            chBoxHPFEnabled2.ReadOnly = false;
             chBoxHPFEnabled2.Size = new System.Drawing.Size(60, 23);
             chBoxHPFEnabled2.TabIndex = 59;
             chBoxHPFEnabled2.TitleText = "HPF:";
@@ -1050,7 +1027,6 @@ namespace TellaLia.SubForms
             freqHPF2.Margin = new System.Windows.Forms.Padding(0);
             freqHPF2.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             freqHPF2.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            freqHPF2.ReadOnly = false;
             freqHPF2.Size = new System.Drawing.Size(130, 23);
             freqHPF2.TabIndex = 60;
             freqHPF2.TitleText = "Freq (Hz):";
@@ -1105,7 +1081,6 @@ namespace TellaLia.SubForms
             meldarelNumControlRms2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlRms2.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlRms2.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlRms2.ReadOnly = false;
             meldarelNumControlRms2.Size = new System.Drawing.Size(114, 23);
             meldarelNumControlRms2.TabIndex = 65;
             meldarelNumControlRms2.TitleText = "RMS (ms):";
@@ -1121,7 +1096,6 @@ namespace TellaLia.SubForms
             meldarelNumControlHold2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlHold2.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlHold2.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlHold2.ReadOnly = false;
             meldarelNumControlHold2.Size = new System.Drawing.Size(114, 23);
             meldarelNumControlHold2.TabIndex = 66;
             meldarelNumControlHold2.TitleText = "Hold (ms):";
@@ -1137,7 +1111,6 @@ namespace TellaLia.SubForms
             meldarelNumControlDecay2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlDecay2.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlDecay2.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlDecay2.ReadOnly = false;
             meldarelNumControlDecay2.Size = new System.Drawing.Size(114, 23);
             meldarelNumControlDecay2.TabIndex = 67;
             meldarelNumControlDecay2.TitleText = "Decay (ms):";
@@ -1153,7 +1126,6 @@ namespace TellaLia.SubForms
             meldarelNumControlThreshold2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlThreshold2.Maximum = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold2.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
-            meldarelNumControlThreshold2.ReadOnly = false;
             meldarelNumControlThreshold2.Size = new System.Drawing.Size(114, 23);
             meldarelNumControlThreshold2.TabIndex = 68;
             meldarelNumControlThreshold2.TitleText = "Thr. (dB):";
@@ -1232,7 +1204,6 @@ namespace TellaLia.SubForms
             chBoxMute3.EditModeActive = true;
             chBoxMute3.Location = new System.Drawing.Point(2, 222);
             chBoxMute3.Margin = new System.Windows.Forms.Padding(0);
-            chBoxMute3.ReadOnly = false;
             chBoxMute3.Size = new System.Drawing.Size(60, 23);
             chBoxMute3.TabIndex = 73;
             chBoxMute3.TitleText = "Mute";
@@ -1245,7 +1216,6 @@ namespace TellaLia.SubForms
             meldarelCheckControlEnableEq3.EditModeActive = true;
             meldarelCheckControlEnableEq3.Location = new System.Drawing.Point(70, 14);
             meldarelCheckControlEnableEq3.Margin = new System.Windows.Forms.Padding(0);
-            meldarelCheckControlEnableEq3.ReadOnly = false;
             meldarelCheckControlEnableEq3.Size = new System.Drawing.Size(95, 23);
             meldarelCheckControlEnableEq3.TabIndex = 74;
             meldarelCheckControlEnableEq3.TitleText = "EQ enabled:";
@@ -1259,7 +1229,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency7.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency7.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency7.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency7.ReadOnly = false;
             meldarelNumFrequency7.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency7.TabIndex = 75;
             meldarelNumFrequency7.TitleText = "Freq (Hz):";
@@ -1287,7 +1256,6 @@ namespace TellaLia.SubForms
             meldarelNumQ7.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ7.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ7.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ7.ReadOnly = false;
             meldarelNumQ7.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ7.TabIndex = 77;
             meldarelNumQ7.TitleText = "Q:";
@@ -1325,7 +1293,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency8.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency8.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency8.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency8.ReadOnly = false;
             meldarelNumFrequency8.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency8.TabIndex = 80;
             meldarelNumFrequency8.TitleText = "Freq (Hz):";
@@ -1353,7 +1320,6 @@ namespace TellaLia.SubForms
             meldarelNumQ8.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ8.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ8.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ8.ReadOnly = false;
             meldarelNumQ8.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ8.TabIndex = 82;
             meldarelNumQ8.TitleText = "Q:";
@@ -1391,7 +1357,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency9.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency9.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency9.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency9.ReadOnly = false;
             meldarelNumFrequency9.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency9.TabIndex = 85;
             meldarelNumFrequency9.TitleText = "Freq (Hz):";
@@ -1419,7 +1384,6 @@ namespace TellaLia.SubForms
             meldarelNumQ9.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ9.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ9.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ9.ReadOnly = false;
             meldarelNumQ9.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ9.TabIndex = 87;
             meldarelNumQ9.TitleText = "Q:";
@@ -1529,7 +1493,6 @@ namespace TellaLia.SubForms
             chBoxMute4.EditModeActive = true;
             chBoxMute4.Location = new System.Drawing.Point(2, 222);
             chBoxMute4.Margin = new System.Windows.Forms.Padding(0);
-            chBoxMute4.ReadOnly = false;
             chBoxMute4.Size = new System.Drawing.Size(60, 23);
             chBoxMute4.TabIndex = 95;
             chBoxMute4.TitleText = "Mute";
@@ -1542,7 +1505,6 @@ namespace TellaLia.SubForms
             meldarelCheckControlEnableEq4.EditModeActive = true;
             meldarelCheckControlEnableEq4.Location = new System.Drawing.Point(70, 14);
             meldarelCheckControlEnableEq4.Margin = new System.Windows.Forms.Padding(0);
-            meldarelCheckControlEnableEq4.ReadOnly = false;
             meldarelCheckControlEnableEq4.Size = new System.Drawing.Size(95, 23);
             meldarelCheckControlEnableEq4.TabIndex = 96;
             meldarelCheckControlEnableEq4.TitleText = "EQ enabled:";
@@ -1567,7 +1529,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency10.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency10.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency10.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency10.ReadOnly = false;
             meldarelNumFrequency10.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency10.TabIndex = 98;
             meldarelNumFrequency10.TitleText = "Freq (Hz):";
@@ -1595,7 +1556,6 @@ namespace TellaLia.SubForms
             meldarelNumQ10.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ10.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ10.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ10.ReadOnly = false;
             meldarelNumQ10.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ10.TabIndex = 100;
             meldarelNumQ10.TitleText = "Q:";
@@ -1633,7 +1593,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency11.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency11.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency11.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency11.ReadOnly = false;
             meldarelNumFrequency11.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency11.TabIndex = 103;
             meldarelNumFrequency11.TitleText = "Freq (Hz):";
@@ -1661,7 +1620,6 @@ namespace TellaLia.SubForms
             meldarelNumQ11.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ11.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ11.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ11.ReadOnly = false;
             meldarelNumQ11.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ11.TabIndex = 105;
             meldarelNumQ11.TitleText = "Q:";
@@ -1699,7 +1657,6 @@ namespace TellaLia.SubForms
             meldarelNumFrequency12.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency12.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency12.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency12.ReadOnly = false;
             meldarelNumFrequency12.Size = new System.Drawing.Size(130, 23);
             meldarelNumFrequency12.TabIndex = 108;
             meldarelNumFrequency12.TitleText = "Freq (Hz):";
@@ -1727,7 +1684,6 @@ namespace TellaLia.SubForms
             meldarelNumQ12.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ12.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ12.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ12.ReadOnly = false;
             meldarelNumQ12.Size = new System.Drawing.Size(82, 23);
             meldarelNumQ12.TabIndex = 110;
             meldarelNumQ12.TitleText = "Q:";
