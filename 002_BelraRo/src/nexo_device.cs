@@ -625,12 +625,12 @@ namespace BelraRo
         }
 
         /// <summary>
-        /// vol is cast straight to a byte and sent as the second byte after the channel.
+        /// vol is sent as a signed byte (two's complement), the second byte after the channel.
         /// </summary>
         public ResultCode SetRuntimeInputVolume(Byte inputCh, float vol) {
             Byte[] sendBuf = new Byte[2];
             sendBuf[0] = (Byte)inputCh;
-            sendBuf[1] = (Byte)vol;
+            sendBuf[1] = (Byte)(SByte)vol;
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_VOLUME, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
@@ -646,7 +646,7 @@ namespace BelraRo
         {
             Byte[] sendBuf = new Byte[2];
             sendBuf[0] = (Byte)outputCh;
-            sendBuf[1] = (Byte)vol;
+            sendBuf[1] = (Byte)(SByte)vol;
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_OUTPUT_VOLUME, sendBuf, false))
             {
                 return ResultCode.SUCCESS;

@@ -254,8 +254,8 @@ namespace TellaLia.SubForms
             // 
             // btnSave
             // 
-            btnSave.Location = new System.Drawing.Point(826, 6);
-            btnSave.Size = new System.Drawing.Size(130, 25);
+            btnSave.Location = new System.Drawing.Point(770, 6);
+            btnSave.Size = new System.Drawing.Size(120, 25);
             btnSave.TabIndex = 2;
             btnSave.Text = "Save to device";
             btnSave.UseVisualStyleBackColor = true;
@@ -265,8 +265,8 @@ namespace TellaLia.SubForms
             // 
             // btnDiscard
             // 
-            btnDiscard.Location = new System.Drawing.Point(962, 6);
-            btnDiscard.Size = new System.Drawing.Size(130, 25);
+            btnDiscard.Location = new System.Drawing.Point(896, 6);
+            btnDiscard.Size = new System.Drawing.Size(120, 25);
             btnDiscard.TabIndex = 3;
             btnDiscard.Text = "Discard changes";
             btnDiscard.UseVisualStyleBackColor = true;
@@ -307,8 +307,8 @@ namespace TellaLia.SubForms
             groupInput1.Controls.Add(meldarelNumControlHold1);
             groupInput1.Controls.Add(meldarelNumControlDecay1);
             groupInput1.Controls.Add(meldarelNumControlThreshold1);
-            groupInput1.Location = new System.Drawing.Point(8, 36);
-            groupInput1.Size = new System.Drawing.Size(536, 320);
+            groupInput1.Location = new System.Drawing.Point(6, 36);
+            groupInput1.Size = new System.Drawing.Size(508, 320);
             groupInput1.TabIndex = 4;
             groupInput1.TabStop = false;
             groupInput1.Text = "Input 1: CH1 analog audio in";
@@ -364,7 +364,7 @@ namespace TellaLia.SubForms
             // 
             meldarelCheckControlEnableEq1.Checked = false;
             meldarelCheckControlEnableEq1.EditModeActive = true;
-            meldarelCheckControlEnableEq1.Location = new System.Drawing.Point(70, 14);
+            meldarelCheckControlEnableEq1.Location = new System.Drawing.Point(66, 14);
             meldarelCheckControlEnableEq1.Margin = new System.Windows.Forms.Padding(0);
             meldarelCheckControlEnableEq1.Size = new System.Drawing.Size(95, 23);
             meldarelCheckControlEnableEq1.TabIndex = 9;
@@ -375,14 +375,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency1
             // 
             meldarelNumFrequency1.EditModeActive = true;
-            meldarelNumFrequency1.Location = new System.Drawing.Point(70, 40);
+            meldarelNumFrequency1.Location = new System.Drawing.Point(66, 40);
             meldarelNumFrequency1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency1.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency1.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency1.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency1.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency1.TabIndex = 10;
             meldarelNumFrequency1.TitleText = "Freq (Hz):";
-            meldarelNumFrequency1.TitleWidth = 62;
+            meldarelNumFrequency1.TitleWidth = 60;
             meldarelNumFrequency1.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency1.Name = "meldarelNumFrequency1";
             meldarelNumFrequency1.ValueChanged += EqInput1_ValueChanged;
@@ -392,8 +392,8 @@ namespace TellaLia.SubForms
             cBFilterType1.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType1.FormattingEnabled = true;
-            cBFilterType1.Location = new System.Drawing.Point(204, 41);
-            cBFilterType1.Size = new System.Drawing.Size(105, 22);
+            cBFilterType1.Location = new System.Drawing.Point(197, 41);
+            cBFilterType1.Size = new System.Drawing.Size(100, 22);
             cBFilterType1.TabIndex = 11;
             cBFilterType1.Name = "cBFilterType1";
             cBFilterType1.SelectedIndexChanged += EqInput1_ValueChanged;
@@ -401,12 +401,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ1
             // 
             meldarelNumQ1.EditModeActive = true;
-            meldarelNumQ1.Location = new System.Drawing.Point(313, 40);
+            meldarelNumQ1.Location = new System.Drawing.Point(300, 40);
             meldarelNumQ1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ1.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ1.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ1.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ1.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ1.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ1.TabIndex = 12;
             meldarelNumQ1.TitleText = "Q:";
             meldarelNumQ1.TitleWidth = 20;
@@ -418,10 +418,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq1.AutoSize = false;
             trackbarEq1.LargeChange = 2;
-            trackbarEq1.Location = new System.Drawing.Point(398, 39);
+            trackbarEq1.Location = new System.Drawing.Point(382, 39);
             trackbarEq1.Maximum = 10;
             trackbarEq1.Minimum = -10;
-            trackbarEq1.Size = new System.Drawing.Size(100, 26);
+            trackbarEq1.Size = new System.Drawing.Size(88, 26);
             trackbarEq1.TabIndex = 13;
             trackbarEq1.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq1.Name = "trackbarEq1";
@@ -430,8 +430,8 @@ namespace TellaLia.SubForms
             // labelGain1
             // 
             labelGain1.AutoSize = false;
-            labelGain1.Location = new System.Drawing.Point(498, 44);
-            labelGain1.Size = new System.Drawing.Size(34, 14);
+            labelGain1.Location = new System.Drawing.Point(472, 44);
+            labelGain1.Size = new System.Drawing.Size(30, 14);
             labelGain1.TabIndex = 14;
             labelGain1.Text = "0";
             labelGain1.Name = "labelGain1";
@@ -439,14 +439,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency2
             // 
             meldarelNumFrequency2.EditModeActive = true;
-            meldarelNumFrequency2.Location = new System.Drawing.Point(70, 68);
+            meldarelNumFrequency2.Location = new System.Drawing.Point(66, 68);
             meldarelNumFrequency2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency2.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency2.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency2.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency2.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency2.TabIndex = 15;
             meldarelNumFrequency2.TitleText = "Freq (Hz):";
-            meldarelNumFrequency2.TitleWidth = 62;
+            meldarelNumFrequency2.TitleWidth = 60;
             meldarelNumFrequency2.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency2.Name = "meldarelNumFrequency2";
             meldarelNumFrequency2.ValueChanged += EqInput1_ValueChanged;
@@ -456,8 +456,8 @@ namespace TellaLia.SubForms
             cBFilterType2.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType2.FormattingEnabled = true;
-            cBFilterType2.Location = new System.Drawing.Point(204, 69);
-            cBFilterType2.Size = new System.Drawing.Size(105, 22);
+            cBFilterType2.Location = new System.Drawing.Point(197, 69);
+            cBFilterType2.Size = new System.Drawing.Size(100, 22);
             cBFilterType2.TabIndex = 16;
             cBFilterType2.Name = "cBFilterType2";
             cBFilterType2.SelectedIndexChanged += EqInput1_ValueChanged;
@@ -465,12 +465,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ2
             // 
             meldarelNumQ2.EditModeActive = true;
-            meldarelNumQ2.Location = new System.Drawing.Point(313, 68);
+            meldarelNumQ2.Location = new System.Drawing.Point(300, 68);
             meldarelNumQ2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ2.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ2.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ2.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ2.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ2.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ2.TabIndex = 17;
             meldarelNumQ2.TitleText = "Q:";
             meldarelNumQ2.TitleWidth = 20;
@@ -482,10 +482,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq2.AutoSize = false;
             trackbarEq2.LargeChange = 2;
-            trackbarEq2.Location = new System.Drawing.Point(398, 67);
+            trackbarEq2.Location = new System.Drawing.Point(382, 67);
             trackbarEq2.Maximum = 10;
             trackbarEq2.Minimum = -10;
-            trackbarEq2.Size = new System.Drawing.Size(100, 26);
+            trackbarEq2.Size = new System.Drawing.Size(88, 26);
             trackbarEq2.TabIndex = 18;
             trackbarEq2.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq2.Name = "trackbarEq2";
@@ -494,8 +494,8 @@ namespace TellaLia.SubForms
             // labelGain2
             // 
             labelGain2.AutoSize = false;
-            labelGain2.Location = new System.Drawing.Point(498, 72);
-            labelGain2.Size = new System.Drawing.Size(34, 14);
+            labelGain2.Location = new System.Drawing.Point(472, 72);
+            labelGain2.Size = new System.Drawing.Size(30, 14);
             labelGain2.TabIndex = 19;
             labelGain2.Text = "0";
             labelGain2.Name = "labelGain2";
@@ -503,14 +503,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency3
             // 
             meldarelNumFrequency3.EditModeActive = true;
-            meldarelNumFrequency3.Location = new System.Drawing.Point(70, 96);
+            meldarelNumFrequency3.Location = new System.Drawing.Point(66, 96);
             meldarelNumFrequency3.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency3.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency3.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency3.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency3.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency3.TabIndex = 20;
             meldarelNumFrequency3.TitleText = "Freq (Hz):";
-            meldarelNumFrequency3.TitleWidth = 62;
+            meldarelNumFrequency3.TitleWidth = 60;
             meldarelNumFrequency3.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency3.Name = "meldarelNumFrequency3";
             meldarelNumFrequency3.ValueChanged += EqInput1_ValueChanged;
@@ -520,8 +520,8 @@ namespace TellaLia.SubForms
             cBFilterType3.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType3.FormattingEnabled = true;
-            cBFilterType3.Location = new System.Drawing.Point(204, 97);
-            cBFilterType3.Size = new System.Drawing.Size(105, 22);
+            cBFilterType3.Location = new System.Drawing.Point(197, 97);
+            cBFilterType3.Size = new System.Drawing.Size(100, 22);
             cBFilterType3.TabIndex = 21;
             cBFilterType3.Name = "cBFilterType3";
             cBFilterType3.SelectedIndexChanged += EqInput1_ValueChanged;
@@ -529,12 +529,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ3
             // 
             meldarelNumQ3.EditModeActive = true;
-            meldarelNumQ3.Location = new System.Drawing.Point(313, 96);
+            meldarelNumQ3.Location = new System.Drawing.Point(300, 96);
             meldarelNumQ3.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ3.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ3.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ3.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ3.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ3.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ3.TabIndex = 22;
             meldarelNumQ3.TitleText = "Q:";
             meldarelNumQ3.TitleWidth = 20;
@@ -546,10 +546,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq3.AutoSize = false;
             trackbarEq3.LargeChange = 2;
-            trackbarEq3.Location = new System.Drawing.Point(398, 95);
+            trackbarEq3.Location = new System.Drawing.Point(382, 95);
             trackbarEq3.Maximum = 10;
             trackbarEq3.Minimum = -10;
-            trackbarEq3.Size = new System.Drawing.Size(100, 26);
+            trackbarEq3.Size = new System.Drawing.Size(88, 26);
             trackbarEq3.TabIndex = 23;
             trackbarEq3.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq3.Name = "trackbarEq3";
@@ -558,8 +558,8 @@ namespace TellaLia.SubForms
             // labelGain3
             // 
             labelGain3.AutoSize = false;
-            labelGain3.Location = new System.Drawing.Point(498, 100);
-            labelGain3.Size = new System.Drawing.Size(34, 14);
+            labelGain3.Location = new System.Drawing.Point(472, 100);
+            labelGain3.Size = new System.Drawing.Size(30, 14);
             labelGain3.TabIndex = 24;
             labelGain3.Text = "0";
             labelGain3.Name = "labelGain3";
@@ -567,8 +567,8 @@ namespace TellaLia.SubForms
             // plotControlEq1
             // 
             plotControlEq1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            plotControlEq1.Location = new System.Drawing.Point(70, 126);
-            plotControlEq1.Size = new System.Drawing.Size(458, 100);
+            plotControlEq1.Location = new System.Drawing.Point(66, 126);
+            plotControlEq1.Size = new System.Drawing.Size(434, 100);
             plotControlEq1.TabIndex = 25;
             plotControlEq1.Name = "plotControlEq1";
             // 
@@ -576,7 +576,7 @@ namespace TellaLia.SubForms
             // 
             chBoxHPFEnabled1.Checked = false;
             chBoxHPFEnabled1.EditModeActive = true;
-            chBoxHPFEnabled1.Location = new System.Drawing.Point(70, 232);
+            chBoxHPFEnabled1.Location = new System.Drawing.Point(66, 232);
             chBoxHPFEnabled1.Margin = new System.Windows.Forms.Padding(0);
             chBoxHPFEnabled1.Size = new System.Drawing.Size(60, 23);
             chBoxHPFEnabled1.TabIndex = 26;
@@ -587,14 +587,14 @@ namespace TellaLia.SubForms
             // freqHPF1
             // 
             freqHPF1.EditModeActive = true;
-            freqHPF1.Location = new System.Drawing.Point(132, 232);
+            freqHPF1.Location = new System.Drawing.Point(128, 232);
             freqHPF1.Margin = new System.Windows.Forms.Padding(0);
             freqHPF1.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             freqHPF1.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            freqHPF1.Size = new System.Drawing.Size(130, 23);
+            freqHPF1.Size = new System.Drawing.Size(128, 23);
             freqHPF1.TabIndex = 27;
             freqHPF1.TitleText = "Freq (Hz):";
-            freqHPF1.TitleWidth = 62;
+            freqHPF1.TitleWidth = 60;
             freqHPF1.Value = new decimal(new int[] { 80, 0, 0, 0 });
             freqHPF1.Name = "freqHPF1";
             freqHPF1.ValueChanged += HPFInput1_ValueChanged;
@@ -602,7 +602,7 @@ namespace TellaLia.SubForms
             // chBoxAttenuator1
             // 
             chBoxAttenuator1.AutoSize = true;
-            chBoxAttenuator1.Location = new System.Drawing.Point(280, 236);
+            chBoxAttenuator1.Location = new System.Drawing.Point(266, 236);
             chBoxAttenuator1.TabIndex = 28;
             chBoxAttenuator1.Text = "Attenuator";
             chBoxAttenuator1.UseVisualStyleBackColor = true;
@@ -612,7 +612,7 @@ namespace TellaLia.SubForms
             // chBoxBoost1
             // 
             chBoxBoost1.AutoSize = true;
-            chBoxBoost1.Location = new System.Drawing.Point(370, 236);
+            chBoxBoost1.Location = new System.Drawing.Point(350, 236);
             chBoxBoost1.TabIndex = 29;
             chBoxBoost1.Text = "Boost (dB):";
             chBoxBoost1.UseVisualStyleBackColor = true;
@@ -622,8 +622,8 @@ namespace TellaLia.SubForms
             // numBoost1
             // 
             numBoost1.Enabled = false;
-            numBoost1.Location = new System.Drawing.Point(462, 234);
-            numBoost1.Size = new System.Drawing.Size(60, 22);
+            numBoost1.Location = new System.Drawing.Point(440, 234);
+            numBoost1.Size = new System.Drawing.Size(56, 22);
             numBoost1.TabIndex = 30;
             numBoost1.Name = "numBoost1";
             numBoost1.ValueChanged += numBoost1_ValueChanged;
@@ -631,7 +631,7 @@ namespace TellaLia.SubForms
             // labelLevelDetector1
             // 
             labelLevelDetector1.AutoSize = false;
-            labelLevelDetector1.Location = new System.Drawing.Point(70, 264);
+            labelLevelDetector1.Location = new System.Drawing.Point(66, 264);
             labelLevelDetector1.Size = new System.Drawing.Size(200, 14);
             labelLevelDetector1.TabIndex = 31;
             labelLevelDetector1.Text = "Level detector";
@@ -641,14 +641,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlRms1
             // 
             meldarelNumControlRms1.EditModeActive = true;
-            meldarelNumControlRms1.Location = new System.Drawing.Point(70, 282);
+            meldarelNumControlRms1.Location = new System.Drawing.Point(66, 282);
             meldarelNumControlRms1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlRms1.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlRms1.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlRms1.Size = new System.Drawing.Size(114, 23);
+            meldarelNumControlRms1.Size = new System.Drawing.Size(108, 23);
             meldarelNumControlRms1.TabIndex = 32;
             meldarelNumControlRms1.TitleText = "RMS (ms):";
-            meldarelNumControlRms1.TitleWidth = 60;
+            meldarelNumControlRms1.TitleWidth = 56;
             meldarelNumControlRms1.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlRms1.Name = "meldarelNumControlRms1";
             meldarelNumControlRms1.ValueChanged += LevelDetectorInput1_ValueChanged;
@@ -656,14 +656,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlHold1
             // 
             meldarelNumControlHold1.EditModeActive = true;
-            meldarelNumControlHold1.Location = new System.Drawing.Point(186, 282);
+            meldarelNumControlHold1.Location = new System.Drawing.Point(174, 282);
             meldarelNumControlHold1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlHold1.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlHold1.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlHold1.Size = new System.Drawing.Size(114, 23);
+            meldarelNumControlHold1.Size = new System.Drawing.Size(108, 23);
             meldarelNumControlHold1.TabIndex = 33;
             meldarelNumControlHold1.TitleText = "Hold (ms):";
-            meldarelNumControlHold1.TitleWidth = 60;
+            meldarelNumControlHold1.TitleWidth = 56;
             meldarelNumControlHold1.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlHold1.Name = "meldarelNumControlHold1";
             meldarelNumControlHold1.ValueChanged += LevelDetectorInput1_ValueChanged;
@@ -671,14 +671,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlDecay1
             // 
             meldarelNumControlDecay1.EditModeActive = true;
-            meldarelNumControlDecay1.Location = new System.Drawing.Point(302, 282);
+            meldarelNumControlDecay1.Location = new System.Drawing.Point(282, 282);
             meldarelNumControlDecay1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlDecay1.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlDecay1.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlDecay1.Size = new System.Drawing.Size(114, 23);
+            meldarelNumControlDecay1.Size = new System.Drawing.Size(112, 23);
             meldarelNumControlDecay1.TabIndex = 34;
             meldarelNumControlDecay1.TitleText = "Decay (ms):";
-            meldarelNumControlDecay1.TitleWidth = 60;
+            meldarelNumControlDecay1.TitleWidth = 62;
             meldarelNumControlDecay1.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlDecay1.Name = "meldarelNumControlDecay1";
             meldarelNumControlDecay1.ValueChanged += LevelDetectorInput1_ValueChanged;
@@ -686,14 +686,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlThreshold1
             // 
             meldarelNumControlThreshold1.EditModeActive = true;
-            meldarelNumControlThreshold1.Location = new System.Drawing.Point(418, 282);
+            meldarelNumControlThreshold1.Location = new System.Drawing.Point(396, 282);
             meldarelNumControlThreshold1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlThreshold1.Maximum = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold1.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
-            meldarelNumControlThreshold1.Size = new System.Drawing.Size(114, 23);
+            meldarelNumControlThreshold1.Size = new System.Drawing.Size(104, 23);
             meldarelNumControlThreshold1.TabIndex = 35;
             meldarelNumControlThreshold1.TitleText = "Thr. (dB):";
-            meldarelNumControlThreshold1.TitleWidth = 60;
+            meldarelNumControlThreshold1.TitleWidth = 56;
             meldarelNumControlThreshold1.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold1.Name = "meldarelNumControlThreshold1";
             meldarelNumControlThreshold1.ValueChanged += LevelDetectorInput1_ValueChanged;
@@ -732,8 +732,8 @@ namespace TellaLia.SubForms
             groupInput2.Controls.Add(meldarelNumControlHold2);
             groupInput2.Controls.Add(meldarelNumControlDecay2);
             groupInput2.Controls.Add(meldarelNumControlThreshold2);
-            groupInput2.Location = new System.Drawing.Point(552, 36);
-            groupInput2.Size = new System.Drawing.Size(536, 320);
+            groupInput2.Location = new System.Drawing.Point(520, 36);
+            groupInput2.Size = new System.Drawing.Size(508, 320);
             groupInput2.TabIndex = 36;
             groupInput2.TabStop = false;
             groupInput2.Text = "Input 2: ACSI bus analog audio in";
@@ -789,7 +789,7 @@ namespace TellaLia.SubForms
             // 
             meldarelCheckControlEnableEq2.Checked = false;
             meldarelCheckControlEnableEq2.EditModeActive = true;
-            meldarelCheckControlEnableEq2.Location = new System.Drawing.Point(70, 14);
+            meldarelCheckControlEnableEq2.Location = new System.Drawing.Point(66, 14);
             meldarelCheckControlEnableEq2.Margin = new System.Windows.Forms.Padding(0);
             meldarelCheckControlEnableEq2.Size = new System.Drawing.Size(95, 23);
             meldarelCheckControlEnableEq2.TabIndex = 41;
@@ -800,7 +800,7 @@ namespace TellaLia.SubForms
             // labelAcsiInput
             // 
             labelAcsiInput.AutoSize = false;
-            labelAcsiInput.Location = new System.Drawing.Point(440, 18);
+            labelAcsiInput.Location = new System.Drawing.Point(412, 18);
             labelAcsiInput.Size = new System.Drawing.Size(90, 14);
             labelAcsiInput.TabIndex = 42;
             labelAcsiInput.Text = "(Port ACSI 1)";
@@ -811,14 +811,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency4
             // 
             meldarelNumFrequency4.EditModeActive = true;
-            meldarelNumFrequency4.Location = new System.Drawing.Point(70, 40);
+            meldarelNumFrequency4.Location = new System.Drawing.Point(66, 40);
             meldarelNumFrequency4.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency4.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency4.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency4.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency4.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency4.TabIndex = 43;
             meldarelNumFrequency4.TitleText = "Freq (Hz):";
-            meldarelNumFrequency4.TitleWidth = 62;
+            meldarelNumFrequency4.TitleWidth = 60;
             meldarelNumFrequency4.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency4.Name = "meldarelNumFrequency4";
             meldarelNumFrequency4.ValueChanged += EqInput2_ValueChanged;
@@ -828,8 +828,8 @@ namespace TellaLia.SubForms
             cBFilterType4.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType4.FormattingEnabled = true;
-            cBFilterType4.Location = new System.Drawing.Point(204, 41);
-            cBFilterType4.Size = new System.Drawing.Size(105, 22);
+            cBFilterType4.Location = new System.Drawing.Point(197, 41);
+            cBFilterType4.Size = new System.Drawing.Size(100, 22);
             cBFilterType4.TabIndex = 44;
             cBFilterType4.Name = "cBFilterType4";
             cBFilterType4.SelectedIndexChanged += EqInput2_ValueChanged;
@@ -837,12 +837,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ4
             // 
             meldarelNumQ4.EditModeActive = true;
-            meldarelNumQ4.Location = new System.Drawing.Point(313, 40);
+            meldarelNumQ4.Location = new System.Drawing.Point(300, 40);
             meldarelNumQ4.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ4.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ4.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ4.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ4.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ4.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ4.TabIndex = 45;
             meldarelNumQ4.TitleText = "Q:";
             meldarelNumQ4.TitleWidth = 20;
@@ -854,10 +854,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq4.AutoSize = false;
             trackbarEq4.LargeChange = 2;
-            trackbarEq4.Location = new System.Drawing.Point(398, 39);
+            trackbarEq4.Location = new System.Drawing.Point(382, 39);
             trackbarEq4.Maximum = 10;
             trackbarEq4.Minimum = -10;
-            trackbarEq4.Size = new System.Drawing.Size(100, 26);
+            trackbarEq4.Size = new System.Drawing.Size(88, 26);
             trackbarEq4.TabIndex = 46;
             trackbarEq4.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq4.Name = "trackbarEq4";
@@ -866,8 +866,8 @@ namespace TellaLia.SubForms
             // labelGain4
             // 
             labelGain4.AutoSize = false;
-            labelGain4.Location = new System.Drawing.Point(498, 44);
-            labelGain4.Size = new System.Drawing.Size(34, 14);
+            labelGain4.Location = new System.Drawing.Point(472, 44);
+            labelGain4.Size = new System.Drawing.Size(30, 14);
             labelGain4.TabIndex = 47;
             labelGain4.Text = "0";
             labelGain4.Name = "labelGain4";
@@ -875,14 +875,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency5
             // 
             meldarelNumFrequency5.EditModeActive = true;
-            meldarelNumFrequency5.Location = new System.Drawing.Point(70, 68);
+            meldarelNumFrequency5.Location = new System.Drawing.Point(66, 68);
             meldarelNumFrequency5.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency5.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency5.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency5.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency5.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency5.TabIndex = 48;
             meldarelNumFrequency5.TitleText = "Freq (Hz):";
-            meldarelNumFrequency5.TitleWidth = 62;
+            meldarelNumFrequency5.TitleWidth = 60;
             meldarelNumFrequency5.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency5.Name = "meldarelNumFrequency5";
             meldarelNumFrequency5.ValueChanged += EqInput2_ValueChanged;
@@ -892,8 +892,8 @@ namespace TellaLia.SubForms
             cBFilterType5.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType5.FormattingEnabled = true;
-            cBFilterType5.Location = new System.Drawing.Point(204, 69);
-            cBFilterType5.Size = new System.Drawing.Size(105, 22);
+            cBFilterType5.Location = new System.Drawing.Point(197, 69);
+            cBFilterType5.Size = new System.Drawing.Size(100, 22);
             cBFilterType5.TabIndex = 49;
             cBFilterType5.Name = "cBFilterType5";
             cBFilterType5.SelectedIndexChanged += EqInput2_ValueChanged;
@@ -901,12 +901,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ5
             // 
             meldarelNumQ5.EditModeActive = true;
-            meldarelNumQ5.Location = new System.Drawing.Point(313, 68);
+            meldarelNumQ5.Location = new System.Drawing.Point(300, 68);
             meldarelNumQ5.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ5.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ5.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ5.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ5.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ5.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ5.TabIndex = 50;
             meldarelNumQ5.TitleText = "Q:";
             meldarelNumQ5.TitleWidth = 20;
@@ -918,10 +918,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq5.AutoSize = false;
             trackbarEq5.LargeChange = 2;
-            trackbarEq5.Location = new System.Drawing.Point(398, 67);
+            trackbarEq5.Location = new System.Drawing.Point(382, 67);
             trackbarEq5.Maximum = 10;
             trackbarEq5.Minimum = -10;
-            trackbarEq5.Size = new System.Drawing.Size(100, 26);
+            trackbarEq5.Size = new System.Drawing.Size(88, 26);
             trackbarEq5.TabIndex = 51;
             trackbarEq5.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq5.Name = "trackbarEq5";
@@ -930,8 +930,8 @@ namespace TellaLia.SubForms
             // labelGain5
             // 
             labelGain5.AutoSize = false;
-            labelGain5.Location = new System.Drawing.Point(498, 72);
-            labelGain5.Size = new System.Drawing.Size(34, 14);
+            labelGain5.Location = new System.Drawing.Point(472, 72);
+            labelGain5.Size = new System.Drawing.Size(30, 14);
             labelGain5.TabIndex = 52;
             labelGain5.Text = "0";
             labelGain5.Name = "labelGain5";
@@ -939,14 +939,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency6
             // 
             meldarelNumFrequency6.EditModeActive = true;
-            meldarelNumFrequency6.Location = new System.Drawing.Point(70, 96);
+            meldarelNumFrequency6.Location = new System.Drawing.Point(66, 96);
             meldarelNumFrequency6.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency6.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency6.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency6.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency6.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency6.TabIndex = 53;
             meldarelNumFrequency6.TitleText = "Freq (Hz):";
-            meldarelNumFrequency6.TitleWidth = 62;
+            meldarelNumFrequency6.TitleWidth = 60;
             meldarelNumFrequency6.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency6.Name = "meldarelNumFrequency6";
             meldarelNumFrequency6.ValueChanged += EqInput2_ValueChanged;
@@ -956,8 +956,8 @@ namespace TellaLia.SubForms
             cBFilterType6.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType6.FormattingEnabled = true;
-            cBFilterType6.Location = new System.Drawing.Point(204, 97);
-            cBFilterType6.Size = new System.Drawing.Size(105, 22);
+            cBFilterType6.Location = new System.Drawing.Point(197, 97);
+            cBFilterType6.Size = new System.Drawing.Size(100, 22);
             cBFilterType6.TabIndex = 54;
             cBFilterType6.Name = "cBFilterType6";
             cBFilterType6.SelectedIndexChanged += EqInput2_ValueChanged;
@@ -965,12 +965,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ6
             // 
             meldarelNumQ6.EditModeActive = true;
-            meldarelNumQ6.Location = new System.Drawing.Point(313, 96);
+            meldarelNumQ6.Location = new System.Drawing.Point(300, 96);
             meldarelNumQ6.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ6.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ6.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ6.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ6.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ6.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ6.TabIndex = 55;
             meldarelNumQ6.TitleText = "Q:";
             meldarelNumQ6.TitleWidth = 20;
@@ -982,10 +982,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq6.AutoSize = false;
             trackbarEq6.LargeChange = 2;
-            trackbarEq6.Location = new System.Drawing.Point(398, 95);
+            trackbarEq6.Location = new System.Drawing.Point(382, 95);
             trackbarEq6.Maximum = 10;
             trackbarEq6.Minimum = -10;
-            trackbarEq6.Size = new System.Drawing.Size(100, 26);
+            trackbarEq6.Size = new System.Drawing.Size(88, 26);
             trackbarEq6.TabIndex = 56;
             trackbarEq6.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq6.Name = "trackbarEq6";
@@ -994,8 +994,8 @@ namespace TellaLia.SubForms
             // labelGain6
             // 
             labelGain6.AutoSize = false;
-            labelGain6.Location = new System.Drawing.Point(498, 100);
-            labelGain6.Size = new System.Drawing.Size(34, 14);
+            labelGain6.Location = new System.Drawing.Point(472, 100);
+            labelGain6.Size = new System.Drawing.Size(30, 14);
             labelGain6.TabIndex = 57;
             labelGain6.Text = "0";
             labelGain6.Name = "labelGain6";
@@ -1003,8 +1003,8 @@ namespace TellaLia.SubForms
             // plotControlEq2
             // 
             plotControlEq2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            plotControlEq2.Location = new System.Drawing.Point(70, 126);
-            plotControlEq2.Size = new System.Drawing.Size(458, 100);
+            plotControlEq2.Location = new System.Drawing.Point(66, 126);
+            plotControlEq2.Size = new System.Drawing.Size(434, 100);
             plotControlEq2.TabIndex = 58;
             plotControlEq2.Name = "plotControlEq2";
             // 
@@ -1012,7 +1012,7 @@ namespace TellaLia.SubForms
             // 
             chBoxHPFEnabled2.Checked = false;
             chBoxHPFEnabled2.EditModeActive = true;
-            chBoxHPFEnabled2.Location = new System.Drawing.Point(70, 232);
+            chBoxHPFEnabled2.Location = new System.Drawing.Point(66, 232);
             chBoxHPFEnabled2.Margin = new System.Windows.Forms.Padding(0);
             chBoxHPFEnabled2.Size = new System.Drawing.Size(60, 23);
             chBoxHPFEnabled2.TabIndex = 59;
@@ -1023,14 +1023,14 @@ namespace TellaLia.SubForms
             // freqHPF2
             // 
             freqHPF2.EditModeActive = true;
-            freqHPF2.Location = new System.Drawing.Point(132, 232);
+            freqHPF2.Location = new System.Drawing.Point(128, 232);
             freqHPF2.Margin = new System.Windows.Forms.Padding(0);
             freqHPF2.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             freqHPF2.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            freqHPF2.Size = new System.Drawing.Size(130, 23);
+            freqHPF2.Size = new System.Drawing.Size(128, 23);
             freqHPF2.TabIndex = 60;
             freqHPF2.TitleText = "Freq (Hz):";
-            freqHPF2.TitleWidth = 62;
+            freqHPF2.TitleWidth = 60;
             freqHPF2.Value = new decimal(new int[] { 80, 0, 0, 0 });
             freqHPF2.Name = "freqHPF2";
             freqHPF2.ValueChanged += HPFInput2_ValueChanged;
@@ -1038,7 +1038,7 @@ namespace TellaLia.SubForms
             // chBoxAttenuator2
             // 
             chBoxAttenuator2.AutoSize = true;
-            chBoxAttenuator2.Location = new System.Drawing.Point(280, 236);
+            chBoxAttenuator2.Location = new System.Drawing.Point(266, 236);
             chBoxAttenuator2.TabIndex = 61;
             chBoxAttenuator2.Text = "Attenuator";
             chBoxAttenuator2.UseVisualStyleBackColor = true;
@@ -1048,7 +1048,7 @@ namespace TellaLia.SubForms
             // chBoxBoost2
             // 
             chBoxBoost2.AutoSize = true;
-            chBoxBoost2.Location = new System.Drawing.Point(370, 236);
+            chBoxBoost2.Location = new System.Drawing.Point(350, 236);
             chBoxBoost2.TabIndex = 62;
             chBoxBoost2.Text = "Boost (dB):";
             chBoxBoost2.UseVisualStyleBackColor = true;
@@ -1058,8 +1058,8 @@ namespace TellaLia.SubForms
             // numBoost2
             // 
             numBoost2.Enabled = false;
-            numBoost2.Location = new System.Drawing.Point(462, 234);
-            numBoost2.Size = new System.Drawing.Size(60, 22);
+            numBoost2.Location = new System.Drawing.Point(440, 234);
+            numBoost2.Size = new System.Drawing.Size(56, 22);
             numBoost2.TabIndex = 63;
             numBoost2.Name = "numBoost2";
             numBoost2.ValueChanged += numBoost2_ValueChanged;
@@ -1067,7 +1067,7 @@ namespace TellaLia.SubForms
             // labelLevelDetector2
             // 
             labelLevelDetector2.AutoSize = false;
-            labelLevelDetector2.Location = new System.Drawing.Point(70, 264);
+            labelLevelDetector2.Location = new System.Drawing.Point(66, 264);
             labelLevelDetector2.Size = new System.Drawing.Size(200, 14);
             labelLevelDetector2.TabIndex = 64;
             labelLevelDetector2.Text = "Level detector";
@@ -1077,14 +1077,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlRms2
             // 
             meldarelNumControlRms2.EditModeActive = true;
-            meldarelNumControlRms2.Location = new System.Drawing.Point(70, 282);
+            meldarelNumControlRms2.Location = new System.Drawing.Point(66, 282);
             meldarelNumControlRms2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlRms2.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlRms2.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlRms2.Size = new System.Drawing.Size(114, 23);
+            meldarelNumControlRms2.Size = new System.Drawing.Size(108, 23);
             meldarelNumControlRms2.TabIndex = 65;
             meldarelNumControlRms2.TitleText = "RMS (ms):";
-            meldarelNumControlRms2.TitleWidth = 60;
+            meldarelNumControlRms2.TitleWidth = 56;
             meldarelNumControlRms2.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlRms2.Name = "meldarelNumControlRms2";
             meldarelNumControlRms2.ValueChanged += LevelDetectorInput2_ValueChanged;
@@ -1092,14 +1092,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlHold2
             // 
             meldarelNumControlHold2.EditModeActive = true;
-            meldarelNumControlHold2.Location = new System.Drawing.Point(186, 282);
+            meldarelNumControlHold2.Location = new System.Drawing.Point(174, 282);
             meldarelNumControlHold2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlHold2.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlHold2.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlHold2.Size = new System.Drawing.Size(114, 23);
+            meldarelNumControlHold2.Size = new System.Drawing.Size(108, 23);
             meldarelNumControlHold2.TabIndex = 66;
             meldarelNumControlHold2.TitleText = "Hold (ms):";
-            meldarelNumControlHold2.TitleWidth = 60;
+            meldarelNumControlHold2.TitleWidth = 56;
             meldarelNumControlHold2.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlHold2.Name = "meldarelNumControlHold2";
             meldarelNumControlHold2.ValueChanged += LevelDetectorInput2_ValueChanged;
@@ -1107,14 +1107,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlDecay2
             // 
             meldarelNumControlDecay2.EditModeActive = true;
-            meldarelNumControlDecay2.Location = new System.Drawing.Point(302, 282);
+            meldarelNumControlDecay2.Location = new System.Drawing.Point(282, 282);
             meldarelNumControlDecay2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlDecay2.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             meldarelNumControlDecay2.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumControlDecay2.Size = new System.Drawing.Size(114, 23);
+            meldarelNumControlDecay2.Size = new System.Drawing.Size(112, 23);
             meldarelNumControlDecay2.TabIndex = 67;
             meldarelNumControlDecay2.TitleText = "Decay (ms):";
-            meldarelNumControlDecay2.TitleWidth = 60;
+            meldarelNumControlDecay2.TitleWidth = 62;
             meldarelNumControlDecay2.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlDecay2.Name = "meldarelNumControlDecay2";
             meldarelNumControlDecay2.ValueChanged += LevelDetectorInput2_ValueChanged;
@@ -1122,14 +1122,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlThreshold2
             // 
             meldarelNumControlThreshold2.EditModeActive = true;
-            meldarelNumControlThreshold2.Location = new System.Drawing.Point(418, 282);
+            meldarelNumControlThreshold2.Location = new System.Drawing.Point(396, 282);
             meldarelNumControlThreshold2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlThreshold2.Maximum = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold2.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
-            meldarelNumControlThreshold2.Size = new System.Drawing.Size(114, 23);
+            meldarelNumControlThreshold2.Size = new System.Drawing.Size(104, 23);
             meldarelNumControlThreshold2.TabIndex = 68;
             meldarelNumControlThreshold2.TitleText = "Thr. (dB):";
-            meldarelNumControlThreshold2.TitleWidth = 60;
+            meldarelNumControlThreshold2.TitleWidth = 56;
             meldarelNumControlThreshold2.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold2.Name = "meldarelNumControlThreshold2";
             meldarelNumControlThreshold2.ValueChanged += LevelDetectorInput2_ValueChanged;
@@ -1157,8 +1157,8 @@ namespace TellaLia.SubForms
             groupOutput1.Controls.Add(trackbarEq9);
             groupOutput1.Controls.Add(labelGain9);
             groupOutput1.Controls.Add(plotControlEq3);
-            groupOutput1.Location = new System.Drawing.Point(8, 362);
-            groupOutput1.Size = new System.Drawing.Size(536, 255);
+            groupOutput1.Location = new System.Drawing.Point(6, 362);
+            groupOutput1.Size = new System.Drawing.Size(508, 255);
             groupOutput1.TabIndex = 69;
             groupOutput1.TabStop = false;
             groupOutput1.Text = "Output 1: CH1 analog audio out";
@@ -1214,7 +1214,7 @@ namespace TellaLia.SubForms
             // 
             meldarelCheckControlEnableEq3.Checked = false;
             meldarelCheckControlEnableEq3.EditModeActive = true;
-            meldarelCheckControlEnableEq3.Location = new System.Drawing.Point(70, 14);
+            meldarelCheckControlEnableEq3.Location = new System.Drawing.Point(66, 14);
             meldarelCheckControlEnableEq3.Margin = new System.Windows.Forms.Padding(0);
             meldarelCheckControlEnableEq3.Size = new System.Drawing.Size(95, 23);
             meldarelCheckControlEnableEq3.TabIndex = 74;
@@ -1225,14 +1225,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency7
             // 
             meldarelNumFrequency7.EditModeActive = true;
-            meldarelNumFrequency7.Location = new System.Drawing.Point(70, 40);
+            meldarelNumFrequency7.Location = new System.Drawing.Point(66, 40);
             meldarelNumFrequency7.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency7.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency7.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency7.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency7.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency7.TabIndex = 75;
             meldarelNumFrequency7.TitleText = "Freq (Hz):";
-            meldarelNumFrequency7.TitleWidth = 62;
+            meldarelNumFrequency7.TitleWidth = 60;
             meldarelNumFrequency7.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency7.Name = "meldarelNumFrequency7";
             meldarelNumFrequency7.ValueChanged += EqOutput1_ValueChanged;
@@ -1242,8 +1242,8 @@ namespace TellaLia.SubForms
             cBFilterType7.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType7.FormattingEnabled = true;
-            cBFilterType7.Location = new System.Drawing.Point(204, 41);
-            cBFilterType7.Size = new System.Drawing.Size(105, 22);
+            cBFilterType7.Location = new System.Drawing.Point(197, 41);
+            cBFilterType7.Size = new System.Drawing.Size(100, 22);
             cBFilterType7.TabIndex = 76;
             cBFilterType7.Name = "cBFilterType7";
             cBFilterType7.SelectedIndexChanged += EqOutput1_ValueChanged;
@@ -1251,12 +1251,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ7
             // 
             meldarelNumQ7.EditModeActive = true;
-            meldarelNumQ7.Location = new System.Drawing.Point(313, 40);
+            meldarelNumQ7.Location = new System.Drawing.Point(300, 40);
             meldarelNumQ7.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ7.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ7.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ7.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ7.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ7.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ7.TabIndex = 77;
             meldarelNumQ7.TitleText = "Q:";
             meldarelNumQ7.TitleWidth = 20;
@@ -1268,10 +1268,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq7.AutoSize = false;
             trackbarEq7.LargeChange = 2;
-            trackbarEq7.Location = new System.Drawing.Point(398, 39);
+            trackbarEq7.Location = new System.Drawing.Point(382, 39);
             trackbarEq7.Maximum = 10;
             trackbarEq7.Minimum = -10;
-            trackbarEq7.Size = new System.Drawing.Size(100, 26);
+            trackbarEq7.Size = new System.Drawing.Size(88, 26);
             trackbarEq7.TabIndex = 78;
             trackbarEq7.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq7.Name = "trackbarEq7";
@@ -1280,8 +1280,8 @@ namespace TellaLia.SubForms
             // labelGain7
             // 
             labelGain7.AutoSize = false;
-            labelGain7.Location = new System.Drawing.Point(498, 44);
-            labelGain7.Size = new System.Drawing.Size(34, 14);
+            labelGain7.Location = new System.Drawing.Point(472, 44);
+            labelGain7.Size = new System.Drawing.Size(30, 14);
             labelGain7.TabIndex = 79;
             labelGain7.Text = "0";
             labelGain7.Name = "labelGain7";
@@ -1289,14 +1289,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency8
             // 
             meldarelNumFrequency8.EditModeActive = true;
-            meldarelNumFrequency8.Location = new System.Drawing.Point(70, 68);
+            meldarelNumFrequency8.Location = new System.Drawing.Point(66, 68);
             meldarelNumFrequency8.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency8.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency8.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency8.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency8.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency8.TabIndex = 80;
             meldarelNumFrequency8.TitleText = "Freq (Hz):";
-            meldarelNumFrequency8.TitleWidth = 62;
+            meldarelNumFrequency8.TitleWidth = 60;
             meldarelNumFrequency8.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency8.Name = "meldarelNumFrequency8";
             meldarelNumFrequency8.ValueChanged += EqOutput1_ValueChanged;
@@ -1306,8 +1306,8 @@ namespace TellaLia.SubForms
             cBFilterType8.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType8.FormattingEnabled = true;
-            cBFilterType8.Location = new System.Drawing.Point(204, 69);
-            cBFilterType8.Size = new System.Drawing.Size(105, 22);
+            cBFilterType8.Location = new System.Drawing.Point(197, 69);
+            cBFilterType8.Size = new System.Drawing.Size(100, 22);
             cBFilterType8.TabIndex = 81;
             cBFilterType8.Name = "cBFilterType8";
             cBFilterType8.SelectedIndexChanged += EqOutput1_ValueChanged;
@@ -1315,12 +1315,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ8
             // 
             meldarelNumQ8.EditModeActive = true;
-            meldarelNumQ8.Location = new System.Drawing.Point(313, 68);
+            meldarelNumQ8.Location = new System.Drawing.Point(300, 68);
             meldarelNumQ8.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ8.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ8.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ8.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ8.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ8.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ8.TabIndex = 82;
             meldarelNumQ8.TitleText = "Q:";
             meldarelNumQ8.TitleWidth = 20;
@@ -1332,10 +1332,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq8.AutoSize = false;
             trackbarEq8.LargeChange = 2;
-            trackbarEq8.Location = new System.Drawing.Point(398, 67);
+            trackbarEq8.Location = new System.Drawing.Point(382, 67);
             trackbarEq8.Maximum = 10;
             trackbarEq8.Minimum = -10;
-            trackbarEq8.Size = new System.Drawing.Size(100, 26);
+            trackbarEq8.Size = new System.Drawing.Size(88, 26);
             trackbarEq8.TabIndex = 83;
             trackbarEq8.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq8.Name = "trackbarEq8";
@@ -1344,8 +1344,8 @@ namespace TellaLia.SubForms
             // labelGain8
             // 
             labelGain8.AutoSize = false;
-            labelGain8.Location = new System.Drawing.Point(498, 72);
-            labelGain8.Size = new System.Drawing.Size(34, 14);
+            labelGain8.Location = new System.Drawing.Point(472, 72);
+            labelGain8.Size = new System.Drawing.Size(30, 14);
             labelGain8.TabIndex = 84;
             labelGain8.Text = "0";
             labelGain8.Name = "labelGain8";
@@ -1353,14 +1353,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency9
             // 
             meldarelNumFrequency9.EditModeActive = true;
-            meldarelNumFrequency9.Location = new System.Drawing.Point(70, 96);
+            meldarelNumFrequency9.Location = new System.Drawing.Point(66, 96);
             meldarelNumFrequency9.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency9.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency9.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency9.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency9.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency9.TabIndex = 85;
             meldarelNumFrequency9.TitleText = "Freq (Hz):";
-            meldarelNumFrequency9.TitleWidth = 62;
+            meldarelNumFrequency9.TitleWidth = 60;
             meldarelNumFrequency9.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency9.Name = "meldarelNumFrequency9";
             meldarelNumFrequency9.ValueChanged += EqOutput1_ValueChanged;
@@ -1370,8 +1370,8 @@ namespace TellaLia.SubForms
             cBFilterType9.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType9.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType9.FormattingEnabled = true;
-            cBFilterType9.Location = new System.Drawing.Point(204, 97);
-            cBFilterType9.Size = new System.Drawing.Size(105, 22);
+            cBFilterType9.Location = new System.Drawing.Point(197, 97);
+            cBFilterType9.Size = new System.Drawing.Size(100, 22);
             cBFilterType9.TabIndex = 86;
             cBFilterType9.Name = "cBFilterType9";
             cBFilterType9.SelectedIndexChanged += EqOutput1_ValueChanged;
@@ -1379,12 +1379,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ9
             // 
             meldarelNumQ9.EditModeActive = true;
-            meldarelNumQ9.Location = new System.Drawing.Point(313, 96);
+            meldarelNumQ9.Location = new System.Drawing.Point(300, 96);
             meldarelNumQ9.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ9.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ9.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ9.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ9.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ9.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ9.TabIndex = 87;
             meldarelNumQ9.TitleText = "Q:";
             meldarelNumQ9.TitleWidth = 20;
@@ -1396,10 +1396,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq9.AutoSize = false;
             trackbarEq9.LargeChange = 2;
-            trackbarEq9.Location = new System.Drawing.Point(398, 95);
+            trackbarEq9.Location = new System.Drawing.Point(382, 95);
             trackbarEq9.Maximum = 10;
             trackbarEq9.Minimum = -10;
-            trackbarEq9.Size = new System.Drawing.Size(100, 26);
+            trackbarEq9.Size = new System.Drawing.Size(88, 26);
             trackbarEq9.TabIndex = 88;
             trackbarEq9.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq9.Name = "trackbarEq9";
@@ -1408,8 +1408,8 @@ namespace TellaLia.SubForms
             // labelGain9
             // 
             labelGain9.AutoSize = false;
-            labelGain9.Location = new System.Drawing.Point(498, 100);
-            labelGain9.Size = new System.Drawing.Size(34, 14);
+            labelGain9.Location = new System.Drawing.Point(472, 100);
+            labelGain9.Size = new System.Drawing.Size(30, 14);
             labelGain9.TabIndex = 89;
             labelGain9.Text = "0";
             labelGain9.Name = "labelGain9";
@@ -1417,8 +1417,8 @@ namespace TellaLia.SubForms
             // plotControlEq3
             // 
             plotControlEq3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            plotControlEq3.Location = new System.Drawing.Point(70, 126);
-            plotControlEq3.Size = new System.Drawing.Size(458, 120);
+            plotControlEq3.Location = new System.Drawing.Point(66, 126);
+            plotControlEq3.Size = new System.Drawing.Size(434, 120);
             plotControlEq3.TabIndex = 90;
             plotControlEq3.Name = "plotControlEq3";
             // 
@@ -1446,8 +1446,8 @@ namespace TellaLia.SubForms
             groupOutput2.Controls.Add(trackbarEq12);
             groupOutput2.Controls.Add(labelGain12);
             groupOutput2.Controls.Add(plotControlEq4);
-            groupOutput2.Location = new System.Drawing.Point(552, 362);
-            groupOutput2.Size = new System.Drawing.Size(536, 255);
+            groupOutput2.Location = new System.Drawing.Point(520, 362);
+            groupOutput2.Size = new System.Drawing.Size(508, 255);
             groupOutput2.TabIndex = 91;
             groupOutput2.TabStop = false;
             groupOutput2.Text = "Output 2: ACSI bus analog audio out";
@@ -1503,7 +1503,7 @@ namespace TellaLia.SubForms
             // 
             meldarelCheckControlEnableEq4.Checked = false;
             meldarelCheckControlEnableEq4.EditModeActive = true;
-            meldarelCheckControlEnableEq4.Location = new System.Drawing.Point(70, 14);
+            meldarelCheckControlEnableEq4.Location = new System.Drawing.Point(66, 14);
             meldarelCheckControlEnableEq4.Margin = new System.Windows.Forms.Padding(0);
             meldarelCheckControlEnableEq4.Size = new System.Drawing.Size(95, 23);
             meldarelCheckControlEnableEq4.TabIndex = 96;
@@ -1514,7 +1514,7 @@ namespace TellaLia.SubForms
             // labelAcsiOutput
             // 
             labelAcsiOutput.AutoSize = false;
-            labelAcsiOutput.Location = new System.Drawing.Point(440, 18);
+            labelAcsiOutput.Location = new System.Drawing.Point(412, 18);
             labelAcsiOutput.Size = new System.Drawing.Size(90, 14);
             labelAcsiOutput.TabIndex = 97;
             labelAcsiOutput.Text = "(Port ACSI 2)";
@@ -1525,14 +1525,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency10
             // 
             meldarelNumFrequency10.EditModeActive = true;
-            meldarelNumFrequency10.Location = new System.Drawing.Point(70, 40);
+            meldarelNumFrequency10.Location = new System.Drawing.Point(66, 40);
             meldarelNumFrequency10.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency10.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency10.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency10.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency10.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency10.TabIndex = 98;
             meldarelNumFrequency10.TitleText = "Freq (Hz):";
-            meldarelNumFrequency10.TitleWidth = 62;
+            meldarelNumFrequency10.TitleWidth = 60;
             meldarelNumFrequency10.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency10.Name = "meldarelNumFrequency10";
             meldarelNumFrequency10.ValueChanged += EqOutput2_ValueChanged;
@@ -1542,8 +1542,8 @@ namespace TellaLia.SubForms
             cBFilterType10.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType10.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType10.FormattingEnabled = true;
-            cBFilterType10.Location = new System.Drawing.Point(204, 41);
-            cBFilterType10.Size = new System.Drawing.Size(105, 22);
+            cBFilterType10.Location = new System.Drawing.Point(197, 41);
+            cBFilterType10.Size = new System.Drawing.Size(100, 22);
             cBFilterType10.TabIndex = 99;
             cBFilterType10.Name = "cBFilterType10";
             cBFilterType10.SelectedIndexChanged += EqOutput2_ValueChanged;
@@ -1551,12 +1551,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ10
             // 
             meldarelNumQ10.EditModeActive = true;
-            meldarelNumQ10.Location = new System.Drawing.Point(313, 40);
+            meldarelNumQ10.Location = new System.Drawing.Point(300, 40);
             meldarelNumQ10.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ10.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ10.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ10.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ10.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ10.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ10.TabIndex = 100;
             meldarelNumQ10.TitleText = "Q:";
             meldarelNumQ10.TitleWidth = 20;
@@ -1568,10 +1568,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq10.AutoSize = false;
             trackbarEq10.LargeChange = 2;
-            trackbarEq10.Location = new System.Drawing.Point(398, 39);
+            trackbarEq10.Location = new System.Drawing.Point(382, 39);
             trackbarEq10.Maximum = 10;
             trackbarEq10.Minimum = -10;
-            trackbarEq10.Size = new System.Drawing.Size(100, 26);
+            trackbarEq10.Size = new System.Drawing.Size(88, 26);
             trackbarEq10.TabIndex = 101;
             trackbarEq10.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq10.Name = "trackbarEq10";
@@ -1580,8 +1580,8 @@ namespace TellaLia.SubForms
             // labelGain10
             // 
             labelGain10.AutoSize = false;
-            labelGain10.Location = new System.Drawing.Point(498, 44);
-            labelGain10.Size = new System.Drawing.Size(34, 14);
+            labelGain10.Location = new System.Drawing.Point(472, 44);
+            labelGain10.Size = new System.Drawing.Size(30, 14);
             labelGain10.TabIndex = 102;
             labelGain10.Text = "0";
             labelGain10.Name = "labelGain10";
@@ -1589,14 +1589,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency11
             // 
             meldarelNumFrequency11.EditModeActive = true;
-            meldarelNumFrequency11.Location = new System.Drawing.Point(70, 68);
+            meldarelNumFrequency11.Location = new System.Drawing.Point(66, 68);
             meldarelNumFrequency11.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency11.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency11.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency11.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency11.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency11.TabIndex = 103;
             meldarelNumFrequency11.TitleText = "Freq (Hz):";
-            meldarelNumFrequency11.TitleWidth = 62;
+            meldarelNumFrequency11.TitleWidth = 60;
             meldarelNumFrequency11.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency11.Name = "meldarelNumFrequency11";
             meldarelNumFrequency11.ValueChanged += EqOutput2_ValueChanged;
@@ -1606,8 +1606,8 @@ namespace TellaLia.SubForms
             cBFilterType11.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType11.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType11.FormattingEnabled = true;
-            cBFilterType11.Location = new System.Drawing.Point(204, 69);
-            cBFilterType11.Size = new System.Drawing.Size(105, 22);
+            cBFilterType11.Location = new System.Drawing.Point(197, 69);
+            cBFilterType11.Size = new System.Drawing.Size(100, 22);
             cBFilterType11.TabIndex = 104;
             cBFilterType11.Name = "cBFilterType11";
             cBFilterType11.SelectedIndexChanged += EqOutput2_ValueChanged;
@@ -1615,12 +1615,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ11
             // 
             meldarelNumQ11.EditModeActive = true;
-            meldarelNumQ11.Location = new System.Drawing.Point(313, 68);
+            meldarelNumQ11.Location = new System.Drawing.Point(300, 68);
             meldarelNumQ11.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ11.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ11.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ11.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ11.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ11.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ11.TabIndex = 105;
             meldarelNumQ11.TitleText = "Q:";
             meldarelNumQ11.TitleWidth = 20;
@@ -1632,10 +1632,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq11.AutoSize = false;
             trackbarEq11.LargeChange = 2;
-            trackbarEq11.Location = new System.Drawing.Point(398, 67);
+            trackbarEq11.Location = new System.Drawing.Point(382, 67);
             trackbarEq11.Maximum = 10;
             trackbarEq11.Minimum = -10;
-            trackbarEq11.Size = new System.Drawing.Size(100, 26);
+            trackbarEq11.Size = new System.Drawing.Size(88, 26);
             trackbarEq11.TabIndex = 106;
             trackbarEq11.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq11.Name = "trackbarEq11";
@@ -1644,8 +1644,8 @@ namespace TellaLia.SubForms
             // labelGain11
             // 
             labelGain11.AutoSize = false;
-            labelGain11.Location = new System.Drawing.Point(498, 72);
-            labelGain11.Size = new System.Drawing.Size(34, 14);
+            labelGain11.Location = new System.Drawing.Point(472, 72);
+            labelGain11.Size = new System.Drawing.Size(30, 14);
             labelGain11.TabIndex = 107;
             labelGain11.Text = "0";
             labelGain11.Name = "labelGain11";
@@ -1653,14 +1653,14 @@ namespace TellaLia.SubForms
             // meldarelNumFrequency12
             // 
             meldarelNumFrequency12.EditModeActive = true;
-            meldarelNumFrequency12.Location = new System.Drawing.Point(70, 96);
+            meldarelNumFrequency12.Location = new System.Drawing.Point(66, 96);
             meldarelNumFrequency12.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumFrequency12.Maximum = new decimal(new int[] { 20000, 0, 0, 0 });
             meldarelNumFrequency12.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
-            meldarelNumFrequency12.Size = new System.Drawing.Size(130, 23);
+            meldarelNumFrequency12.Size = new System.Drawing.Size(128, 23);
             meldarelNumFrequency12.TabIndex = 108;
             meldarelNumFrequency12.TitleText = "Freq (Hz):";
-            meldarelNumFrequency12.TitleWidth = 62;
+            meldarelNumFrequency12.TitleWidth = 60;
             meldarelNumFrequency12.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             meldarelNumFrequency12.Name = "meldarelNumFrequency12";
             meldarelNumFrequency12.ValueChanged += EqOutput2_ValueChanged;
@@ -1670,8 +1670,8 @@ namespace TellaLia.SubForms
             cBFilterType12.Items.AddRange(new object[] { "Peaking", "Shelving LP", "Shelving HP", "Low Pass", "High Pass", "Parametric", "Butterworth LP", "Butterworth HP" });
             cBFilterType12.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cBFilterType12.FormattingEnabled = true;
-            cBFilterType12.Location = new System.Drawing.Point(204, 97);
-            cBFilterType12.Size = new System.Drawing.Size(105, 22);
+            cBFilterType12.Location = new System.Drawing.Point(197, 97);
+            cBFilterType12.Size = new System.Drawing.Size(100, 22);
             cBFilterType12.TabIndex = 109;
             cBFilterType12.Name = "cBFilterType12";
             cBFilterType12.SelectedIndexChanged += EqOutput2_ValueChanged;
@@ -1679,12 +1679,12 @@ namespace TellaLia.SubForms
             // meldarelNumQ12
             // 
             meldarelNumQ12.EditModeActive = true;
-            meldarelNumQ12.Location = new System.Drawing.Point(313, 96);
+            meldarelNumQ12.Location = new System.Drawing.Point(300, 96);
             meldarelNumQ12.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumQ12.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             meldarelNumQ12.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             meldarelNumQ12.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            meldarelNumQ12.Size = new System.Drawing.Size(82, 23);
+            meldarelNumQ12.Size = new System.Drawing.Size(80, 23);
             meldarelNumQ12.TabIndex = 110;
             meldarelNumQ12.TitleText = "Q:";
             meldarelNumQ12.TitleWidth = 20;
@@ -1696,10 +1696,10 @@ namespace TellaLia.SubForms
             // 
             trackbarEq12.AutoSize = false;
             trackbarEq12.LargeChange = 2;
-            trackbarEq12.Location = new System.Drawing.Point(398, 95);
+            trackbarEq12.Location = new System.Drawing.Point(382, 95);
             trackbarEq12.Maximum = 10;
             trackbarEq12.Minimum = -10;
-            trackbarEq12.Size = new System.Drawing.Size(100, 26);
+            trackbarEq12.Size = new System.Drawing.Size(88, 26);
             trackbarEq12.TabIndex = 111;
             trackbarEq12.TickStyle = System.Windows.Forms.TickStyle.None;
             trackbarEq12.Name = "trackbarEq12";
@@ -1708,8 +1708,8 @@ namespace TellaLia.SubForms
             // labelGain12
             // 
             labelGain12.AutoSize = false;
-            labelGain12.Location = new System.Drawing.Point(498, 100);
-            labelGain12.Size = new System.Drawing.Size(34, 14);
+            labelGain12.Location = new System.Drawing.Point(472, 100);
+            labelGain12.Size = new System.Drawing.Size(30, 14);
             labelGain12.TabIndex = 112;
             labelGain12.Text = "0";
             labelGain12.Name = "labelGain12";
@@ -1717,8 +1717,8 @@ namespace TellaLia.SubForms
             // plotControlEq4
             // 
             plotControlEq4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            plotControlEq4.Location = new System.Drawing.Point(70, 126);
-            plotControlEq4.Size = new System.Drawing.Size(458, 120);
+            plotControlEq4.Location = new System.Drawing.Point(66, 126);
+            plotControlEq4.Size = new System.Drawing.Size(434, 120);
             plotControlEq4.TabIndex = 113;
             plotControlEq4.Name = "plotControlEq4";
             // 
@@ -1734,7 +1734,7 @@ namespace TellaLia.SubForms
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             AutoScroll = true;
             BackColor = System.Drawing.Color.Silver;
-            ClientSize = new System.Drawing.Size(1100, 625);
+            ClientSize = new System.Drawing.Size(1034, 625);
             Controls.Add(groupInput1);
             Controls.Add(groupInput2);
             Controls.Add(groupOutput1);
