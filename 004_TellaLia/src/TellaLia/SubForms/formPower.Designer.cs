@@ -143,7 +143,7 @@ namespace TellaLia.SubForms
             labelStatusHeader.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold);
             labelStatusHeader.Location = new System.Drawing.Point(318, 22);
             labelStatusHeader.Name = "labelStatusHeader";
-            labelStatusHeader.Size = new System.Drawing.Size(200, 13);
+            labelStatusHeader.Size = new System.Drawing.Size(200, 15);
             labelStatusHeader.TabIndex = 14;
             labelStatusHeader.Text = "Status";
             labelStatusHeader.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
