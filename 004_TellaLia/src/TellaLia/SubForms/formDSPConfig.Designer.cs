@@ -686,14 +686,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlThreshold1
             // 
             meldarelNumControlThreshold1.EditModeActive = true;
-            meldarelNumControlThreshold1.Location = new System.Drawing.Point(396, 282);
+            meldarelNumControlThreshold1.Location = new System.Drawing.Point(394, 282);
             meldarelNumControlThreshold1.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlThreshold1.Maximum = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold1.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
-            meldarelNumControlThreshold1.Size = new System.Drawing.Size(104, 23);
+            meldarelNumControlThreshold1.Size = new System.Drawing.Size(106, 23);
             meldarelNumControlThreshold1.TabIndex = 35;
             meldarelNumControlThreshold1.TitleText = "Thr. (dB):";
-            meldarelNumControlThreshold1.TitleWidth = 56;
+            meldarelNumControlThreshold1.TitleWidth = 52;
             meldarelNumControlThreshold1.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold1.Name = "meldarelNumControlThreshold1";
             meldarelNumControlThreshold1.ValueChanged += LevelDetectorInput1_ValueChanged;
@@ -1122,14 +1122,14 @@ namespace TellaLia.SubForms
             // meldarelNumControlThreshold2
             // 
             meldarelNumControlThreshold2.EditModeActive = true;
-            meldarelNumControlThreshold2.Location = new System.Drawing.Point(396, 282);
+            meldarelNumControlThreshold2.Location = new System.Drawing.Point(394, 282);
             meldarelNumControlThreshold2.Margin = new System.Windows.Forms.Padding(0);
             meldarelNumControlThreshold2.Maximum = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold2.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
-            meldarelNumControlThreshold2.Size = new System.Drawing.Size(104, 23);
+            meldarelNumControlThreshold2.Size = new System.Drawing.Size(106, 23);
             meldarelNumControlThreshold2.TabIndex = 68;
             meldarelNumControlThreshold2.TitleText = "Thr. (dB):";
-            meldarelNumControlThreshold2.TitleWidth = 56;
+            meldarelNumControlThreshold2.TitleWidth = 52;
             meldarelNumControlThreshold2.Value = new decimal(new int[] { 0, 0, 0, 0 });
             meldarelNumControlThreshold2.Name = "meldarelNumControlThreshold2";
             meldarelNumControlThreshold2.ValueChanged += LevelDetectorInput2_ValueChanged;
