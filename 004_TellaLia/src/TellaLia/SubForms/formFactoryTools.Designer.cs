@@ -64,7 +64,7 @@ namespace TellaLia.SubForms
             meldarelEditBarFactory.TabIndex = 0;
             meldarelEditBarFactory.EditModeChanged += meldarelEditBarFactory_EditModeChanged;
             // 
-            // groupBoxPwrOut (the output rows are added by BuildPwrOutRows)
+            // groupBoxPwrOut
             // 
             groupBoxPwrOut.Controls.Add(labelPwrOutHeader);
             groupBoxPwrOut.Controls.Add(labelPwrEnableHeader);
@@ -75,6 +75,7 @@ namespace TellaLia.SubForms
             groupBoxPwrOut.TabIndex = 1;
             groupBoxPwrOut.TabStop = false;
             groupBoxPwrOut.Text = "Power Output Switches";
+            BuildPwrOutRows();
             // 
             // labelPwrOutHeader
             // 

@@ -30,13 +30,15 @@ namespace TellaLia.SubForms
             }
 
             InitializeComponent();
-            BuildPwrOutRows();
             comboFsOperation.SelectedIndex = 0;
             comboFsDrive.SelectedIndex = 0;
 
             callavia = callaviaObj;
         }
 
+        /// <summary>
+        /// Called from InitializeComponent, so the rows are scaled with the rest of the page.
+        /// </summary>
         private void BuildPwrOutRows()
         {
             for (int i = 0; i < PwrOutNames.Length; i++)

@@ -87,7 +87,7 @@ namespace TellaLia.SubForms
             meldarelEditBarIO.TabIndex = 0;
             meldarelEditBarIO.EditModeChanged += meldarelEditBarIO_EditModeChanged;
             // 
-            // groupBoxGpio (the pin rows are added by BuildGpioRows)
+            // groupBoxGpio
             // 
             groupBoxGpio.Controls.Add(labelPinHeader);
             groupBoxGpio.Controls.Add(labelOutputHeader);
@@ -100,6 +100,7 @@ namespace TellaLia.SubForms
             groupBoxGpio.TabIndex = 1;
             groupBoxGpio.TabStop = false;
             groupBoxGpio.Text = "GPIO Port Configuration";
+            BuildGpioRows();
             // 
             // labelPinHeader
             // 

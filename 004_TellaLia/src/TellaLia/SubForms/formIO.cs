@@ -12,6 +12,7 @@ namespace TellaLia.SubForms
         }
 
         private bool updatePending = true;
+        private bool suppressConfigReload = false;
         private DateTime lastSetCommand = DateTime.MinValue;
         private const int DrawDelayMs = 1000;
         private const int GpioPinCount = 8;
@@ -31,7 +32,6 @@ namespace TellaLia.SubForms
             }
 
             InitializeComponent();
-            BuildGpioRows();
             comboRuntimePin.SelectedIndex = 0;
             comboRuntimeValue.SelectedIndex = 0;
             // The serial port tests are factory work, shown from the level that sees Factory Tools.
@@ -41,6 +41,9 @@ namespace TellaLia.SubForms
             callavia.OnDateEvent += OnDateEventHandler;
         }
 
+        /// <summary>
+        /// Called from InitializeComponent, so the rows are scaled with the rest of the page.
+        /// </summary>
         private void BuildGpioRows()
         {
             for (int i = 0; i < GpioPinCount; i++)
@@ -83,7 +86,7 @@ namespace TellaLia.SubForms
 
             // After a save the reload waits DrawDelayMs, so the screen is not refilled from the
             // config the device has not updated yet.
-            if (updatePending && !EditModeActive && (DateTime.Now - lastSetCommand).TotalMilliseconds >= DrawDelayMs)
+            if (updatePending && !EditModeActive && !suppressConfigReload && (DateTime.Now - lastSetCommand).TotalMilliseconds >= DrawDelayMs)
             {
                 updatePending = false;
                 LoadConfigToUI();
@@ -146,11 +149,19 @@ namespace TellaLia.SubForms
             if (callavia == null) return;
             if (!callavia.ConnectionOpen) return;
 
-            if (!editMode && confirmChanges && !ValidateIoConfig())
+            if (!editMode && confirmChanges)
             {
-                // The bar goes back into edit mode, so the user keeps the changes and can fix them.
-                meldarelEditBarIO.EditModeActive = true;
-                return;
+                // The bar has already left edit mode and message boxes pump messages, so the
+                // timer reload is held off while the check runs, or it would refill the controls.
+                suppressConfigReload = true;
+                bool valid = ValidateIoConfig();
+                suppressConfigReload = false;
+                if (!valid)
+                {
+                    // The bar goes back into edit mode, so the user keeps the changes and can fix them.
+                    meldarelEditBarIO.EditModeActive = true;
+                    return;
+                }
             }
 
             SetEditControlsEnabled(editMode);
