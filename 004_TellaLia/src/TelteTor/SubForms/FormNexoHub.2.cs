@@ -151,6 +151,8 @@ namespace TelteTor.SubForms
             checkHubSendersLinkSupervision.EditModeActive = editModeActive;
             checkHubRcvsLinkSupervision.EditModeActive = editModeActive;
             checkEnableReceiverFree.EditModeActive = editModeActive;
+            // The clear button lies over the edit bar's discard button.
+            callaviaHubClearCfgBtn.Visible = !editModeActive;
 
             UpdateFreeModeEditView();
             UpdateRadioButtonsControl();

@@ -191,7 +191,6 @@ namespace TelteTor.SubForms
                         "n/a",
                         "n/a",
                         "n/a",
-                        "n/a",
                         "n/a"
                     });
                 }
@@ -200,7 +199,6 @@ namespace TelteTor.SubForms
                     clusterReceiversMonitorDataGrid.Rows.Add(new object[] {
                         ToolConfig.GetBrandedText("CALLAVIA-HUB"),
                         i + 1, "-",
-                        "-",
                         "-",
                         "-",
                         "-",
@@ -247,7 +245,6 @@ namespace TelteTor.SubForms
                             "n/a",
                             "n/a",
                             "n/a",
-                            "n/a",
                             "n/a"
                         });
                     }
@@ -256,7 +253,6 @@ namespace TelteTor.SubForms
                         clusterReceiversMonitorDataGrid.Rows.Add(new object[] {
                             ToolConfig.GetBrandedText("CALLAVIA-HUB"),
                             i + 1, "-",
-                            "-",
                             "-",
                             "-",
                             "-",
