@@ -253,8 +253,9 @@ namespace TelteTor.SubForms
 
         private void UpdateFreeModeEditView()
         {
-            panelHubLite.Visible = IsHubUnlicensedFreeModeActive();
-            panelHubFull.Visible = !panelHubLite.Visible;
+            bool free = IsHubUnlicensedFreeModeActive();
+            panelHubLite.Visible = free;
+            panelHubFull.Visible = !free;
             UpdatePanelFreeConfigEnabled();
         }
 
