@@ -151,6 +151,8 @@ namespace TelteTor.SubForms
             checkHubSendersLinkSupervision.EditModeActive = editModeActive;
             checkHubRcvsLinkSupervision.EditModeActive = editModeActive;
             checkEnableReceiverFree.EditModeActive = editModeActive;
+            // The clear button lies over the edit bar's discard button.
+            callaviaHubClearCfgBtn.Visible = !editModeActive;
 
             UpdateFreeModeEditView();
             UpdateRadioButtonsControl();
@@ -251,8 +253,9 @@ namespace TelteTor.SubForms
 
         private void UpdateFreeModeEditView()
         {
-            panelHubLite.Visible = IsHubUnlicensedFreeModeActive();
-            panelHubFull.Visible = !panelHubLite.Visible;
+            bool free = IsHubUnlicensedFreeModeActive();
+            panelHubLite.Visible = free;
+            panelHubFull.Visible = !free;
             UpdatePanelFreeConfigEnabled();
         }
 
