@@ -264,4 +264,22 @@ public class DiscoveryTests
             });
         }
     }
+
+    [Fact]
+    public void MainForm_SearchDevices_ConnectsToTheDeviceChosenInTheWindow()
+    {
+        using (new DiscoveryDevice())
+        using (var app = new AppHarness())
+        {
+            app.OnForm = f =>
+            {
+                var window = f as Window;
+                if (window != null && Grid(window).Rows.Count > 0)
+                    Get<Button>(window, "btnConnect").PerformClick();
+            };
+            app.Call("btnDiscLogo_Click", null, EventArgs.Empty);
+            Assert.Equal("127.0.0.1", app.Ui(() => app.Get<TextBox>("textIpAddr").Text));
+            Assert.Equal("Disconnect", app.Ui(() => app.Get<Button>("btnConnect").Text));
+        }
+    }
 }
