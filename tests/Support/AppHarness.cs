@@ -32,7 +32,7 @@ public sealed class AppHarness : IDisposable
     public AppHarness(byte accessLevel = 6)
     {
         this.accessLevel = accessLevel;
-        Remember(0);
+        Forget();
         Device = new ControlDevice(0);
         Device.Start();
         var shown = new ManualResetEventSlim();
@@ -51,15 +51,17 @@ public sealed class AppHarness : IDisposable
         Assert.True(shown.Wait(20000), "MainForm not shown");
     }
 
-    /// <summary>Stores (0: removes) the remembered-level token in the config file, as "Remember Password" does.</summary>
-    public static void Remember(byte accessLevel)
+    /// <summary>
+    /// Removes a remembered level from the config file as "Forget Password" does (Mono drops the
+    /// other settings when an absent key is removed and saved, so nothing is saved then).
+    /// </summary>
+    private static void Forget()
     {
         var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+        if (config.AppSettings.Settings["autolog"] == null)
+            return;
         config.AppSettings.Settings.Remove("autolog");
-        if (accessLevel > 0)
-            config.AppSettings.Settings.Add("autolog", formLogin.GetPassStorageKey(accessLevel));
-        config.Save(ConfigurationSaveMode.Modified);
-        ConfigurationManager.RefreshSection("appSettings");
+        config.Save(ConfigurationSaveMode.Full);
     }
 
     public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
