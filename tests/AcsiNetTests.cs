@@ -169,7 +169,7 @@ public class AcsiNetTests
     }
 
     [Fact]
-    public void HubTab_ShowsTheDevicesCluster_AndADomainIdEqualToItIsRefused()
+    public void HubTab_ShowsTheDevicesCluster_AndSavesThatConflictWithTheOtherTabAreRefused()
     {
         using (var app = new AppHarness())
         {
@@ -187,6 +187,20 @@ public class AcsiNetTests
             Assert.StartsWith("ACSINet Cluster ID and ACSINet Domain ID must be different.", app.Dialogs.Last());
             Assert.True(app.Ui(() => page.EditModeActive));
             Assert.DoesNotContain(app.Device.ReceivedSets, s => s.Key == (ushort)CallaviaCommands.CMD_SET_ACSINET_CONFIG);
+
+            // Domain 9 is saved; turning the free gateway receiver on in the hub's edit is then refused.
+            app.Ui(() => F<meldarelNumControl>(page, "numDomainId").Value = 9);
+            Bar(app, page, "editBarDomain", false);
+            var device = app.Get<callavia_device>("callavia");
+            app.WaitFor(() => device.Config.acsinet.domainUID == 9);
+            app.Ui(() => F<TabControl>(page, "tabControlAcsinet").SelectedTab = F<TabPage>(page, "tabPageHub"));
+            Bar(app, hub, "meldarelEditBar1", true);
+            app.Ui(() => F<CheckBox>(F<meldarelCheckControl>(hub, "checkEnableReceiverFree"), "checkBox1").Checked = true);
+            Bar(app, hub, "meldarelEditBar1", false);
+
+            Assert.Contains("gateway to ACSIv1 site is not compatible with ACSINet Domain", app.Dialogs.Last());
+            Assert.True(app.Ui(() => hub.EditModeActive));
+            Assert.DoesNotContain(app.Device.ReceivedSets, s => s.Key == (ushort)CallaviaCommands.CMD_SET_ACSINET_HUB_CONFIG);
         }
     }
 }

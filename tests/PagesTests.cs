@@ -259,6 +259,8 @@ public class PagesTests
         {
             app.WaitFor(() => app.Ui(() => F<meldarelNumControl>(page, "meldarelNumPtpPrio1").Value) == 128);
             Edit(app, page, "btnEnterEdit");
+            // The stored multicast address shows as valid.
+            Assert.Equal(System.Drawing.Color.Black, app.Ui(() => F<TextBox>(F<object>(page, "meldarelTextPtpIp"), "textBox1").ForeColor));
             Type(app, page, "meldarelNumPtpDomain", 3);
             Type(app, page, "meldarelCheckPtpSlaveOnly", true);
             Edit(app, page, "btnConfirm");

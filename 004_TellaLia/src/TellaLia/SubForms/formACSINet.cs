@@ -197,16 +197,12 @@ namespace TellaLia.SubForms
         {
             uint domainUid = tab == AcsinetCrossConfigTab.Domain ? (uint)numDomainId.Value : callavia.Config.acsinet.domainUID;
             var virtualMic = tab == AcsinetCrossConfigTab.VirtualMic ? virtualMicForm.BuildVirtualMicConfigFromUi() : callavia.Config.virtualMic;
-            var hub = callavia.Config.hub;
+            var hub = tab == AcsinetCrossConfigTab.Hub ? hubForm.BuildHubConfigFromUi() : callavia.Config.hub;
 
-            if (tab == AcsinetCrossConfigTab.Hub)
+            if (tab == AcsinetCrossConfigTab.Hub && hubForm.IsUiClusterReceiverActive() && NexoIsPrioNetTxConfigured(callavia))
             {
-                hub.flags = hubForm.IsUiClusterReceiverActive() ? hub.flags | 2u : hub.flags & ~2u;
-                if (hubForm.IsUiClusterReceiverActive() && NexoIsPrioNetTxConfigured(callavia))
-                {
-                    message = ClusterReceiverPrioNetTxConflictMessage;
-                    return true;
-                }
+                message = ClusterReceiverPrioNetTxConflictMessage;
+                return true;
             }
 
             return TryGetLicensedHubCrossConflict(domainUid, hubForm.GetCallaviaHubClusterId(), HasAnyVirtualMicConfigured(in virtualMic),

@@ -490,7 +490,7 @@ namespace TellaLia.SubForms
             meldarelTextPtpIp.TabIndex = 0;
             meldarelTextPtpIp.TitleText = "Multicast Addr:";
             meldarelTextPtpIp.TitleWidth = 90;
-            meldarelTextPtpIp.Validation = meldarelTextControl.ValidationMode.IpAddress;
+            meldarelTextPtpIp.Validation = meldarelTextControl.ValidationMode.IpMulticast;
             meldarelTextPtpIp.ValueText = "0.0.0.0";
             // 
             // groupBox5

@@ -344,7 +344,7 @@ namespace TelteTor.SubForms
         /// Flags per AcsinetHubConfig_t: link supervision, receiver, keep button selection mode,
         /// ACSIv1 gateway. In free mode only the gateway receiver can be built.
         /// </summary>
-        private callavia_device.AcsinetHubConfig_t BuildHubConfigFromUi()
+        internal callavia_device.AcsinetHubConfig_t BuildHubConfigFromUi()
         {
             bool free = IsHubUnlicensedFreeModeActive();
             bool receiver = HubUiReceiverLike();
