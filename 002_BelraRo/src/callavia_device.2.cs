@@ -370,7 +370,7 @@ namespace BelraRo
                             index++;
                             audioCfg.phyInputs[i].aes_TX.sapEnabled = (tmpByte & 0x08) != 0;
                             audioCfg.phyInputs[i].aes_TX.audioEncrypt = (tmpByte & 0x04) != 0;
-                            audioCfg.phyInputs[i].aes_TX.tone = (tmpByte & 0x08) != 0;
+                            audioCfg.phyInputs[i].aes_TX.tone = (tmpByte & 0x10) != 0;
 
                             // The advanced bit (0x02) is tested first, so a flags byte with both
                             // 0x01 and 0x02 set, such as 0x03, gives TX_MODE_ENABLED_ADV. Neither
