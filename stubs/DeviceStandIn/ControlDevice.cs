@@ -276,6 +276,14 @@ namespace DeviceStandIn
                     zoneTimeout = BitConverter.ToUInt16(p, 8);
                     zoneSince = DateTime.Now;
                     break;
+                case CMD_SET_RUNTIME_PILOT_TONES:
+                case CMD_SET_RUNTIME_INPUT_EQ:
+                case CMD_SET_RUNTIME_OUTPUT_EQ:
+                case CMD_SET_RUNTIME_INPUT_HPF:
+                case CMD_SET_RUNTIME_INPUT_LEVEL_DETECTOR:
+                case CMD_SET_RUNTIME_PRE_GAIN:
+                    RuntimeAudio(code, p);
+                    break;
                 default:
                     if (code >= CMD_SET_RUNTIME_ADAU_MATRIX && code <= CMD_SET_RUNTIME_AES_TX_ADV) RuntimeAudio(code, p);
                     break;

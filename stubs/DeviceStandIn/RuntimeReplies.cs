@@ -47,15 +47,25 @@ namespace DeviceStandIn
 
         /// <summary>
         /// Runtime audio SETs change the runtime copy of the audio config (item 10). Ports are
-        /// numbered 1..2; AES slots 3..4 (as the audio sources AES_RX1/2 are).
+        /// numbered 1..2; AES slots 3..4 (as the audio sources AES_RX1/2 are). EQ bands, HPF,
+        /// level detector and pre-gain come in the layout of their blocks in item 10: the EQ
+        /// block at 132 (input bands from 136, output bands from 184), the DSP block at 260
+        /// (level detectors from 264, HPFs from 280, pre-gains from 288).
         /// </summary>
         private void RuntimeAudio(CallaviaCommands code, byte[] p)
         {
             var a = Audio();
             int port = p[0] >= 3 ? p[0] - 3 : p[0] - 1, slot = port;
-            if (port < 0 || port > 1) return;
+            if (code == CallaviaCommands.CMD_SET_RUNTIME_PILOT_TONES) // mask: bits 0-1 outputs 1-2, bits 2-3 AES TX of inputs 1-2
+                for (int k = 0; k < 2; k++) { a.phyOutputs[k].tone = (p[0] & 1 << k) != 0; a.phyInputs[k].aes_TX.tone = (p[0] & 4 << k) != 0; }
+            else if (port < 0 || port > 1) return;
             switch (code)
             {
+                case CallaviaCommands.CMD_SET_RUNTIME_INPUT_EQ: a.phyInputs[port].eq = p[1] != 0; Array.Copy(p, 2, items[10], 136 + 24 * port, 24); break;
+                case CallaviaCommands.CMD_SET_RUNTIME_OUTPUT_EQ: a.phyOutputs[port].eq = p[1] != 0; Array.Copy(p, 2, items[10], 184 + 24 * port, 24); break;
+                case CallaviaCommands.CMD_SET_RUNTIME_INPUT_HPF: a.phyInputs[port].hpf = p[1] != 0; Array.Copy(p, 2, items[10], 280 + 4 * port, 4); break;
+                case CallaviaCommands.CMD_SET_RUNTIME_INPUT_LEVEL_DETECTOR: Array.Copy(p, 1, items[10], 264 + 8 * port, 8); break;
+                case CallaviaCommands.CMD_SET_RUNTIME_PRE_GAIN: Array.Copy(p, 1, items[10], 288 + 4 * port, 4); break;
                 case CallaviaCommands.CMD_SET_RUNTIME_ADAU_MATRIX: a.phyOutputs[port].sourceId = p[1]; break;
                 case CallaviaCommands.CMD_SET_RUNTIME_INPUT_VOLUME: a.phyInputs[port].vol = (sbyte)p[1]; break;
                 case CallaviaCommands.CMD_SET_RUNTIME_OUTPUT_VOLUME: a.phyOutputs[port].vol = (sbyte)p[1]; break;
@@ -81,6 +91,8 @@ namespace DeviceStandIn
                     break;
             }
             Array.Copy(a.Serialize(false), items[10], 132);
+            // Serialize leaves out the test tone flags: output port flag 0x08, AES TX flag 0x10.
+            for (int k = 0; k < 2; k++) { if (a.phyOutputs[k].tone) items[10][100 + 16 * k] |= 0x08; if (a.phyInputs[k].aes_TX.tone) items[10][50 + 48 * k] |= 0x10; }
             Bump(10);
         }
 
