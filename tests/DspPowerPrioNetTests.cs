@@ -23,7 +23,7 @@ public class DspPowerPrioNetTests
     private static void Type(Control num, decimal value) => num.Controls.OfType<NumericUpDown>().Single().Value = value;
 
     [Fact]
-    public void DspConfig_VolumeAndEqGoLive_SaveStoresTheRuntime()
+    public void DspConfig_ChangesGoLive_SaveStoresThem_TheyReadBackFromTheDevice()
     {
         using (var app = new AppHarness())
         {
@@ -35,15 +35,23 @@ public class DspPowerPrioNetTests
             app.Ui(() =>
             {
                 Field<TrackBar>(page, "tbVolume1").Value = -20;
-                Field<TrackBar>(page, "trackbarEq2").Value = 6;
+                Field<TrackBar>(page, "trackbarEq2").Value = 6; // input 1, band 2
+                Type(Field<Control>(page, "meldarelNumFrequency4"), 250); // input 2, band 1
+                Tick(Field<Control>(page, "chBoxHPFEnabled1"));
+                Type(Field<Control>(page, "freqHPF1"), 150);
+                Type(Field<Control>(page, "meldarelNumControlThreshold1"), -30);
+                Field<CheckBox>(page, "chBoxBoost2").Checked = true;
+                Field<NumericUpDown>(page, "numBoost2").Value = 6; // sends the pre-gain: boost on, 6 dB
             });
-            app.WaitFor(() => app.Ui(() => Field<Label>(page, "labelAudioRuntime").Visible));
-            Assert.Equal(-20, device.Runtime.audioRuntime.phyInputs[0].vol);
-            byte[] eq = app.Device.ReceivedSets.Last(s => s.Key == (ushort)CallaviaCommands.CMD_SET_RUNTIME_INPUT_EQ).Value;
-            Assert.Equal(new byte[] { 1, 6 }, new[] { eq[0], eq[2 + 8 + 3] }); // input 1, band 2 gain
+            bool Changed(callavia_device.AudioConfig_t a, callavia_device.EqConfig_t eq, callavia_device.DspAdvConfig_t dsp) =>
+                a.phyInputs[0].vol == -20 && eq.phyInputs[1].gain == 6 && eq.phyInputs[3].frequency == 250 && a.phyInputs[0].hpf
+                && dsp.inputHPF[0].freq == 150 && dsp.inputLevelDetectors[0].threshold == -30 && dsp.inputPreGain[1].flags == 2 && dsp.inputPreGain[1].boost == 6;
+            app.WaitFor(() => Changed(device.Runtime.audioRuntime, device.Runtime.eqRuntime, device.Runtime.dspAdvRuntime)
+                && app.Ui(() => Field<Label>(page, "labelAudioRuntime").Visible));
 
             app.Ui(() => Field<Button>(page, "btnSave").PerformClick());
-            app.WaitFor(() => device.Config.audio.phyInputs[0].vol == -20 && !app.Ui(() => Field<Label>(page, "labelAudioRuntime").Visible));
+            app.WaitFor(() => Changed(device.Config.audio, device.Config.eq, device.Config.dspAdv)
+                && !app.Ui(() => Field<Label>(page, "labelAudioRuntime").Visible));
         }
     }
 
