@@ -199,6 +199,26 @@ public class PagesTests
     }
 
     [Fact]
+    public void Audio_TypedVolume_SurvivesTabAndConfirm()
+    {
+        using (var app = Open("btnAudio", out formAudio page, out var device))
+        {
+            app.WaitFor(() => app.Ui(() => F<Label>(page, "ch1_vum").Text) == "0 dB");
+            Edit(app, page, "btnEnterEdit");
+            app.Ui(() =>
+            {
+                // Input 2 volume: the number typed into the box's text (no Enter, no arrows), then the focus moves on.
+                NumericUpDown box = F<NumericUpDown>(F<meldarelNumControl>(page, "ch2_vol"), "numericUpDown1");
+                box.Focus();
+                box.Controls.OfType<TextBox>().Single().Text = "4";
+                F<NumericUpDown>(F<meldarelNumControl>(page, "ch1_vol"), "numericUpDown1").Focus();
+            });
+            Edit(app, page, "btnConfirm");
+            app.WaitFor(() => device.Config.audio.phyInputs[1].vol == 4);
+        }
+    }
+
+    [Fact]
     public void Audio_PilotTones_SendOnlyWhatTheUserTicks()
     {
         using (var app = Open("btnAudio", out formAudio page, out _))
