@@ -42,7 +42,7 @@ namespace TellaLia
             // meldarelCheckControl
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             Controls.Add(checkBox1);
             Controls.Add(labelTitle);
             Margin = new System.Windows.Forms.Padding(0);

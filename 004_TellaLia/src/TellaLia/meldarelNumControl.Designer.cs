@@ -52,7 +52,7 @@ namespace TellaLia
             // meldarelNumControl
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             Controls.Add(numericUpDown1);
             Controls.Add(labelTitle);
             Controls.Add(labelValue);
