@@ -113,6 +113,9 @@ namespace TelteTor.SubForms
             bool gotHubLicense = callavia.Config.device.gotHubLicense;
 
             labelGotHubLicense.Text = gotHubLicense ? "found" : "not found";
+            // The title sizes itself to its text, which ends past the value's designed place (under
+            // Mono it covered "not f"), so the value is put right after the title.
+            labelGotHubLicense.Left = hubLicenseTitleLabel.Right;
             // Without the licence only the unlicensed free receiver mode can be edited.
             meldarelEditBar1.EditModeEntryEnabled = gotHubLicense || IsHubUnlicensedFreeModeActive();
 
