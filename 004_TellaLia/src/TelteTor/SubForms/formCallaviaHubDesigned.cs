@@ -1142,6 +1142,7 @@ namespace TelteTor.SubForms
             dataGridViewCellStyle5.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.clusterSendersMonitorDataGrid.RowsDefaultCellStyle = dataGridViewCellStyle5;
             this.clusterSendersMonitorDataGrid.RowTemplate.ContextMenuStrip = this.CmsSenders;
+            this.clusterSendersMonitorDataGrid.ContextMenuStrip = this.CmsSenders;
             this.clusterSendersMonitorDataGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.clusterSendersMonitorDataGrid.Size = new System.Drawing.Size(971, 156);
             this.clusterSendersMonitorDataGrid.TabIndex = 0;
@@ -1483,6 +1484,7 @@ namespace TelteTor.SubForms
             dataGridViewCellStyle26.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.clusterReceiversMonitorDataGrid.RowsDefaultCellStyle = dataGridViewCellStyle26;
             this.clusterReceiversMonitorDataGrid.RowTemplate.ContextMenuStrip = this.CmsReceivers;
+            this.clusterReceiversMonitorDataGrid.ContextMenuStrip = this.CmsReceivers;
             this.clusterReceiversMonitorDataGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.clusterReceiversMonitorDataGrid.Size = new System.Drawing.Size(971, 156);
             this.clusterReceiversMonitorDataGrid.TabIndex = 0;
