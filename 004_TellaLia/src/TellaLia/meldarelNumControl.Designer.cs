@@ -47,11 +47,12 @@ namespace TellaLia
             numericUpDown1.Size = new System.Drawing.Size(70, 23);
             numericUpDown1.TabIndex = 3;
             numericUpDown1.ValueChanged += new System.EventHandler(numericUpDown1_ValueChanged);
+            numericUpDown1.Leave += new System.EventHandler(numericUpDown1_Leave);
             // 
             // meldarelNumControl
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             Controls.Add(numericUpDown1);
             Controls.Add(labelTitle);
             Controls.Add(labelValue);
