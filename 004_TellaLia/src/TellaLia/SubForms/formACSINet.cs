@@ -190,8 +190,8 @@ namespace TellaLia.SubForms
         }
 
         /// <summary>
-        /// The tab being saved brings its edited values, the others their stored config. The hub
-        /// tab gives its cluster ID and whether its UI role is cluster receiver.
+        /// The tab being saved brings its edited values (the hub tab its whole edited config), the
+        /// others their stored config.
         /// </summary>
         private bool HasCrossConflict(AcsinetCrossConfigTab tab, ref string message)
         {
