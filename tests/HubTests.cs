@@ -143,10 +143,19 @@ public class HubTests
                 Assert.True(hub.EditModeActive);
                 C<CheckBox>(C<meldarelCheckControl>(hub, "checkEnableReceiverFree"), "checkBox1").Checked = true;
                 Assert.True(hub.IsUiClusterReceiverActive());
+                // Senders typed twice into the box's text (no Enter, no arrows), each time left with the focus.
+                NumericUpDown senders = C<NumericUpDown>(hub, "numSendersCount");
+                foreach (string typed in new[] { "3", "2" })
+                {
+                    senders.Focus();
+                    senders.Controls.OfType<TextBox>().Single().Text = typed;
+                    C<NumericUpDown>(hub, "numConcurrency").Focus();
+                }
                 EditBar(hub, "btnConfirm");
             });
             app.WaitFor(() => app.Ui(() => C<Label>(hub, "labelClusterIDValue").Text) == "1");
             var sent = LastHubSet(app);
+            Assert.Equal(2, sent.clusterSendersCount);
             Assert.Equal(ReceiverGateway, (int)sent.flags);
             Assert.Equal(1, sent.deviceID);
             Assert.False(app.Ui(() => hub.EditModeActive));

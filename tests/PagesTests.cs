@@ -188,6 +188,11 @@ public class PagesTests
         using (var app = Open("btnAudio", out formAudio page, out var device))
         {
             app.WaitFor(() => app.Ui(() => F<Label>(page, "ch1_vum").Text) == "0 dB");
+            // Input 1's HPF, stored by DSP Config (port flag 0x10), is not on this page and must stay on.
+            byte[] stored = app.Device.Item(2);
+            stored[4] |= 0x10;
+            app.Device.Store(2, stored);
+            app.WaitFor(() => device.Config.audio.phyInputs[0].hpf);
             Edit(app, page, "btnEnterEdit");
             app.Ui(() => F<RadioButton>(F<meldarelEditBar>(page, "meldarelEditBar1"), "rbAdvanced").Checked = true);
             Assert.True(app.Ui(() => F<TellaLia.CustomControls.meldarelTxStreamControl>(page, "ch1_AesTx").AdvancedMode));
@@ -195,6 +200,7 @@ public class PagesTests
             Type(app, page, "ch2_mute_output", true);
             Edit(app, page, "btnConfirm");
             app.WaitFor(() => device.Config.audio.phyInputs[0].vol == -12 && device.Config.audio.phyOutputs[1].mute);
+            Assert.True(device.Config.audio.phyInputs[0].hpf);
         }
     }
 

@@ -47,7 +47,7 @@ namespace TellaLia
             numericUpDown1.Size = new System.Drawing.Size(70, 23);
             numericUpDown1.TabIndex = 3;
             numericUpDown1.ValueChanged += new System.EventHandler(numericUpDown1_ValueChanged);
-            numericUpDown1.Leave += new System.EventHandler(numericUpDown1_Leave);
+            numericUpDown1.Leave += new System.EventHandler(numericUpDown_Leave);
             // 
             // meldarelNumControl
             // 

@@ -211,13 +211,15 @@ namespace TellaLia
             _onValueChanged?.Invoke(this, e);
         }
 
-        private void numericUpDown1_Leave(object sender, EventArgs e)
+        internal static void numericUpDown_Leave(object sender, EventArgs e)
         {
             // Mono's spinner takes the first edit after a refresh that left its text unchanged as its
             // own and then never parses it, so the typed text is taken here when the focus leaves.
+            // The hub tab's plain spinners use this handler too.
+            var num = (NumericUpDown)sender;
             decimal typed;
-            if (decimal.TryParse(numericUpDown1.Text, out typed))
-                numericUpDown1.Value = Math.Max(Minimum, Math.Min(Maximum, typed));
+            if (decimal.TryParse(num.Text, out typed))
+                num.Value = Math.Max(num.Minimum, Math.Min(num.Maximum, typed));
         }
 
         #endregion

@@ -1441,6 +1441,11 @@ namespace TellaLia.SubForms
                 BelraRo.callavia_device.AudioConfig_t audioConfig = new BelraRo.callavia_device.AudioConfig_t();
 
                 // Consoles config
+                if (callavia != null)
+                {
+                    audioConfig.phyInputs[0] = callavia.Config.audio.phyInputs[0];
+                    audioConfig.phyInputs[1] = callavia.Config.audio.phyInputs[1];
+                }
                 audioConfig.phyInputs[0].vol = (sbyte)this.ch1_vol.Value;
                 audioConfig.phyInputs[0].mute = this.ch1_mute.Checked;
                 audioConfig.phyInputs[0].phantom = this.ch1_phantom.Checked;

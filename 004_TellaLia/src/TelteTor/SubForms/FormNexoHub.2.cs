@@ -56,6 +56,8 @@ namespace TelteTor.SubForms
             callavia.OnDateEvent += OnDateEventHandler;
             callavia.clusterRuntimeInfoRefreshEvent += clusterRuntimeInfoRefreshEventHandler;
             checkEnableReceiverFree.CheckedChanged += checkEnableReceiverFree_CheckedChanged;
+            foreach (var (num, _) in NumValuePairs)
+                num.Leave += meldarelNumControl.numericUpDown_Leave;
         }
 
         private void formCallaviaHub_FormClosing(object sender, FormClosingEventArgs e)
