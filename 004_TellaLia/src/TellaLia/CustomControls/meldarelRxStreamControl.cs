@@ -245,7 +245,7 @@ namespace TellaLia.CustomControls {
             0,
             0,
             0});
-   this.meldarelNumChannel.MinimumSize = new System.Drawing.Size(70, 23);
+   this.meldarelNumChannel.MinimumSize = new System.Drawing.Size(70, 12);
    this.meldarelNumChannel.Name = "meldarelNumChannel";
    this.meldarelNumChannel.ReadOnly = false;
    this.meldarelNumChannel.Size = new System.Drawing.Size(190, 23);
@@ -282,7 +282,7 @@ namespace TellaLia.CustomControls {
             0,
             0,
             0});
-   this.meldarelNumStreamId.MinimumSize = new System.Drawing.Size(70, 23);
+   this.meldarelNumStreamId.MinimumSize = new System.Drawing.Size(70, 12);
    this.meldarelNumStreamId.Name = "meldarelNumStreamId";
    this.meldarelNumStreamId.ReadOnly = false;
    this.meldarelNumStreamId.Size = new System.Drawing.Size(190, 23);
@@ -304,7 +304,7 @@ namespace TellaLia.CustomControls {
    this.meldarelTextIPAddress.Location = new System.Drawing.Point(2, 73);
    this.meldarelTextIPAddress.Margin = new System.Windows.Forms.Padding(0);
    this.meldarelTextIPAddress.MaxLength = 32767;
-   this.meldarelTextIPAddress.MinimumSize = new System.Drawing.Size(70, 23);
+   this.meldarelTextIPAddress.MinimumSize = new System.Drawing.Size(70, 12);
    this.meldarelTextIPAddress.Name = "meldarelTextIPAddress";
    this.meldarelTextIPAddress.ReadOnly = false;
    this.meldarelTextIPAddress.Size = new System.Drawing.Size(244, 23);
@@ -336,7 +336,7 @@ namespace TellaLia.CustomControls {
             0,
             0,
             0});
-   this.meldarelNumPort.MinimumSize = new System.Drawing.Size(70, 23);
+   this.meldarelNumPort.MinimumSize = new System.Drawing.Size(70, 12);
    this.meldarelNumPort.Name = "meldarelNumPort";
    this.meldarelNumPort.ReadOnly = false;
    this.meldarelNumPort.Size = new System.Drawing.Size(190, 23);
@@ -357,7 +357,7 @@ namespace TellaLia.CustomControls {
    this.meldarelCheckRxEnabled.EditModeActive = false;
    this.meldarelCheckRxEnabled.Location = new System.Drawing.Point(2, 4);
    this.meldarelCheckRxEnabled.Margin = new System.Windows.Forms.Padding(0);
-   this.meldarelCheckRxEnabled.MinimumSize = new System.Drawing.Size(70, 23);
+   this.meldarelCheckRxEnabled.MinimumSize = new System.Drawing.Size(70, 12);
    this.meldarelCheckRxEnabled.Name = "meldarelCheckRxEnabled";
    this.meldarelCheckRxEnabled.ReadOnly = false;
    this.meldarelCheckRxEnabled.Size = new System.Drawing.Size(190, 23);
@@ -367,7 +367,7 @@ namespace TellaLia.CustomControls {
    // 
    // meldarelRxStreamControl
    // 
-   this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+   this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
    this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
    this.BackColor = System.Drawing.Color.Silver;
    this.Controls.Add(this.meldarelCheckRxEnabled);

@@ -35,7 +35,7 @@ namespace TellaLia.CustomControls
             meldarelNumChannel.Margin = new Padding(0);
             meldarelNumChannel.Maximum = new decimal(new int[] { 2, 0, 0, 0 });
             meldarelNumChannel.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            meldarelNumChannel.MinimumSize = new Size(70, 23);
+            meldarelNumChannel.MinimumSize = new Size(70, 12);
             meldarelNumChannel.Name = "meldarelNumChannel";
             meldarelNumChannel.ReadOnly = false;
             meldarelNumChannel.Size = new Size(190, 23);
@@ -56,7 +56,7 @@ namespace TellaLia.CustomControls
             meldarelNumStreamId.Margin = new Padding(0);
             meldarelNumStreamId.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             meldarelNumStreamId.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
-            meldarelNumStreamId.MinimumSize = new Size(70, 23);
+            meldarelNumStreamId.MinimumSize = new Size(70, 12);
             meldarelNumStreamId.Name = "meldarelNumStreamId";
             meldarelNumStreamId.ReadOnly = false;
             meldarelNumStreamId.Size = new Size(190, 23);
@@ -74,7 +74,7 @@ namespace TellaLia.CustomControls
             meldarelTextIPAddress.Location = new Point(2, 74);
             meldarelTextIPAddress.Margin = new Padding(0);
             meldarelTextIPAddress.MaxLength = 16;
-            meldarelTextIPAddress.MinimumSize = new Size(70, 23);
+            meldarelTextIPAddress.MinimumSize = new Size(70, 12);
             meldarelTextIPAddress.Name = "meldarelTextIPAddress";
             meldarelTextIPAddress.ReadOnly = false;
             meldarelTextIPAddress.Size = new Size(240, 23);
@@ -94,7 +94,7 @@ namespace TellaLia.CustomControls
             meldarelNumPort.Margin = new Padding(0);
             meldarelNumPort.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             meldarelNumPort.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            meldarelNumPort.MinimumSize = new Size(70, 23);
+            meldarelNumPort.MinimumSize = new Size(70, 12);
             meldarelNumPort.Name = "meldarelNumPort";
             meldarelNumPort.ReadOnly = false;
             meldarelNumPort.Size = new Size(190, 23);
@@ -111,7 +111,7 @@ namespace TellaLia.CustomControls
             meldarelCheckSAP.EditModeActive = false;
             meldarelCheckSAP.Location = new Point(2, 145);
             meldarelCheckSAP.Margin = new Padding(0);
-            meldarelCheckSAP.MinimumSize = new Size(70, 23);
+            meldarelCheckSAP.MinimumSize = new Size(70, 12);
             meldarelCheckSAP.Name = "meldarelCheckSAP";
             meldarelCheckSAP.ReadOnly = false;
             meldarelCheckSAP.Size = new Size(190, 23);
@@ -125,7 +125,7 @@ namespace TellaLia.CustomControls
             meldarelCheckEncrypt.EditModeActive = false;
             meldarelCheckEncrypt.Location = new Point(2, 168);
             meldarelCheckEncrypt.Margin = new Padding(0);
-            meldarelCheckEncrypt.MinimumSize = new Size(70, 23);
+            meldarelCheckEncrypt.MinimumSize = new Size(70, 12);
             meldarelCheckEncrypt.Name = "meldarelCheckEncrypt";
             meldarelCheckEncrypt.ReadOnly = false;
             meldarelCheckEncrypt.Size = new Size(190, 23);
@@ -140,7 +140,7 @@ namespace TellaLia.CustomControls
             meldarelTextName.Location = new Point(2, 120);
             meldarelTextName.Margin = new Padding(0);
             meldarelTextName.MaxLength = 32;
-            meldarelTextName.MinimumSize = new Size(240, 23);
+            meldarelTextName.MinimumSize = new Size(240, 12);
             meldarelTextName.Name = "meldarelTextName";
             meldarelTextName.ReadOnly = false;
             meldarelTextName.Size = new Size(240, 23);
@@ -156,7 +156,7 @@ namespace TellaLia.CustomControls
             meldarelCheckTxEnabled.EditModeActive = false;
             meldarelCheckTxEnabled.Location = new Point(2, 5);
             meldarelCheckTxEnabled.Margin = new Padding(0);
-            meldarelCheckTxEnabled.MinimumSize = new Size(70, 23);
+            meldarelCheckTxEnabled.MinimumSize = new Size(70, 12);
             meldarelCheckTxEnabled.Name = "meldarelCheckTxEnabled";
             meldarelCheckTxEnabled.ReadOnly = false;
             meldarelCheckTxEnabled.Size = new Size(190, 23);
@@ -166,7 +166,7 @@ namespace TellaLia.CustomControls
             // 
             // meldarelTxStreamControl
             // 
-            AutoScaleDimensions = new SizeF(7F, 15F);
+            AutoScaleDimensions = new SizeF(6F, 14F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.Silver;
             Controls.Add(meldarelCheckTxEnabled);
