@@ -1476,7 +1476,10 @@ namespace ZalriVan
         {
             // A double click on any cell, the header included, goes through the same connect
             // checks as the button.
-            this.ToolStripMenuItemConnect_Click(sender, null);
+            if (this.ToolStripMenuItemConnect.Available)
+            {
+                this.ToolStripMenuItemConnect_Click(sender, null);
+            }
         }
     }
 }
