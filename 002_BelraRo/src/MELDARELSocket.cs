@@ -164,10 +164,10 @@ namespace BelraRo
                 // The socket is bound before joining the group; the membership option needs a
                 // bound socket to deliver group traffic to localPort.
                 socket.Bind(localEndPoint);
-                // MulticastOption with only the group address lets the system choose the interface
-                // for membership, even when interfaceName picked the local address.
+                // MulticastOption joins on the local address; with IPAddress.Any the system
+                // chooses the interface for membership.
                 socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership,
-                    new MulticastOption(multicastAddress));
+                    new MulticastOption(multicastAddress, localEndPoint.Address));
 
                 // Iniciar el hilo de recepción
                 StartReceiving();
@@ -311,7 +311,7 @@ namespace BelraRo
         private void ReceiveData()
         {
             // One buffer is reused for every datagram; a reply longer than MAX_COMMAND_LEN (1400
-            // bytes) makes ReceiveFrom throw instead of returning a partial packet.
+            // bytes) makes ReceiveFrom throw, and that datagram is dropped.
             byte[] buffer = new byte[MAX_COMMAND_LEN];
             // The loop notices isRunning going false only between receives, so a stop can take up
             // to RECEIVE_TIMEOUT_ms (500 ms) while ReceiveFrom waits.
@@ -346,9 +346,11 @@ namespace BelraRo
                         continue;
 
                     Console.WriteLine("Excepción en el socket: " + ex.Message);
-                    // Any socket error other than a timeout ends the receive thread; the exception
-                    // is unhandled on a background thread, which ends the process.
-                    throw;
+                    // A reset from an unreachable port or an oversized datagram drops that
+                    // datagram only; any other socket error ends the receive thread quietly.
+                    if (ex.SocketErrorCode == SocketError.ConnectionReset || ex.SocketErrorCode == SocketError.MessageSize)
+                        continue;
+                    break;
                 }
                 catch (Exception ex)
                 {
