@@ -191,7 +191,7 @@ namespace BelraRo
                     writer.Write(STRUCT_VER);
                     writer.Write(STRUCT_SIZE);
 
-                    if (sysDomainId == 0)
+                    if (sysDomainId == 0 && sysSize == 0 && controllersCount == 0)
                     {
                         //this is a new config
                         LoadDefaultValues();
