@@ -304,9 +304,9 @@ namespace BelraRo
         {
             foreach (KeyValuePair<ushort, Dictionary<string, string>> row in rows)
             {
-                string es = row.Value.ContainsKey(SelectedLanguage) ? row.Value[SelectedLanguage] : string.Empty;
-                string en = row.Value.ContainsKey("es") ? row.Value["es"] : string.Empty;
-                writer.WriteLine(string.Format("| {0} | {1} | {2} |", row.Key, _exportMdCell(es), _exportMdCell(en)));
+                string es = row.Value.ContainsKey("es") ? row.Value["es"] : string.Empty;
+                string en = row.Value.ContainsKey("en") ? row.Value["en"] : string.Empty;
+                writer.WriteLine(string.Format("| {0} | {1} | {2} |", row.Key, _exportMdCell(en), _exportMdCell(es)));
             }
         }
 
