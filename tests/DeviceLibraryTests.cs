@@ -195,10 +195,12 @@ public class DeviceLibraryTests
             Assert.Equal(ResultCode.SUCCESS, result);
             Assert.Equal(File.ReadAllBytes(small), f.StandIn.UploadedFile);
 
+            result = null;
             Assert.Equal(ResultCode.SUCCESS, d.SendFirmwareUpdate(big));
             Assert.True(WaitFor(() => d.FirmwareUpdateStatus.active));
             Assert.Equal(ResultCode.SUCCESS, d.CancelFirmwareUpdate());
             Assert.True(WaitFor(() => f.StandIn.UploadAborted && !d.FirmwareUpdateStatus.active));
+            Assert.True(WaitFor(() => result == ResultCode.ERROR_ABORTED));
         }
     }
 

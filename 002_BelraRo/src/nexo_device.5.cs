@@ -778,11 +778,14 @@ namespace BelraRo
                                     FileTransferResult transferRes;
                                     transferRes.type = type;
                                     transferRes.disk = diskId;
+                                    transferRes.localFilePath = localFilePath;
                                     transferRes.remoteFilePath = remoteFilePath;
                                     transferRes.res = ResultCode.ERROR_ABORTED;
 
-                                    // Mark transfer to be stopped
-                                    StopTransfer();
+                                    // Mark transfer to be stopped and delete temporal file
+                                    StopTransfer(true);
+
+                                    fileTransferResult?.Invoke(transferRes);
                                 }
                                 break;
 
@@ -966,7 +969,8 @@ namespace BelraRo
                 Array.Copy(BitConverter.GetBytes(transferUid), 0, payload, cmdIndex, 4); cmdIndex += 4;
                 payload[cmdIndex] = (Byte)type; cmdIndex += 1;
                 payload[cmdIndex] = (Byte)diskId; cmdIndex += 1;
-                Array.Copy(Encoding.UTF8.GetBytes(remoteFilePath), 0, payload, cmdIndex, remoteFilePath.Length); cmdIndex += 256;
+                Byte[] remotePathBytes = Encoding.UTF8.GetBytes(remoteFilePath);
+                Array.Copy(remotePathBytes, 0, payload, cmdIndex, Math.Min(remotePathBytes.Length, 256)); cmdIndex += 256;
                 Array.Copy(BitConverter.GetBytes(filesize), 0, payload, cmdIndex, 4); cmdIndex += 4;
                 Array.Copy(BitConverter.GetBytes(totalChunks), 0, payload, cmdIndex, 4); cmdIndex += 4;
                 if (type == TransferType.FILE_WRITE)
@@ -1130,9 +1134,9 @@ namespace BelraRo
 
                 try
                 {
-                    // The chunk is appended to the file. Any content already in the local file
-                    // stays in front of the received data.
-                    using (FileStream stream = new FileStream(localFilePath, FileMode.Append, FileAccess.Write))
+                    // The first chunk replaces any content already in the local file. Later chunks
+                    // are appended to it.
+                    using (FileStream stream = new FileStream(localFilePath, (currentChunk == 1) ? FileMode.Create : FileMode.Append, FileAccess.Write))
                     {
                         // Add remaining bytes in a stream
                         stream.Write(payload, 8, payload.Length - 8);
