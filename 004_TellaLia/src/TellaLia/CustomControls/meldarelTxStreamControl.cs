@@ -52,7 +52,7 @@ namespace TellaLia.CustomControls
             set
             {
                 _readOnly = value;
-                if (!_readOnly)
+                if (_readOnly)
                     _editMode = false;
                 UpdateValues();
             }
