@@ -963,7 +963,8 @@ public class formAcsiBus : BaseForm
         virtualMicAddr1 = newVirtualMicAddr1;
         virtualMicAddr2 = newVirtualMicAddr2;
         UpdateFormLayoutVirtualMic();          // Actualizar colores
-        UpdateDataOnForm();         // Actualizar la info de los mic virtuales
+        if (!editModeActive)
+            UpdateDataOnForm();         // Actualizar la info de los mic virtuales
     }
 
     #endregion
