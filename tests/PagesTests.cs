@@ -279,6 +279,19 @@ public class PagesTests
     }
 
     [Fact]
+    public void Aes67Module_QorMean_AfterTheRingWraps_IsTheMeanOfTheLast48Samples()
+    {
+        System.Type meanType = typeof(formAes67Module).GetNestedType("qorMean_t", BindingFlags.NonPublic);
+        object mean = meanType.GetConstructor(System.Type.EmptyTypes).Invoke(null);
+        MethodInfo getMean = meanType.GetMethod("getMean");
+        Func<byte, byte> next = q => (byte)getMean.Invoke(mean, new object[] { q });
+        for (int i = 0; i < 8 + 48; i++) next(100);
+        Assert.Equal(100, next(100));
+        for (int i = 0; i < 47; i++) next(0);
+        Assert.Equal(0, next(0));
+    }
+
+    [Fact]
     public void Aes67Module_EditAndConfirm_SavesThePtpConfig()
     {
         using (var app = Open("btnAudioMonitor", out formAes67Module page, out var device))

@@ -60,6 +60,7 @@ namespace TellaLia.SubForms
                 }
                 // The sample is written before ptr advances, so pPrev points at the slot that was
                 // just filled.
+                byte oldest = values[ptr];
                 values[ptr] = lastQorS;
                 byte pPrev = ptr;
                 if (++ptr >= values.Length)
@@ -69,9 +70,9 @@ namespace TellaLia.SubForms
                 acc += values[pPrev];
                 if (full)
                 {
-                    // After the first wrap, the value at the new ptr is the oldest in the ring and
+                    // After the first wrap, the value just overwritten was the oldest in the ring and
                     // is taken out of the sum. This keeps acc a running window sum.
-                    acc -= values[ptr];
+                    acc -= oldest;
                 }
                 // Example while filling: after three samples 90, 80, 100, acc = 270 and pPrev + 1
                 // = 3, so the mean is 90. Integer division truncates.
@@ -101,7 +102,7 @@ namespace TellaLia.SubForms
         }
         /// <summary>
         /// Indexed by Rx row number. These are created lazily on the first refresh that has
-        /// rxSlots, sized from rxSlotsNum at that moment.
+        /// rxSlots, and recreated when more Rx slots are reported than they can hold.
         /// </summary>
         qorMean_t[] qorMeanJ;
         qorMean_t[] qorMeanS;
@@ -407,25 +408,25 @@ namespace TellaLia.SubForms
                 {
                     DataGridViewRow row = dgAesRx.Rows[rowNum];
                     //Actualizamos la media de qorJ
-                    if (qorMeanJ == null)
+                    if (qorMeanJ == null || qorMeanJ.Length < callavia.Runtime.aesLiteInfo.rxSlots.Length)
                     {
-                        qorMeanJ = new qorMean_t[callavia.Runtime.aesLiteInfo.rxSlotsNum];
+                        qorMeanJ = new qorMean_t[callavia.Runtime.aesLiteInfo.rxSlots.Length];
                         for (int i = 0; i < callavia.Runtime.aesLiteInfo.rxSlots.Length; i++)
                         {
                             qorMeanJ[i] = new qorMean_t();
                         }
                     }
-                    if (qorMeanS == null)
+                    if (qorMeanS == null || qorMeanS.Length < callavia.Runtime.aesLiteInfo.rxSlots.Length)
                     {
-                        qorMeanS = new qorMean_t[callavia.Runtime.aesLiteInfo.rxSlotsNum];
+                        qorMeanS = new qorMean_t[callavia.Runtime.aesLiteInfo.rxSlots.Length];
                         for (int i = 0; i < callavia.Runtime.aesLiteInfo.rxSlots.Length; i++)
                         {
                             qorMeanS[i] = new qorMean_t();
                         }
                     }
-                    if (lastRxLink == null)
+                    if (lastRxLink == null || lastRxLink.Length < callavia.Runtime.aesLiteInfo.rxSlots.Length)
                     {
-                        lastRxLink = new bool[callavia.Runtime.aesLiteInfo.rxSlotsNum];
+                        lastRxLink = new bool[callavia.Runtime.aesLiteInfo.rxSlots.Length];
                     }
                     //dejamos la tabla igual si el ip de recepcion es desconocido
                     if (callavia.Runtime.aesLiteInfo.rxConfigs[rowNum].ip != "0.0.0.0")
