@@ -181,11 +181,10 @@ namespace TellaLia.SubForms
 
             if (callavia.Runtime.aesLiteInfo.rxSlots != null && callavia.Runtime.aesLiteInfo.rxSlots.Length > 0)
             {
-                for (int i = 0; i < callavia.Runtime.aesLiteInfo.rxSlots.Length; i++)
+                for (int i = 0; i < callavia.Runtime.aesLiteInfo.rxSlots.Length && i < callavia.Runtime.aesLiteInfo.rxSlotsNum; i++)
                 {
-                    // Row i exists only if the device reported rxSlotsNum of at least
-                    // rxSlots.Length. The loop runs over the array length, not the count, so a
-                    // smaller count leaves too few rows for the indexer.
+                    // Row i exists only if the device reported rxSlotsNum greater than i. The
+                    // loop stops at the smaller of the array length and the reported count.
                     var row_slot = dgAesRx.Rows[i];
 
                     // A slot's visibility is decided by the configured receive mode of physical
@@ -231,7 +230,7 @@ namespace TellaLia.SubForms
 
             if (callavia.Runtime.aesLiteInfo.txSlots != null && callavia.Runtime.aesLiteInfo.txSlots.Length > 0)
             {
-                for (int i = 0; i < callavia.Runtime.aesLiteInfo.txSlots.Length; i++)
+                for (int i = 0; i < callavia.Runtime.aesLiteInfo.txSlots.Length && i < callavia.Runtime.aesLiteInfo.txSlotsNum; i++)
                 {
                     var row_slot = dgAesTx.Rows[i];
 
