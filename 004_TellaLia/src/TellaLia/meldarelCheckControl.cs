@@ -28,9 +28,9 @@ namespace TellaLia
             set
             {
                 _readOnly = value;
-                // Leaving read-only also forces display mode, so the caller has to switch edit
+                // Entering read-only also forces display mode, so the caller has to switch edit
                 // mode on again explicitly.
-                if (_readOnly == false) _editMode = false;
+                if (_readOnly == true) _editMode = false;
                 UpdateValues();
             }
         }
