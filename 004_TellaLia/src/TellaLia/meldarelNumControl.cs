@@ -66,8 +66,8 @@ namespace TellaLia
             set
             {
                 _readOnly = value;
-                // Leaving read-only also drops back to display mode.
-                if (_readOnly == false) _editMode = false;
+                // Entering read-only also drops back to display mode.
+                if (_readOnly == true) _editMode = false;
                 UpdateValues();
             }
         }
