@@ -42,7 +42,11 @@ namespace TelteTor.SubForms
                 context.Show(dataGridViewAddr, new Point(e.X, e.Y));
                 // Only the selected cells are copied, without header text, as set by
                 // ClipboardCopyMode.
-                Clipboard.SetDataObject(dataGridViewAddr.GetClipboardContent());
+                var content = dataGridViewAddr.GetClipboardContent();
+                if (content != null)
+                {
+                    Clipboard.SetDataObject(content);
+                }
             }
         }
     }
