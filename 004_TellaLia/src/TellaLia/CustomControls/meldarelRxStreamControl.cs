@@ -44,8 +44,8 @@ namespace TellaLia.CustomControls {
    get { return _readOnly; }
    set {
     _readOnly = value;
-    // Leaving read-only also drops edit mode, so the panel comes back showing committed values.
-    if (!_readOnly) _editMode = false;
+    // Entering read-only also drops edit mode, so the panel shows committed values.
+    if (_readOnly) _editMode = false;
     UpdateValues();
    }
   }
