@@ -9,7 +9,7 @@ using TelteTor.SubForms;
 using Xunit;
 using static BelraRo.callavia_device;
 
-// The "ACSI && ACSINet" page (issue 9): formACSINet as MainForm opens it, against the device stand-in.
+// The "ACSI && ACSINet" page: formACSINet as MainForm opens it, against the device stand-in.
 [Collection("UI")]
 public class AcsiNetTests
 {

@@ -7,7 +7,7 @@ using MELDARELGraphicEqualizer.EqUtility;
 using TellaLia.SubForms;
 using Xunit;
 
-// DSP Config, Power Config and PrioNet Config pages (issue 8), opened from their side buttons
+// DSP Config, Power Config and PrioNet Config pages, opened from their side buttons
 // against the in-process device stand-in.
 [Collection("UI")]
 public class DspPowerPrioNetTests

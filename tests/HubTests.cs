@@ -7,7 +7,7 @@ using TelteTor.SubForms;
 using Xunit;
 using static BelraRo.callavia_device;
 
-// The ACSINet hub/cluster tab (issue 9) as MainForm opens it ("ACSI && ACSINet"), against the
+// The ACSINet hub/cluster tab as MainForm opens it ("ACSI && ACSINet"), against the
 // stand-in, which reports no hub licence: the unlicensed free receiver mode is what can be edited.
 [Collection("UI")]
 public class HubTests

@@ -7,7 +7,7 @@ using TellaLia;
 using TellaLia.SubForms;
 using Xunit;
 
-// I/O Ports and Factory Tools pages (issue 10), opened from their side buttons against the
+// I/O Ports and Factory Tools pages, opened from their side buttons against the
 // in-process device stand-in.
 [Collection("UI")]
 public class IoFactoryTests

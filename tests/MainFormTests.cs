@@ -10,7 +10,7 @@ using TellaLia;
 using TellaLia.SubForms;
 using Xunit;
 
-// The program's main window (issue 6), run with AppHarness against the in-process device stand-in.
+// The program's main window, run with AppHarness against the in-process device stand-in.
 [Collection("UI")]
 public class MainFormTests
 {

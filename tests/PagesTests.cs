@@ -10,7 +10,7 @@ using TellaLia.SubForms;
 using Xunit;
 using static BelraRo.CallaviaCommands;
 
-// The pages of issue 7, each opened by its side button in MainForm (AppHarness) against the stand-in.
+// The pages, each opened by its side button in MainForm (AppHarness) against the stand-in.
 [Collection("UI")]
 public class PagesTests
 {
