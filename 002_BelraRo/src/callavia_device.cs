@@ -262,10 +262,10 @@ namespace BelraRo
 
             private const UInt32 DEV_STATUS_FLAG_MAINTENANCE    = (1U << 2);
             private const UInt32 DEV_STATUS_FLAG_SAFE_MODE      = (1U << 3);
-            private const UInt32 DEV_ERR_FLAG_FLASH             = (1U << 0);
-            private const UInt32 DEV_ERR_FLAG_IPOC              = (1U << 1);
-            private const UInt32 SYS_ERR_FLAG_OFFLINE           = (1U << 4);
-            private const UInt32 SYS_ERR_FLAG_IPOC              = (1U << 5);
+            private const UInt32 DEV_STATUS_FLAG_FLT            = (1U << 0);
+            private const UInt32 DEV_STATUS_FLAG_SYS_FLT        = (1U << 1);
+            private const UInt32 SYS_STATUS_FLAG_FLT            = (1U << 4);
+            private const UInt32 SYS_STATUS_FLAG_SYS_FLT        = (1U << 5);
             private const UInt32 SYS_STATUS_FLAG_EMERGENCY      = (1U << 3);
             private const UInt32 SYS_STATUS_FLAG_DISCONNECTED   = (1U << 0);
             private const UInt16 FS_FLAG_STORAGE_PRESENT        = (1 << 0);
@@ -429,10 +429,10 @@ namespace BelraRo
 
                 this.maintenance = ((this.devStatusFlags & DEV_STATUS_FLAG_MAINTENANCE) != 0);
                 this.safemode = ((this.devStatusFlags & DEV_STATUS_FLAG_SAFE_MODE) != 0);
-                this.dev_flt = ((this.devStatusFlags & DEV_ERR_FLAG_FLASH) != 0);
-                this.dev_flt_sys = ((this.devStatusFlags & DEV_ERR_FLAG_IPOC) != 0);
-                this.sys_flt = ((this.sysStatusFlags & SYS_ERR_FLAG_OFFLINE) != 0);
-                this.sys_flt_sys = ((this.sysStatusFlags & SYS_ERR_FLAG_IPOC) != 0);
+                this.dev_flt = ((this.devStatusFlags & DEV_STATUS_FLAG_FLT) != 0);
+                this.dev_flt_sys = ((this.devStatusFlags & DEV_STATUS_FLAG_SYS_FLT) != 0);
+                this.sys_flt = ((this.sysStatusFlags & SYS_STATUS_FLAG_FLT) != 0);
+                this.sys_flt_sys = ((this.sysStatusFlags & SYS_STATUS_FLAG_SYS_FLT) != 0);
                 this.sys_emg = ((this.sysStatusFlags & SYS_STATUS_FLAG_EMERGENCY) != 0);
                 this.sys_dis = ((this.sysStatusFlags & SYS_STATUS_FLAG_DISCONNECTED) != 0);
                 this.sd_present = ((this.filesysStatusFlags & FS_FLAG_STORAGE_PRESENT) != 0);
