@@ -23,7 +23,7 @@ public class MainFormTests
         // The program as the README starts it, from a copy with its own config holding a remembered level.
         string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         Directory.CreateDirectory(dir);
-        string bin = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../004_TellaLia/bin/Debug/net48");
+        string bin = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../TellaLia/bin/Debug/net48");
         foreach (string file in Directory.GetFiles(bin))
             File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
         string config = Path.Combine(dir, "TellaLia.exe.config");

@@ -1,5 +1,5 @@
 // Stands in for a CALLAVIA device on the network: the control protocol that callavia_device
-// (002_BelraRo) speaks over UDP. It is not a rebuild of the device. It keeps one stored payload and
+// (BelraRo) speaks over UDP. It is not a rebuild of the device. It keeps one stored payload and
 // one data version per config item, a little runtime state that follows what was set, a clock
 // offset, a short event log and the last uploaded file, and it answers only the sender of each
 // request. Frame: 10-byte header + payload (callavia_command); GET replies carry the same code,

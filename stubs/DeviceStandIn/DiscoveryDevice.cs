@@ -1,7 +1,7 @@
 // Stand-in for the discovery side of a networked audio device: the UDP responder that
 // RalreNor.ZalriVan (the discover window) talks to. It listens on 127.0.0.1:60001 unless told
 // otherwise and answers only to the sender of each request, never to a group.
-// Packet: code u8, flags u8, target MAC[6], payload; numbers big-endian (see 003_RalreNor/src/Protocol.cs).
+// Packet: code u8, flags u8, target MAC[6], payload; numbers big-endian (see RalreNor/src/Protocol.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
