@@ -835,7 +835,7 @@ namespace BelraRo
                 {
                     return ResultCode.ERROR_PARAM;
                 }
-                if (localFilePath.Length > 256)
+                if (localFilePath.Length > MAX_FILEPATH_LENGTH)
                 {
                     return ResultCode.ERROR_PARAM;
                 }
@@ -847,7 +847,7 @@ namespace BelraRo
                 {
                     return ResultCode.ERROR_PARAM;
                 }
-                if (remoteFilePath.Length > 256)
+                if (remoteFilePath.Length > MAX_FILEPATH_LENGTH)
                 {
                     return ResultCode.ERROR_PARAM;
                 }
@@ -904,7 +904,7 @@ namespace BelraRo
                 {
                     return ResultCode.ERROR_PARAM;
                 }
-                if (localFilePath.Length > 256)
+                if (localFilePath.Length > MAX_FILEPATH_LENGTH)
                 {
                     return ResultCode.ERROR_PARAM;
                 }
@@ -916,7 +916,7 @@ namespace BelraRo
                 {
                     return ResultCode.ERROR_PARAM;
                 }
-                if (remoteFilePath.Length > 256)
+                if (remoteFilePath.Length > MAX_FILEPATH_LENGTH)
                 {
                     return ResultCode.ERROR_PARAM;
                 }
@@ -970,7 +970,7 @@ namespace BelraRo
                 payload[cmdIndex] = (Byte)type; cmdIndex += 1;
                 payload[cmdIndex] = (Byte)diskId; cmdIndex += 1;
                 Byte[] remotePathBytes = Encoding.UTF8.GetBytes(remoteFilePath);
-                Array.Copy(remotePathBytes, 0, payload, cmdIndex, Math.Min(remotePathBytes.Length, 256)); cmdIndex += 256;
+                Array.Copy(remotePathBytes, 0, payload, cmdIndex, Math.Min(remotePathBytes.Length, MAX_FILEPATH_LENGTH)); cmdIndex += MAX_FILEPATH_LENGTH;
                 Array.Copy(BitConverter.GetBytes(filesize), 0, payload, cmdIndex, 4); cmdIndex += 4;
                 Array.Copy(BitConverter.GetBytes(totalChunks), 0, payload, cmdIndex, 4); cmdIndex += 4;
                 if (type == TransferType.FILE_WRITE)
