@@ -34,7 +34,7 @@ namespace BelraRo
                 Array.Copy(eq[i].Serialize(), 0, data, 2 + 8 * i, 8);
             }
 
-            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, (CallaviaCommands)0x40C, data, false))
+            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, CallaviaCommands.CMD_SET_RUNTIME_OUTPUT_EQ, data, false))
             {
                 Result = ResultCode.ERROR;
             }
@@ -58,7 +58,7 @@ namespace BelraRo
             Array.Copy(BitConverter.GetBytes(hpf.freq), 0, data, 2, 2);
             data[4] = hpf.gain;
             data[5] = 0;
-            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, (CallaviaCommands)0x40D, data, false))
+            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_HPF, data, false))
             {
                 Result = ResultCode.ERROR;
             }
@@ -82,7 +82,7 @@ namespace BelraRo
             // truncated without warning.
             data[7] = (byte)levelDetector.threshold;
             data[8] = 0;
-            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, (CallaviaCommands)0x40E, data, false))
+            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_LEVEL_DETECTOR, data, false))
             {
                 Result = ResultCode.ERROR;
             }
@@ -117,7 +117,7 @@ namespace BelraRo
             data[2] = inputPreGain.boost;
             data[3] = 0;
             data[4] = 0;
-            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, (CallaviaCommands)0x410, data, false))
+            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, CallaviaCommands.CMD_SET_RUNTIME_PRE_GAIN, data, false))
             {
                 Result = ResultCode.ERROR;
             }
@@ -136,7 +136,7 @@ namespace BelraRo
             Array.Copy(BitConverter.GetBytes(senderId), 0, data, 2, 2);
             Array.Copy(BitConverter.GetBytes(receiverId), 0, data, 4, 2);
 
-            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, (CallaviaCommands)0x40F, data, false))
+            if (!SendCommand(CallaviaCommandTypes.COMMAND_SET, CallaviaCommands.CMD_SET_ACSINET_CLUSTER_IDENTIFY, data, false))
             {
                 Result = ResultCode.ERROR;
             }
@@ -268,7 +268,7 @@ namespace BelraRo
             // The three bytes are a leading 1, the monitor code, and a trailing 0. The command
             // code is given here as a raw number instead of a named enum member.
             byte[] cmd = new byte[3] { 1, monitorCode, 0 };
-            SendCommand(CallaviaCommandTypes.COMMAND_GET, (CallaviaCommands)10022, cmd, false);
+            SendCommand(CallaviaCommandTypes.COMMAND_GET, CallaviaCommands.CMD_GET_LIVE_MONITOR, cmd, false);
         }
 
         public void RequestAcsinetClusterRuntimeInfo() { SendCommandGET(CallaviaCommands.CMD_GET_ACSINET_CLUSTER_RUNTIME_INFO); }
