@@ -972,7 +972,7 @@ namespace BelraRo
                 transferUid = 0;
                 filesize = 0;
                 // The field defaults to 1024 bytes, and startFileSend also passes 1024 explicitly.
-                chunkBytes = 1024;
+                chunkBytes = MAX_BYTES_PER_CHUNK;
                 currentChunk = 0;
                 totalChunks = 0;
                 lastSentChunk = 0;
@@ -1004,7 +1004,7 @@ namespace BelraRo
                 {
                     return ResultCode.ERROR_PARAM;
                 }
-                if (localFilePath.Length > 256)
+                if (localFilePath.Length > MAX_FILEPATH_LENGTH)
                 {
                     return ResultCode.ERROR_PARAM;
                 }
@@ -1020,7 +1020,7 @@ namespace BelraRo
                 {
                     return ResultCode.ERROR_PARAM;
                 }
-                if (remoteFilePath.Length > 256)
+                if (remoteFilePath.Length > MAX_FILEPATH_LENGTH)
                 {
                     return ResultCode.ERROR_PARAM;
                 }
@@ -1042,7 +1042,7 @@ namespace BelraRo
                 // bounds.
                 fileBuffer = File.ReadAllBytes(localFilePath);
 
-                return startFileTX(fileSize, 1024, localFilePath, disk, remoteFilePath);
+                return startFileTX(fileSize, MAX_BYTES_PER_CHUNK, localFilePath, disk, remoteFilePath);
             }
 
             /// <summary>
@@ -1067,7 +1067,7 @@ namespace BelraRo
                 {
                     return ResultCode.ERROR_PARAM;
                 }
-                if (remoteFilePath.Length > 256)
+                if (remoteFilePath.Length > MAX_FILEPATH_LENGTH)
                 {
                     return ResultCode.ERROR_PARAM;
                 }

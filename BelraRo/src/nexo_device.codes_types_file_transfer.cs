@@ -964,7 +964,7 @@ namespace BelraRo
                 // Build CMD_FILE_TRANSFER_REQUEST
                 UInt16 cmdIndex = 0;
                 callavia_command nexoHelper = new callavia_command();
-                Byte[] payload = new Byte[272];
+                Byte[] payload = new Byte[CMD_FILE_TRANSFER_REQUEST_PAYLOAD_SIZE];
 
                 Array.Copy(BitConverter.GetBytes(transferUid), 0, payload, cmdIndex, 4); cmdIndex += 4;
                 payload[cmdIndex] = (Byte)type; cmdIndex += 1;
@@ -1013,7 +1013,7 @@ namespace BelraRo
             private void ProcessCommandAccept(Byte[] payload, UInt16 payloadSize)
             {
                 // Check transfer UID
-                if (payloadSize != 272)
+                if (payloadSize != CMD_FILE_TRANSFER_REQUEST_PAYLOAD_SIZE)
                 {
                     return;
                 }
@@ -1185,7 +1185,7 @@ namespace BelraRo
                 transferUid = default;
                 filesize = default;
                 // chunkBytes returns to 1024 instead of 0.
-                chunkBytes = 1024;
+                chunkBytes = MAX_BYTES_PER_CHUNK;
                 currentChunk = default;
                 totalChunks = default;
                 lastSentChunk = default;

@@ -119,7 +119,7 @@ namespace BelraRo
                     fileLines += Environment.NewLine;
                     linesCount++;
 
-                    if (linesCount >= 5000)
+                    if (linesCount >= MAX_LOG_WRITE_TO_FILE_SIZE)
                         break;  // break if file kind go over limit
                 }
             }
@@ -812,7 +812,7 @@ namespace BelraRo
                     // A SET command stays queued after it is sent, so it is resent on every pass
                     // until OnDataArrival removes it by number on ACK. After 5 tries without an
                     // ACK it is dropped.
-                    if (setCommandsQueue.TryPeek(out commandBytes, out retries) && retries >= 5)
+                    if (setCommandsQueue.TryPeek(out commandBytes, out retries) && retries >= MAX_TX_RETRIES)
                     {
                         setCommandsQueue.RemoveLast();
                         commandBytes = null;
@@ -873,14 +873,14 @@ namespace BelraRo
                 finally
                 {
                     // Se pierde el enlace si no se recibe nada en 3 segundos
-                    if (gotLink && (DateTime.Now - lastCommandRx).TotalMilliseconds >= 3000)
+                    if (gotLink && (DateTime.Now - lastCommandRx).TotalMilliseconds >= LINK_TIMEOUT_ms)
                     {
                         gotLink = false;
                     }
                 }
 
                 // Each pass sleeps 5 ms, or 80 ms after handling a FILE command.
-                Thread.Sleep(5 + extraDelay);
+                Thread.Sleep(TX_COMMAND_INTEVAL_ms + extraDelay);
             }
         }
 
@@ -899,7 +899,7 @@ namespace BelraRo
                 {
                     // An ACK's payload carries the header of the command it acknowledges, so at
                     // least 10 bytes are needed to rebuild it and read its type and number.
-                    if ((received.payloadSize >= 10) && (received.payload?.Length >= 10))
+                    if ((received.payloadSize >= callavia_command.HEADER_SIZE) && (received.payload?.Length >= callavia_command.HEADER_SIZE))
                     {
                         callavia_command acked = new callavia_command(received.payload);
 
