@@ -511,10 +511,7 @@ namespace BelraRo
             };
             // The format version written here is the one ImportDeviceConfig compares against.
             // Raising it makes older builds of this code refuse the new files.
-            ushort version = 1;
-            headerDataDictionary.Add("exported version", version.ToString());
-            var headerData = new Dictionary<string, string>();
-            headerData = headerDataDictionary;
+            headerDataDictionary.Add("exported version", EXPORTED_CONFIG_VERSION.ToString());
 
             var DEVICE_INFOBytes = Config.device.Serialize();
             var NETWORKBytes = Config.network.Serialize();
@@ -556,7 +553,7 @@ namespace BelraRo
 
             var contenedorJson = new Dictionary<string, object>
             {
-                { "HEADER", headerData }, // tu Dictionary<string, string>
+                { "HEADER", headerDataDictionary }, // tu Dictionary<string, string>
                 { "CONFIGURATION", jsonData }
             };
 
@@ -585,7 +582,7 @@ namespace BelraRo
             // Files from a newer export format are refused as a whole. appVersion returns the
             // producing app's version so the caller can report it. int.Parse throws if the header
             // value isn't numeric.
-            if (tempExportedVersion != null && int.Parse(tempExportedVersion.ToString()) > 1)
+            if (tempExportedVersion != null && int.Parse(tempExportedVersion.ToString()) > EXPORTED_CONFIG_VERSION)
             {
                 appVersion = headerData["app version"];
                 return false;
