@@ -332,13 +332,13 @@ namespace BelraRo
                             audioCfg.phyInputs[i].vol = (sbyte)data[index++];
 
                             // Bit 0
-                            audioCfg.phyInputs[i].mute = (tmpByte & 0x01) != 0;
+                            audioCfg.phyInputs[i].mute = (tmpByte & CONFIG_FLAG_PORT_MUTE) != 0;
                             // Bit 1
-                            audioCfg.phyInputs[i].phantom = (tmpByte & 0x02) != 0;
+                            audioCfg.phyInputs[i].phantom = (tmpByte & CONFIG_FLAG_PORT_PHANTOM) != 0;
                             // Bit 2
-                            audioCfg.phyInputs[i].eq = (tmpByte & 0x04) != 0;
+                            audioCfg.phyInputs[i].eq = (tmpByte & CONFIG_FLAG_PORT_EQ) != 0;
                             // Bit 4
-                            audioCfg.phyInputs[i].hpf = (tmpByte & 0x10) != 0;
+                            audioCfg.phyInputs[i].hpf = (tmpByte & CONFIG_FLAG_PORT_HPF) != 0;
 
                             //Previously "RESERVED"
                             index++;
@@ -359,8 +359,8 @@ namespace BelraRo
                             // The stream name occupies a fixed 32-byte field whether or not the
                             // text fills it.
                             audioCfg.phyInputs[i].aes_TX.name = GetDeviceModel(
-                                ReadStringFromByteArray(data, index, 32));
-                            index += 32;
+                                ReadStringFromByteArray(data, index, AES_STREAM_NAME_LEN));
+                            index += AES_STREAM_NAME_LEN;
                             audioCfg.phyInputs[i].aes_TX.channel = data[index++];
 
                             // Reserved
@@ -368,18 +368,18 @@ namespace BelraRo
                             // Flags, followed by a reserved byte
                             tmpByte = data[index++];
                             index++;
-                            audioCfg.phyInputs[i].aes_TX.sapEnabled = (tmpByte & 0x08) != 0;
-                            audioCfg.phyInputs[i].aes_TX.audioEncrypt = (tmpByte & 0x04) != 0;
-                            audioCfg.phyInputs[i].aes_TX.tone = (tmpByte & 0x10) != 0;
+                            audioCfg.phyInputs[i].aes_TX.sapEnabled = (tmpByte & CONFIG_FLAG_AES_SAP_ENABLE) != 0;
+                            audioCfg.phyInputs[i].aes_TX.audioEncrypt = (tmpByte & CONFIG_FLAG_AES_AUDIO_ENCRYPT) != 0;
+                            audioCfg.phyInputs[i].aes_TX.tone = (tmpByte & CONFIG_FLAG_AES_PILOT_TONE_AES) != 0;
 
                             // The advanced bit (0x02) is tested first, so a flags byte with both
                             // 0x01 and 0x02 set, such as 0x03, gives TX_MODE_ENABLED_ADV. Neither
                             // bit set gives disabled.
-                            if ((tmpByte & 0x02) != 0)
+                            if ((tmpByte & CONFIG_FLAG_AES_ENABLE_ADV) != 0)
                             {
                                 audioCfg.phyInputs[i].aes_TX.txMode = AudioConfig_t.callavia_aes_tx_modes_t.TX_MODE_ENABLED_ADV;
                             }
-                            else if ((tmpByte & 0x01) != 0)
+                            else if ((tmpByte & CONFIG_FLAG_AES_ENABLE) != 0)
                             {
                                 audioCfg.phyInputs[i].aes_TX.txMode = AudioConfig_t.callavia_aes_tx_modes_t.TX_MODE_ENABLED;
                             }
@@ -397,11 +397,11 @@ namespace BelraRo
                             Byte tmpByte = data[index++];
 
                             // Bit 0
-                            audioCfg.phyOutputs[i].mute = (tmpByte & 0x01) != 0;
+                            audioCfg.phyOutputs[i].mute = (tmpByte & CONFIG_FLAG_PORT_MUTE) != 0;
                             // Bit 2
-                            audioCfg.phyOutputs[i].eq = (tmpByte & 0x04) != 0;
+                            audioCfg.phyOutputs[i].eq = (tmpByte & CONFIG_FLAG_PORT_EQ) != 0;
                             // Bit 3
-                            audioCfg.phyOutputs[i].tone = (tmpByte & 0x08) != 0;
+                            audioCfg.phyOutputs[i].tone = (tmpByte & CONFIG_FLAG_PORT_PILOT_TONE_PHY) != 0;
 
                             audioCfg.phyOutputs[i].vol = (sbyte)data[index++];
                             audioCfg.phyOutputs[i].sourceId = data[index++];
@@ -425,11 +425,11 @@ namespace BelraRo
 
                             // Same precedence as for inputs: 0x02 wins over 0x01, and 0x03 reads
                             // as RX_MODE_ENABLED_ADV.
-                            if ((tmpByte & 0x02) != 0)
+                            if ((tmpByte & CONFIG_FLAG_AES_ENABLE_ADV) != 0)
                             {
                                 audioCfg.phyOutputs[i].aes_RX.rxMode = AudioConfig_t.callavia_aes_rx_modes_t.RX_MODE_ENABLED_ADV;
                             }
-                            else if ((tmpByte & 0x01) != 0)
+                            else if ((tmpByte & CONFIG_FLAG_AES_ENABLE) != 0)
                             {
                                 audioCfg.phyOutputs[i].aes_RX.rxMode = AudioConfig_t.callavia_aes_rx_modes_t.RX_MODE_ENABLED;
                             }
