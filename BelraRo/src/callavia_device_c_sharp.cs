@@ -19,16 +19,16 @@ namespace BelraRo
         {
             var Result = ResultCode.SUCCESS;
 
-            if (eq.Length != 3)
+            if (eq.Length != EqConfig_t.TOTAL_EQ_BANDS)
                 return ResultCode.ERROR_PARAM;
 
             // The 8 bytes per band is assumed, not checked. If Serialize returns fewer than 8
             // bytes, Array.Copy throws; any bytes past 8 are silently dropped.
-            byte[] data = new byte[2 + (8 * 3)];
+            byte[] data = new byte[2 + (8 * EqConfig_t.TOTAL_EQ_BANDS)];
             data[0] = outputCh;
             data[1] = (byte)(enable ? 1 : 0);
 
-            for (uint i = 0; i < 3; i++)
+            for (uint i = 0; i < EqConfig_t.TOTAL_EQ_BANDS; i++)
             {
                 // Band i starts at byte 2 + 8 * i, which puts the bands at offsets 2, 10 and 18.
                 Array.Copy(eq[i].Serialize(), 0, data, 2 + 8 * i, 8);
@@ -107,9 +107,9 @@ namespace BelraRo
             }
 
             // Boost is capped at 24, so for example a boost of 30 goes out as 24.
-            if (inputPreGain.boost > 24)
+            if (inputPreGain.boost > DspAdvConfig_t.MAX_BOOST)
             {
-                inputPreGain.boost = 24;
+                inputPreGain.boost = DspAdvConfig_t.MAX_BOOST;
             }
 
             data[0] = inputCh;
@@ -175,7 +175,7 @@ namespace BelraRo
                 // value 15. Items numbered 16 or higher are never requested here. Because of the
                 // ordering, DEVICE_INFO is synced before the other items, and its reply can
                 // disable sync for GPIO, SERIAL_PORT and PRIONET.
-                for (CallaviaDataVersions item = CallaviaDataVersions.DEVICE_INFO; (int)item < 16; item++)
+                for (CallaviaDataVersions item = CallaviaDataVersions.DEVICE_INFO; item < CallaviaDataVersions.TOTAL_COUNT; item++)
                 {
                     if (dataVersion.CheckSyncEnabled(item))
                     {

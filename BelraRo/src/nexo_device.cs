@@ -948,15 +948,15 @@ namespace BelraRo
         /// flag, then each band's first 8 serialized bytes at offsets 2, 10 and 18.
         /// </summary>
         public ResultCode SetRuntimeInputEQ(Byte inputCh, bool enable, EqConfig_t.callavia_eq[] eq) {
-            if (eq.Length != 3)
+            if (eq.Length != EqConfig_t.TOTAL_EQ_BANDS)
             {
                 return ResultCode.ERROR_PARAM;
             }
             
-            Byte[] sendBuf = new Byte[3*8+2];
+            Byte[] sendBuf = new Byte[EqConfig_t.TOTAL_EQ_BANDS*8+2];
             sendBuf[0]= (Byte)inputCh;
             sendBuf[1]= (Byte)(enable?1:0);
-            for (UInt32 i = 0; i < 3; i++) {
+            for (UInt32 i = 0; i < EqConfig_t.TOTAL_EQ_BANDS; i++) {
                 Array.Copy(eq[i].Serialize(), 0, sendBuf, 2+8*i, 8);
             }
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_EQ, sendBuf, false))
