@@ -223,7 +223,7 @@ namespace BelraRo
                 // The revision byte is trusted only if the declared size covers it and its value
                 // is a known revision. Otherwise the revision is set to unknown, and the same 13
                 // bytes are skipped either way.
-                if (structSize >= 164 && data[Offset] <= MCU_REV_B)
+                if (structSize >= STRUCT_SIZE && data[Offset] <= MCU_REV_B)
                 {
                     deviceInfo.mcuRevision = data[Offset];
                     Offset += 1;
@@ -673,7 +673,7 @@ namespace BelraRo
                 var structVersion = data[index++];
                 // Only versions above 3 are rejected. Version 0 is decoded with the version 1
                 // layout.
-                if (structVersion > 3)
+                if (structVersion > STRUCT_VER)
                     return false;
 
                 // get number of AES RX slot data available to decode

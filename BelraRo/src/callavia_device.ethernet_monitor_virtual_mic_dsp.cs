@@ -779,7 +779,7 @@ namespace BelraRo
                 ind += 2;
                 structSize = BitConverter.ToUInt16(data, ind);
                 ind += 2;
-                if (structVer ==1)
+                if (structVer == STRUCT_VER)
                 {
                     if (structSize >= STRUCT_SIZE)
                     {

@@ -105,7 +105,7 @@ namespace BelraRo
                 bool returnValue = false;
                 int idx = 0;
 
-                if (data.Length < 8)
+                if (data.Length < STRUCT_SIZE)
                 {
                     returnValue = false;
                 }
@@ -123,7 +123,7 @@ namespace BelraRo
                         AddErrorDataVersion(CallaviaDataVersions.SERIAL_PORT);
                     }
 
-                    if (ver != 1)
+                    if (ver != STRUCT_VER)
                     {
                         returnValue = false;
                     }
@@ -215,13 +215,13 @@ namespace BelraRo
 
                 // At the time of writing it hadles version 1 of CALLAVIA_AUDIO_VUMS_AND_STATUS_FLAGS_V1_EXTRA_DATA
                 // that delivers  CALLAVIA_AUDIO_VUMS_AND_STATUS_FLAGS_V1 followd by CALLAVIA_VIRTUAL_MIC_VUMS_V1[CALLAVIA_MAX_VIRTUAL_MIC_COUNT]
-                if (ver != 1)
+                if (ver != STRUCT_VER)
                 {
                     return false;
                 }
 
                 // The 16 bytes are the eight 2-byte meters: four inputs followed by four outputs.
-                if (size < 16)
+                if (size < STRUCT_MIN_SIZE)
                 {
                     return false;
                 }
@@ -240,7 +240,7 @@ namespace BelraRo
 
                 // A size above 16 means one 4-byte entry per virtual mic follows the meters. An
                 // entry holds the noise gate meter, the noise gate enable, talking and busy.
-                if (size > 16)
+                if (size > STRUCT_MIN_SIZE)
                 {
                     for (int k = 0; k < vumeters.virtualMic.Length; k++)
                     {
