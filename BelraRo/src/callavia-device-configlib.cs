@@ -448,10 +448,9 @@ namespace BelraRo
                 DomainInfo_t info = new();
                 int ofst = 0;
                 info.receiverUID = BitConverter.ToUInt32(data, ofst); ofst += 4;
-                // The name field width is ACSI2_MAX_SLAVE_DEVICES bytes, not
-                // ACSINET_DOMAIN_MAX_NAME. ASCII decoding keeps trailing zero bytes as '\0'
-                // characters in the string.
-                info.domainName = Encoding.ASCII.GetString(data, ofst, ACSI2_MAX_SLAVE_DEVICES); ofst += ACSI2_MAX_SLAVE_DEVICES;
+                // The name field is ACSINET_DOMAIN_MAX_NAME bytes wide. ASCII decoding keeps trailing zero
+                // bytes as '\0' characters in the string.
+                info.domainName = Encoding.ASCII.GetString(data, ofst, ACSINET_DOMAIN_MAX_NAME); ofst += ACSINET_DOMAIN_MAX_NAME;
                 info.senderCount = data[ofst++]; // acsinetSenderCount 8
                 info.acsinetChannel = data[ofst++]; // 8
                 info.concurrency = data[ofst++]; // concurrency 8

@@ -238,7 +238,7 @@ namespace BelraRo
                     }
                     // Both controller slots are always written, whatever controllersCount says.
                     // Each slot is 4 IP, 4 UID_Lock, 2 model and 14 zero bytes, so 24 bytes.
-                    for (int index = 0; index < 2; index++)
+                    for (int index = 0; index < MAX_CONTROLLERS_NUMBER; index++)
                     {
                         // Deserialize reads these four bytes back as dotted octets in stream
                         // order, so the reversal must leave the first octet first. Both the
@@ -369,7 +369,7 @@ namespace BelraRo
                     // offset 332.
                     ptrToData = ptrToData + 62;  //reserved bytes, alignment for 4 bytes
 
-                    for (int index = 0; index < 2; index++)
+                    for (int index = 0; index < MAX_CONTROLLERS_NUMBER; index++)
                     {
                         cfg.controllerConfiguration[index].ipAddr = data[ptrToData++] + ".";
                         cfg.controllerConfiguration[index].ipAddr += data[ptrToData++] + ".";
@@ -587,13 +587,13 @@ namespace BelraRo
             public static DspAdvConfig_t DefaultConfig()
             {
                 DspAdvConfig_t retVal = new DspAdvConfig_t();
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < DSP_ADV_INPUT_NUMBER; i++)
                 {
                     retVal.inputLevelDetectors[i].hold_ms = 2000;
                     retVal.inputLevelDetectors[i].rms_tc = 100;
                     retVal.inputLevelDetectors[i].decay = 5;
                     retVal.inputLevelDetectors[i].threshold = -25;
-                    retVal.inputHPF[i].freq = MAX_TX_RETRIES_FOR_FILE_TRANSFER;
+                    retVal.inputHPF[i].freq = 50;
                     retVal.inputHPF[i].gain = 0;
                 }
                 return retVal;

@@ -263,8 +263,8 @@ namespace BelraRo
             }
 
             long firmwareVersionNumeric = ParseFirmwareVersionNumericFromString(firmwareHeader.fwVerText);
-            // MCU revision 2 hardware needs at least ZONE_AUDIO_MONITOR_MIN_FW_VERSION.
-            if (config.device.mcuRevision == 2 && firmwareVersionNumeric < ZONE_AUDIO_MONITOR_MIN_FW_VERSION)
+            // MCU revision B hardware needs at least DeviceInfo_t.McuRevBMinimumFirmwareNumeric.
+            if (config.device.mcuRevision == DeviceInfo_t.MCU_REV_B && firmwareVersionNumeric < DeviceInfo_t.McuRevBMinimumFirmwareNumeric)
             {
                 blockReason = "Firmware version " + firmwareHeader.fwVerText + " cannot be installed on this device. ";
                 blockReason += "It is not compatible with the device hardware revision (MCU rev-B).\r\n\r\n";
