@@ -611,8 +611,8 @@ namespace BelraRo
 
         public ResultCode SetRuntimeAdauMatrix(Byte outputCh, Byte sourceId) {
             Byte[] sendBuf = new Byte[2];
-            sendBuf[0] = (Byte)outputCh;
-            sendBuf[1] = (Byte)sourceId;
+            sendBuf[0] = outputCh;
+            sendBuf[1] = sourceId;
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_ADAU_MATRIX, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
@@ -629,7 +629,7 @@ namespace BelraRo
         /// </summary>
         public ResultCode SetRuntimeInputVolume(Byte inputCh, float vol) {
             Byte[] sendBuf = new Byte[2];
-            sendBuf[0] = (Byte)inputCh;
+            sendBuf[0] = inputCh;
             sendBuf[1] = (Byte)(SByte)vol;
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_VOLUME, sendBuf, false))
             {
@@ -645,7 +645,7 @@ namespace BelraRo
         public ResultCode SetRuntimeOutputVolume(Byte outputCh, float vol)
         {
             Byte[] sendBuf = new Byte[2];
-            sendBuf[0] = (Byte)outputCh;
+            sendBuf[0] = outputCh;
             sendBuf[1] = (Byte)(SByte)vol;
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_OUTPUT_VOLUME, sendBuf, false))
             {
@@ -660,7 +660,7 @@ namespace BelraRo
 
         public ResultCode SetRuntimeInputMute(Byte inputCh, bool mute) {
             Byte[] sendBuf = new Byte[2];
-            sendBuf[0] = (Byte)inputCh;
+            sendBuf[0] = inputCh;
             sendBuf[1] = (Byte)(mute ? 1 : 0);
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_INPUT_MUTE, sendBuf, false))
             {
@@ -674,7 +674,7 @@ namespace BelraRo
 
         public ResultCode SetRuntimeOutputMute(Byte outputCh, bool mute) {
             Byte[] sendBuf = new Byte[2];
-            sendBuf[0] = (Byte)outputCh;
+            sendBuf[0] = outputCh;
             sendBuf[1] = (Byte)(mute ? 1 : 0);
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_OUTPUT_MUTE, sendBuf, false))
             {
@@ -688,7 +688,7 @@ namespace BelraRo
 
         public ResultCode SetRuntimeDisableRXAes(Byte inputCh) {
             Byte[] sendBuf = new Byte[1];
-            sendBuf[0] = (Byte)inputCh;
+            sendBuf[0] = inputCh;
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_DISABLE_RX_AES, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
@@ -701,7 +701,7 @@ namespace BelraRo
 
         public ResultCode SetRuntimeDisableTXAes(Byte outputCh) {
             Byte[] sendBuf = new Byte[1];
-            sendBuf[0] = (Byte)outputCh;
+            sendBuf[0] = outputCh;
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_DISABLE_TX_AES, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
@@ -718,8 +718,8 @@ namespace BelraRo
         /// </summary>
         public ResultCode SetRuntimeAESRx(Byte inputCh, Byte channel, UInt16 streamId) {
             Byte[] sendBuf = new Byte[4];
-            sendBuf[0] = (Byte)inputCh;
-            sendBuf[1] = (Byte)channel;
+            sendBuf[0] = inputCh;
+            sendBuf[1] = channel;
             Byte[] buf = BitConverter.GetBytes(streamId);
             Array.Copy(buf, 0, sendBuf, 2, 2);
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_RX, sendBuf, false))
@@ -738,8 +738,8 @@ namespace BelraRo
         /// </summary>
         public ResultCode SetRuntimeAESRxAdv(Byte inputCh, Byte channel, UInt16 customPort, String customIp) {
             Byte[] sendBuf = new Byte[8];
-            sendBuf[0] = (Byte)inputCh;
-            sendBuf[1] = (Byte)channel;
+            sendBuf[0] = inputCh;
+            sendBuf[1] = channel;
             Byte[] buf = BitConverter.GetBytes(customPort);
             Array.Copy(buf, 0, sendBuf, 2, 2);
             Array.Copy(BitConverter.GetBytes(BinaryPrimitives.ReverseEndianness(ConvertIpToNum(customIp))), 0, sendBuf, 4, 4);
@@ -755,8 +755,8 @@ namespace BelraRo
 
         public ResultCode SetRuntimeAESTx(Byte outputCh, Byte channel, UInt16 streamId) {
             Byte[] sendBuf = new Byte[4];
-            sendBuf[0] = (Byte)outputCh;
-            sendBuf[1] = (Byte)channel;
+            sendBuf[0] = outputCh;
+            sendBuf[1] = channel;
             Byte[] buf = BitConverter.GetBytes(streamId);
             Array.Copy(buf, 0, sendBuf, 2, 2);
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_TX, sendBuf, false))
@@ -774,8 +774,8 @@ namespace BelraRo
         /// </summary>
         public ResultCode SetRuntimeAESTxAdv(Byte outputCh, Byte channel, UInt16 customPort, String customIp) {
             Byte[] sendBuf = new Byte[8];
-            sendBuf[0] = (Byte)outputCh;
-            sendBuf[1] = (Byte)channel;
+            sendBuf[0] = outputCh;
+            sendBuf[1] = channel;
             Byte[] buf = BitConverter.GetBytes(customPort);
             Array.Copy(buf, 0, sendBuf, 2, 2);
             Array.Copy(BitConverter.GetBytes(BinaryPrimitives.ReverseEndianness(ConvertIpToNum(customIp))), 0, sendBuf, 4, 4);
@@ -954,7 +954,7 @@ namespace BelraRo
             }
             
             Byte[] sendBuf = new Byte[EqConfig_t.TOTAL_EQ_BANDS*8+2];
-            sendBuf[0]= (Byte)inputCh;
+            sendBuf[0]= inputCh;
             sendBuf[1]= (Byte)(enable?1:0);
             for (UInt32 i = 0; i < EqConfig_t.TOTAL_EQ_BANDS; i++) {
                 Array.Copy(eq[i].Serialize(), 0, sendBuf, 2+8*i, 8);
