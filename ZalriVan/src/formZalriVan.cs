@@ -1058,11 +1058,11 @@ namespace ZalriVan
         {
             // Only a single selected row whose model contains "NEXO", case-insensitive, can be
             // handed to the caller. An empty model cell would throw on ToString here.
-            if (this.dgDevices.SelectedRows != null && this.dgDevices.SelectedRows.Count == 1 && this.dgDevices.SelectedRows[0].Cells[0].Value.ToString().ToUpper().Contains(VALID_CONNECT_MODEL))
+            if (this.dgDevices.SelectedRows != null && this.dgDevices.SelectedRows.Count == 1 && this.dgDevices.SelectedRows[0].Cells[CELL_MODEL].Value.ToString().ToUpper().Contains(VALID_CONNECT_MODEL))
             {
                 // The IP column value is stored before closing, so the caller can read it through
                 // DirectConnectIp after the form is gone.
-                this.connectIp = this.dgDevices.SelectedRows[0].Cells[3].Value.ToString();
+                this.connectIp = this.dgDevices.SelectedRows[0].Cells[CELL_IP].Value.ToString();
                 base.Close();
             }
         }
@@ -1160,12 +1160,12 @@ namespace ZalriVan
             this.GroupTools.Enabled = true;
             // A row with no model yet, for example one just added and not yet filled, leaves
             // connect disabled without throwing.
-            if (this.dgDevices.SelectedRows[0].Cells[0].Value == null)
+            if (this.dgDevices.SelectedRows[0].Cells[CELL_MODEL].Value == null)
             {
                 this.btnConnect.Enabled = false;
                 return;
             }
-            this.btnConnect.Enabled = this.dgDevices.SelectedRows[0].Cells[0].Value.ToString().ToUpper().Contains(VALID_CONNECT_MODEL);
+            this.btnConnect.Enabled = this.dgDevices.SelectedRows[0].Cells[CELL_MODEL].Value.ToString().ToUpper().Contains(VALID_CONNECT_MODEL);
         }
 
         private void chkAutoDiscover_CheckedChanged(object sender, EventArgs e)
@@ -1217,7 +1217,7 @@ namespace ZalriVan
             if (this.Iniciado && this.meldarelDisc != null && this.dgDevices.SelectedRows != null && (!this.checkUnicastSend.Checked || this.ValidUnicastIp()))
             {
                 // Devices are addressed by the MAC in the MAC column, not by the IP shown.
-                string mac = Conversions.ToString(this.dgDevices.SelectedRows[0].Cells[2].Value);
+                string mac = Conversions.ToString(this.dgDevices.SelectedRows[0].Cells[CELL_MAC].Value);
                 this.meldarelDisc.Identify(decimal.ToInt32(this.numIdDuration.Value), mac, this.checkUnicastSend.Checked);
             }
         }
@@ -1226,7 +1226,7 @@ namespace ZalriVan
         {
             if (this.Iniciado && this.meldarelDisc != null && this.dgDevices.SelectedRows != null && (!this.checkUnicastSend.Checked || this.ValidUnicastIp()))
             {
-                string mac = Conversions.ToString(this.dgDevices.SelectedRows[0].Cells[2].Value);
+                string mac = Conversions.ToString(this.dgDevices.SelectedRows[0].Cells[CELL_MAC].Value);
                 // A factory reset is sent only after an explicit OK. Cancel or closing the box
                 // sends nothing.
                 if (MessageBox.Show("This action will clear all device configuration and load its factory default values. Confirm?", "Factory Reset", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
@@ -1242,7 +1242,7 @@ namespace ZalriVan
             // on.
             if (this.Iniciado && this.meldarelDisc != null && this.dgDevices.SelectedRows != null && (!this.checkUnicastSend.Checked || this.ValidUnicastIp()) && this.ValidNewIp())
             {
-                string mac = Conversions.ToString(this.dgDevices.SelectedRows[0].Cells[2].Value);
+                string mac = Conversions.ToString(this.dgDevices.SelectedRows[0].Cells[CELL_MAC].Value);
                 string newIp = this.textNewIP.Text;
                 this.meldarelDisc.SetIP(mac, newIp, this.checkUnicastSend.Checked);
             }
@@ -1315,8 +1315,7 @@ namespace ZalriVan
         private void devTable_Add(MELDAREL.Tools.ZalriVan.sMELDAREL_DEVICE dev)
         {
             // If the device is already listed, its row is overwritten in place. Otherwise a blank
-            // row is appended and filled in. The cell indexes 0 to 5 follow the CELL_* constants,
-            // in grid column order.
+            // row is appended and filled in through the CELL_* constants, in grid column order.
             int rowIndex = this.devTable_SeekDevice(dev);
             if (rowIndex < 0)
             {
@@ -1324,14 +1323,14 @@ namespace ZalriVan
                 rowIndex = checked(this.dgDevices.Rows.Count - 1);
             }
             DataGridViewRow dataGridViewRow = this.dgDevices.Rows[rowIndex];
-            dataGridViewRow.Cells[3].Value = dev.ip;
-            dataGridViewRow.Cells[2].Value = dev.mac;
-            dataGridViewRow.Cells[0].Value = dev.model;
-            dataGridViewRow.Cells[1].Value = dev.serial;
-            dataGridViewRow.Cells[4].Value = dev.fwVer;
+            dataGridViewRow.Cells[CELL_IP].Value = dev.ip;
+            dataGridViewRow.Cells[CELL_MAC].Value = dev.mac;
+            dataGridViewRow.Cells[CELL_MODEL].Value = dev.model;
+            dataGridViewRow.Cells[CELL_SERIAL].Value = dev.serial;
+            dataGridViewRow.Cells[CELL_FWVER].Value = dev.fwVer;
             // This string is read back by Timer1_Tick through ParseExact. If the format changes,
             // the parse format there must change with it.
-            dataGridViewRow.Cells[5].Value = DateTime.Now.ToString("HH:mm:ss");
+            dataGridViewRow.Cells[CELL_LASTSEEN].Value = DateTime.Now.ToString("HH:mm:ss");
             this.dgDevices_SelectionChanged(null, null);
         }
 
@@ -1358,7 +1357,7 @@ namespace ZalriVan
                     // compared as text with Option Compare Binary. The IP is left out on purpose,
                     // so a device that changes its IP updates its existing row instead of adding a
                     // new one.
-                    if (Operators.ConditionalCompareObjectEqual(dataGridViewRow.Cells[2].Value, dev.mac, false) && Operators.ConditionalCompareObjectEqual(dataGridViewRow.Cells[1].Value, dev.serial, false) && Operators.ConditionalCompareObjectEqual(dataGridViewRow.Cells[0].Value, dev.model, false))
+                    if (Operators.ConditionalCompareObjectEqual(dataGridViewRow.Cells[CELL_MAC].Value, dev.mac, false) && Operators.ConditionalCompareObjectEqual(dataGridViewRow.Cells[CELL_SERIAL].Value, dev.serial, false) && Operators.ConditionalCompareObjectEqual(dataGridViewRow.Cells[CELL_MODEL].Value, dev.model, false))
                     {
                         flag = true;
                         foundRow = i;
@@ -1403,7 +1402,7 @@ namespace ZalriVan
                         ushort row = 0;
                         while (row <= lastRow)
                         {
-                            DataGridViewCell lastSeenCell = this.dgDevices.Rows[row].Cells[5];
+                            DataGridViewCell lastSeenCell = this.dgDevices.Rows[row].Cells[CELL_LASTSEEN];
                             // The cell is written with "HH:mm:ss" and parsed back with "H:m:s",
                             // which also accepts the zero-padded form. The parsed time carries
                             // today's date, so a row last seen before midnight reads as far in the
@@ -1454,7 +1453,7 @@ namespace ZalriVan
                 e.Cancel = true;
                 return;
             }
-            this.ToolStripMenuItemConnect.Enabled = this.dgDevices.SelectedRows[0].Cells[0].Value.ToString().ToUpper().Contains(VALID_CONNECT_MODEL);
+            this.ToolStripMenuItemConnect.Enabled = this.dgDevices.SelectedRows[0].Cells[CELL_MODEL].Value.ToString().ToUpper().Contains(VALID_CONNECT_MODEL);
         }
 
         private void ToolStripMenuItemIdentify_Click(object sender, EventArgs e)
