@@ -72,9 +72,9 @@ namespace TelteTor
             if (nexo == null)
                 return false;
             var hub = nexo.Config.hub;
-            // Bit 2 of hub.flags selects the cluster receiver role; when it is clear the local bus
-            // is never disabled here.
-            if ((hub.flags & 2u) == 0)
+            // CFG_FLAG_HUB_RECEIVER_MODE selects the cluster receiver role; when it is clear the local
+            // bus is never disabled here.
+            if ((hub.flags & callavia_device.AcsinetHubConfig_t.CFG_FLAG_HUB_RECEIVER_MODE) == 0)
                 return false;
             if (nexo.Config.device.gotHubLicense)
                 return hub.clusterID != 0;
@@ -121,7 +121,7 @@ namespace TelteTor
         {
             if (nexo == null)
                 return false;
-            if ((hub.flags & 2u) == 0)
+            if ((hub.flags & callavia_device.AcsinetHubConfig_t.CFG_FLAG_HUB_RECEIVER_MODE) == 0)
                 return false;
             if (nexo.Config.device.gotHubLicense)
                 return hub.clusterID != 0 && hub.deviceID != 0;
@@ -139,12 +139,12 @@ namespace TelteTor
         {
             if (nexo == null)
                 return false;
-            // In free mode the sender role is never active, even when bit 2 is clear, so sender
+            // In free mode the sender role is never active, even when the receiver flag is clear, so sender
             // and receiver cannot both hold.
             if (NexoIsHubUnlicensedFreeModeEligible(nexo))
                 return false;
-            // Bit 2 set means receiver, so sender requires it clear; the two roles share one flag.
-            if ((hub.flags & 2u) != 0)
+            // The receiver flag set means receiver, so sender requires it clear; the two roles share one flag.
+            if ((hub.flags & callavia_device.AcsinetHubConfig_t.CFG_FLAG_HUB_RECEIVER_MODE) != 0)
                 return false;
             if (nexo.Config.device.gotHubLicense)
                 return hub.clusterID != 0 && hub.deviceID != 0;
@@ -156,13 +156,13 @@ namespace TelteTor
             in callavia_device.AcsinetHubConfig_t hub,
             callavia_device? nexo)
         {
-            // Needs a non-zero cluster ID, bit 8 (gateway to ACSIv1) and bit 2 (receiver), with no
+            // Needs a non-zero cluster ID, the gateway to ACSIv1 flag and the receiver flag, with no
             // licence or device ID check. The conflict checks use this looser test.
             if (nexo == null || hub.clusterID == 0)
                 return false;
-            if ((hub.flags & 8u) == 0)
+            if ((hub.flags & callavia_device.AcsinetHubConfig_t.CFG_FLAG_HUB_ACSIv1_GATEWAY_MODE) == 0)
                 return false;
-            return (hub.flags & 2u) != 0;
+            return (hub.flags & callavia_device.AcsinetHubConfig_t.CFG_FLAG_HUB_RECEIVER_MODE) != 0;
         }
 
         /// <summary>True when gateway to ACSIv1 is configured and cluster receiver is active (or unlicensed free mode).</summary>

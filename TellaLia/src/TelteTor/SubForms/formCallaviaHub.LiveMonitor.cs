@@ -74,10 +74,10 @@ namespace TelteTor.SubForms
             else
             {
                 // Reading device
-                bool isReceiverDomain = callavia?.Config.hub.clusterID > 0 && (callavia?.Config.hub.flags & 0x2) != 0;
+                bool isReceiverDomain = callavia?.Config.hub.clusterID > 0 && (callavia?.Config.hub.flags & BelraRo.callavia_device.AcsinetHubConfig_t.CFG_FLAG_HUB_RECEIVER_MODE) != 0;
                 // Bit 0x8 selects the gateway submode. It is only applied further down when bit
                 // 0x2 is also set.
-                bool isReceiverAcsiv1Gateway = callavia?.Config.hub.clusterID > 0 && (callavia?.Config.hub.flags & 0x8) != 0;
+                bool isReceiverAcsiv1Gateway = callavia?.Config.hub.clusterID > 0 && (callavia?.Config.hub.flags & BelraRo.callavia_device.AcsinetHubConfig_t.CFG_FLAG_HUB_ACSIv1_GATEWAY_MODE) != 0;
 
                 rButtonSenderMode.Checked = !isReceiverDomain;
                 rButtonRecvMode.Checked = isReceiverDomain;
@@ -102,7 +102,7 @@ namespace TelteTor.SubForms
                 {
                     // Bit 0x4 of the hub flags means keep mode. When it is clear, site mode is
                     // shown as selected.
-                    bool isKeepMode = (callavia?.Config.hub.flags & 0x4) != 0;
+                    bool isKeepMode = (callavia?.Config.hub.flags & BelraRo.callavia_device.AcsinetHubConfig_t.CFG_FLAG_HUB_ACSI_OP_KEEP_BTN_SELECTION_MODE) != 0;
                     if (isKeepMode)
                     {
                         rButtonKeepMode.Checked = true;
@@ -624,7 +624,7 @@ namespace TelteTor.SubForms
 
             // The combined senders and receivers must not exceed 128. Above that the size labels
             // turn red and the grids are not resized.
-            if ((numSendersCount.Value + numReceiversCount.Value) > 128)
+            if ((numSendersCount.Value + numReceiversCount.Value) > BelraRo.callavia_device.AcsinetHubConfig_t.ACSINET_HUB_CLUSTER_SIZE_MAX)
             {
                 labelClusterSizeHeader.ForeColor = System.Drawing.Color.Red;
                 labelClusterSizeValue.ForeColor = System.Drawing.Color.Red;
