@@ -880,7 +880,7 @@ namespace TellaLia
         {
             // Default values
             ip = "192.168.0.8";
-            port = 60000;
+            port = callavia_device.DEFAULT_UDP_PORT;
 
             if (string.IsNullOrEmpty(inputText)) return false;
             if (inputText.Length < 8) return false;

@@ -409,7 +409,7 @@ public class formAcsiBus : BaseForm
             if (editModeActive)
             {
                 // Agregar dispositivos que aparecen como discovered
-                for (byte i = 1; i <= 32; i++)
+                for (byte i = 1; i <= callavia_device.ACSI2_MAX_SLAVE_DEVICES; i++)
                     AddDeviceToDataGrid(i);
 
                 // Actualizar mensaje ACSINet virtual mic
@@ -520,7 +520,7 @@ public class formAcsiBus : BaseForm
 
         try
         {
-            for (byte i = 1; i <= 32; i++)
+            for (byte i = 1; i <= callavia_device.ACSI2_MAX_SLAVE_DEVICES; i++)
             {
                 itemNullConfig = null;
                 itemNullDiscover = null;

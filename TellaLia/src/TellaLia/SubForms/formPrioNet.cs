@@ -362,7 +362,7 @@ namespace TellaLia.SubForms
                 return;
 
             dataGridViewNetwork.Rows.Clear();
-            int deviceCount = Math.Clamp((int)nexo.Config.prionet.General.DeviceCount, 1, AcsiTriggerButtonIdMax);
+            int deviceCount = Math.Clamp((int)nexo.Config.prionet.General.DeviceCount, 1, MaxDeviceCount);
 
             // The local entry always goes first and is flagged, so only this row gets the "(this
             // device)" suffix.
@@ -937,9 +937,9 @@ namespace TellaLia.SubForms
             // themselves.
             acsi.AcsiMicAddress = (byte)Math.Max(0, comboBoxAcsiMicAddress.SelectedIndex);
             acsi.AcsiTriggerButtonId = (byte)meldarelNumAcsiButtonId.Value;
-            acsi.AcsiZoneSelectionMode = (byte)(radioAcsiZoneModeStatic.Checked
+            acsi.AcsiZoneSelectionMode = radioAcsiZoneModeStatic.Checked
                 ? AcsiZoneSelectionStatic
-                : AcsiZoneSelectionDynamic);
+                : AcsiZoneSelectionDynamic;
             acsi.AcsiDefaultChannelMask ??= new byte[8];
             Array.Copy(_acsiChannelMask, acsi.AcsiDefaultChannelMask, 8);
             acsi.AcsiTalkTimeoutSec = checkBoxAcsiTalkTimeout.Checked
