@@ -420,7 +420,7 @@ namespace TellaLia.SubForms
             Controls.Add(groupBox1);
             Name = "formAes67Debug";
             Text = "formAudioMonitor";
-            FormClosing += formAudioMonitor_FormClosing;
+            FormClosing += formAes67Debug_FormClosing;
             groupBox1.ResumeLayout(false);
             panelGeneral.ResumeLayout(false);
             groupBox7.ResumeLayout(false);

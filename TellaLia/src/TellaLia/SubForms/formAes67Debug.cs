@@ -32,7 +32,7 @@ namespace TellaLia.SubForms
             callavia.OnDateEvent += new System.EventHandler(OnDateEventHandler);
         }
 
-        private void formAudioMonitor_FormClosing(object sender, FormClosingEventArgs e)
+        private void formAes67Debug_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Unhooking the event stops the device from raising events into a closed form.
             if (callavia != null) callavia.OnDateEvent -= OnDateEventHandler;

@@ -668,7 +668,7 @@ namespace TellaLia.SubForms
             Controls.Add(panelGeneral);
             Name = "formAes67Module";
             Text = "formAudioMonitor";
-            FormClosing += formAudioMonitor_FormClosing;
+            FormClosing += formAes67Module_FormClosing;
             groupBox3.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)dgAesRx).EndInit();
             groupBox4.ResumeLayout(false);

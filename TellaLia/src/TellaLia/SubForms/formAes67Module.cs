@@ -146,7 +146,7 @@ namespace TellaLia.SubForms
             meldarelCheckPtpDisableDelayRequest.Enabled = callavia.Config.device.fwVersionNumeric > 1_010_007;
         }
 
-        private void formAudioMonitor_FormClosing(object sender, FormClosingEventArgs e)
+        private void formAes67Module_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (callavia != null)
             {

@@ -1745,7 +1745,7 @@ namespace TellaLia.SubForms
             Name = "formDSPConfig";
             Text = "DSP Configuration";
             FormClosing += formDSPConfig_FormClosing;
-            Load += meldarelCheckControl_Load;
+            Load += formDSPConfig_Load;
             groupInput1.ResumeLayout(false);
             groupInput1.PerformLayout();
             groupInput2.ResumeLayout(false);

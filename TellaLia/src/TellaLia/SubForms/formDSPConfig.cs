@@ -167,7 +167,7 @@ public partial class formDSPConfig : BaseForm
     /// The mute, EQ-enable and HPF controls are composites. The handlers are attached to the inner
     /// CheckBox, and a control without one simply gets no handler.
     /// </summary>
-    private void meldarelCheckControl_Load(object sender, EventArgs e)
+    private void formDSPConfig_Load(object sender, EventArgs e)
     {
         CheckBox? checkMute1 = chBoxMute1.Controls.OfType<CheckBox>().FirstOrDefault();
         CheckBox? checkMute2 = chBoxMute2.Controls.OfType<CheckBox>().FirstOrDefault();

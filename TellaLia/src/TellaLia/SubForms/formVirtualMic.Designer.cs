@@ -1988,7 +1988,7 @@ namespace TellaLia.SubForms
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             Name = "formVirtualMic";
             Text = "formExample";
-            FormClosing += formExample_FormClosing;
+            FormClosing += formVirtualMic_FormClosing;
             groupBoxA1MicBus.ResumeLayout(false);
             groupBoxA1MicBus.PerformLayout();
             panel13.ResumeLayout(false);

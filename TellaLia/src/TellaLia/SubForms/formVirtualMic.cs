@@ -66,7 +66,7 @@ namespace TellaLia.SubForms
         }
 
         // Template name kept from formExample; the designer wires it.
-        private void formExample_FormClosing(object sender, FormClosingEventArgs e)
+        private void formVirtualMic_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (nexo != null)
             {
