@@ -174,7 +174,7 @@ namespace TellaLia.SubForms
             }
 
             meldarelNumControlACSIAddr3.EditModeActive = edit;
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < VirtualMicConfig_t.VIRTUAL_MIC_TRIGGER_PIN_NUMBER; i++)
             {
                 meldarelCheckControlTriggers[i].EditModeActive = edit;
                 cBActivationLvlTriggers[i].Enabled = edit;
@@ -265,7 +265,7 @@ namespace TellaLia.SubForms
                 meldarelNCGPIOIdTalk2, meldarelNCGPIOIdBusy2, cBActivationLvlTalk2, cBActivationLvlBusy2);
 
             cfg.virtualMicTriggers.addr = (byte)meldarelNumControlACSIAddr3.Value;
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < VirtualMicConfig_t.VIRTUAL_MIC_TRIGGER_PIN_NUMBER; i++)
             {
                 if (meldarelCheckControlTriggers[i].Checked)
                     cfg.virtualMicTriggers.enabled |= (byte)(1 << i);
@@ -411,7 +411,7 @@ namespace TellaLia.SubForms
                         // Bit i of enabled turns on trigger i, and bit i of activationValue
                         // selects combo index 1 rather than 0. For example, enabled = 0x05 checks
                         // triggers 1 and 3.
-                        for (int i = 0; i < 8; i++)
+                        for (int i = 0; i < VirtualMicConfig_t.VIRTUAL_MIC_TRIGGER_PIN_NUMBER; i++)
                         {
                             meldarelCheckControlTriggers[i].Checked = (nexo.Config.virtualMic.virtualMicTriggers.enabled & (1 << i)) != 0;
                             cBActivationLvlTriggers[i].SelectedIndex = (nexo.Config.virtualMic.virtualMicTriggers.activationValue & (1 << i)) != 0 ? 1 : 0;
@@ -804,7 +804,7 @@ namespace TellaLia.SubForms
                     Add(mic2.GPIOBusy, needsOutput: true);
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < VirtualMicConfig_t.VIRTUAL_MIC_TRIGGER_PIN_NUMBER; i++)
             {
                 if ((cfg.virtualMicTriggers.enabled & (1 << i)) != 0)
                     Add((byte)(i + 1), needsOutput: false);
@@ -890,7 +890,7 @@ namespace TellaLia.SubForms
                 // In bus mode each checked bus mic i claims a fixed pair, GPIO 2i+1 and 2i+2. For
                 // example, i = 0 takes GPIO 1 and 2, and i = 3 takes GPIO 7 and 8. The Mic 1
                 // panel's pins are not counted in this mode.
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < VirtualMicConfig_t.VIRTUAL_MIC_1_PIN_NUMBER; i++)
                 {
                     if (meldarelCheckControlVimc[i].Checked)
                     {
@@ -912,7 +912,7 @@ namespace TellaLia.SubForms
 
             // Trigger i always occupies GPIO i+1, so a trigger clashes with any mic pin of the
             // same number.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < VirtualMicConfig_t.VIRTUAL_MIC_TRIGGER_PIN_NUMBER; i++)
                 if (meldarelCheckControlTriggers[i].Checked)
                 {
                     int pin = i + 1;
