@@ -30,7 +30,7 @@ namespace TellaLia.CustomControls {
   private string _ipAddr = "239.1.1.200";
   private ushort _streamId = 1;
   private byte _channelNum = 1;
-  private ushort _port = 5004;
+  private ushort _port = callavia_device.AES67_DEFAULT_UDP_PORT;
   #endregion
 
   public meldarelRxStreamControl() {
@@ -151,7 +151,7 @@ namespace TellaLia.CustomControls {
    _auto = true;
    _streamId = (ushort)meldarelNumStreamId.Value;
    meldarelTextIPAddress.ValueText = callavia_device.ConvertStreamIdToIpAddress(_streamId);
-   meldarelNumPort.Value = 5004;
+   meldarelNumPort.Value = callavia_device.AES67_DEFAULT_UDP_PORT;
    _gotChanges = true;
    _auto = false;
    UpdateValues();
@@ -171,7 +171,7 @@ namespace TellaLia.CustomControls {
   private void MeldarelNumPort_ValueChanged(object sender, EventArgs e) {
    if (_auto) return;
    // Setting the port to 5004 keeps the stream number; any other port makes the stream custom (0).
-   if (meldarelNumPort.Value != 5004) {
+   if (meldarelNumPort.Value != callavia_device.AES67_DEFAULT_UDP_PORT) {
     _auto = true;
     _port = (ushort)meldarelNumPort.Value;
     _streamId = 0;
@@ -202,7 +202,7 @@ namespace TellaLia.CustomControls {
     // always shows the address for that stream and port 5004.
     if (_streamId != 0) {
      meldarelTextIPAddress.ValueText = callavia_device.ConvertStreamIdToIpAddress(_streamId);
-     meldarelNumPort.Value = 5004;
+     meldarelNumPort.Value = callavia_device.AES67_DEFAULT_UDP_PORT;
     }
    }
    _auto = false;

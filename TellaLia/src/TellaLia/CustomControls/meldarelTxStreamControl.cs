@@ -24,7 +24,7 @@ namespace TellaLia.CustomControls
         string _ipAddr = "239.1.1.200";
         ushort _streamId = 1;
         byte _channelNum = 1;
-        ushort _port = 5004;
+        ushort _port = callavia_device.AES67_DEFAULT_UDP_PORT;
         string _streamName = ToolConfig.GetBrandedText("Callavia audio");
 
         //----------------------------------
@@ -250,7 +250,7 @@ namespace TellaLia.CustomControls
             meldarelTextIPAddress.ValueText = callavia_device.ConvertStreamIdToIpAddress(_streamId);
             // Choosing a stream number always restores the default port 5004; the port handler
             // ignores 5004, so this write never unlinks the stream number.
-            meldarelNumPort.Value = 5004;
+            meldarelNumPort.Value = callavia_device.AES67_DEFAULT_UDP_PORT;
             _gotChanges = true;
             _auto = false;
             UpdateValues();
@@ -276,7 +276,7 @@ namespace TellaLia.CustomControls
             if (_auto)
                 return;
             //
-            if (meldarelNumPort.Value != 5004)
+            if (meldarelNumPort.Value != callavia_device.AES67_DEFAULT_UDP_PORT)
             {
                 // Only a non-default port breaks the link to the stream number; moving back to
                 // 5004 leaves the stream number as it is.
@@ -331,7 +331,7 @@ namespace TellaLia.CustomControls
                 if (_streamId != 0)
                 {
                     meldarelTextIPAddress.ValueText = callavia_device.ConvertStreamIdToIpAddress(_streamId);
-                    meldarelNumPort.Value = 5004;
+                    meldarelNumPort.Value = callavia_device.AES67_DEFAULT_UDP_PORT;
                 }
             }
             //
