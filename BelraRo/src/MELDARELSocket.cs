@@ -216,8 +216,7 @@ namespace BelraRo
         {
             // UTF-8 text is sent as is, with no terminator added; a null string throws before
             // reaching the try in Send(byte[]).
-            byte[] data = Encoding.UTF8.GetBytes(command);
-            return Send(data);
+            return Send(Encoding.UTF8.GetBytes(command));
         }
 
         /// <summary>

@@ -813,13 +813,11 @@ namespace BelraRo
             {
                 // ToArray copies each array, and callavia_eq is a value type, so the clone shares
                 // no band data with this instance.
-                EqConfig_t eqConfigToCloneEq = new EqConfig_t()
+                return new EqConfig_t()
                 {
                     phyInputs = phyInputs.ToArray(),
                     phyOutputs = phyOutputs.ToArray()
                 };
-
-                return eqConfigToCloneEq;
             }
 
             /// <summary>

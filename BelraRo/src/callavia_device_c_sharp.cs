@@ -670,12 +670,9 @@ namespace BelraRo
         {
             if (cmd.payload == null) return;
 
-            DomainInfo_t runtimeInfo = default;
             // This parser returns its result instead of reporting success, so whatever it returns
             // is always stored.
-            runtimeInfo = DomainInfo_t.Deserialize(cmd.payload.ToArray());
-
-            runtime.domainInfo = runtimeInfo;
+            runtime.domainInfo = DomainInfo_t.Deserialize(cmd.payload.ToArray());
         }
 
 

@@ -720,8 +720,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[4];
             sendBuf[0] = inputCh;
             sendBuf[1] = channel;
-            Byte[] buf = BitConverter.GetBytes(streamId);
-            Array.Copy(buf, 0, sendBuf, 2, 2);
+            Array.Copy(BitConverter.GetBytes(streamId), 0, sendBuf, 2, 2);
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_RX, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
@@ -740,8 +739,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[8];
             sendBuf[0] = inputCh;
             sendBuf[1] = channel;
-            Byte[] buf = BitConverter.GetBytes(customPort);
-            Array.Copy(buf, 0, sendBuf, 2, 2);
+            Array.Copy(BitConverter.GetBytes(customPort), 0, sendBuf, 2, 2);
             Array.Copy(BitConverter.GetBytes(BinaryPrimitives.ReverseEndianness(ConvertIpToNum(customIp))), 0, sendBuf, 4, 4);
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_RX_ADV, sendBuf, false))
             {
@@ -757,8 +755,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[4];
             sendBuf[0] = outputCh;
             sendBuf[1] = channel;
-            Byte[] buf = BitConverter.GetBytes(streamId);
-            Array.Copy(buf, 0, sendBuf, 2, 2);
+            Array.Copy(BitConverter.GetBytes(streamId), 0, sendBuf, 2, 2);
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_TX, sendBuf, false))
             {
                 return ResultCode.SUCCESS;
@@ -776,8 +773,7 @@ namespace BelraRo
             Byte[] sendBuf = new Byte[8];
             sendBuf[0] = outputCh;
             sendBuf[1] = channel;
-            Byte[] buf = BitConverter.GetBytes(customPort);
-            Array.Copy(buf, 0, sendBuf, 2, 2);
+            Array.Copy(BitConverter.GetBytes(customPort), 0, sendBuf, 2, 2);
             Array.Copy(BitConverter.GetBytes(BinaryPrimitives.ReverseEndianness(ConvertIpToNum(customIp))), 0, sendBuf, 4, 4);
             if (SendCommand(CallaviaCommandTypes.SET, CallaviaCommands.CMD_SET_RUNTIME_AES_TX_ADV, sendBuf, false))
             {

@@ -154,8 +154,7 @@ namespace BelraRo
             byte cp = cmd.payload[0];
             try
             {
-                NexoPowerConfig cfg = NexoPowerConfigSerializer.FromBytes(cmd.payload, 1);
-                config.power = cfg;
+                config.power = NexoPowerConfigSerializer.FromBytes(cmd.payload, 1);
                 dataVersion.PushDLLDataVersion(CallaviaDataVersions.POWER, cp);
             }
             catch (ArgumentException ex)
@@ -169,8 +168,7 @@ namespace BelraRo
             byte cp = cmd.payload[0];
             try
             {
-                PrioNetConfig cfg = PrioNetConfigSerializer.FromBytes(cmd.payload, 1);
-                config.prionet = cfg;
+                config.prionet = PrioNetConfigSerializer.FromBytes(cmd.payload, 1);
                 dataVersion.PushDLLDataVersion(CallaviaDataVersions.PRIONET, cp);
             }
             catch (ArgumentException ex)

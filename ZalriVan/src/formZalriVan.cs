@@ -1008,8 +1008,7 @@ namespace ZalriVan
         {
             get
             {
-                string result = this.connectIp;
-                return result;
+                return this.connectIp;
             }
         }
 
