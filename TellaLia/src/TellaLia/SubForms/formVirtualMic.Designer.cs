@@ -501,7 +501,7 @@ namespace TellaLia.SubForms
             meldarelNumControlACSIAddrA1Bus.TitleText = "";
             meldarelNumControlACSIAddrA1Bus.TitleWidth = 57;
             meldarelNumControlACSIAddrA1Bus.Value = new decimal(new int[] { 32, 0, 0, 0 });
-            meldarelNumControlACSIAddrA1Bus.ValueChanged += meldarelCheckVirtualMic_Click;
+            meldarelNumControlACSIAddrA1Bus.ValueChanged += meldarelCheckVirtualMic_Changed;
             // 
             // meldarelNumControlButtonIdA1Bus4
             // 
@@ -831,7 +831,7 @@ namespace TellaLia.SubForms
             meldarelCheckControlTimeout2.TabIndex = 1;
             meldarelCheckControlTimeout2.TitleText = "Talk Timeout (s):";
             meldarelCheckControlTimeout2.TitleWidth = 90;
-            meldarelCheckControlTimeout2.Load += meldarelCheckControlGPIO_Load;
+            meldarelCheckControlTimeout2.Load += meldarelCheckControlTimeout_Load;
             // 
             // labelActivationLvl2
             // 
@@ -913,7 +913,7 @@ namespace TellaLia.SubForms
             meldarelNumControlACSIAddr2.TitleText = "";
             meldarelNumControlACSIAddr2.TitleWidth = 57;
             meldarelNumControlACSIAddr2.Value = new decimal(new int[] { 32, 0, 0, 0 });
-            meldarelNumControlACSIAddr2.ValueChanged += meldarelCheckVirtualMic_Click;
+            meldarelNumControlACSIAddr2.ValueChanged += meldarelCheckVirtualMic_Changed;
             // 
             // meldarelCheckBusy2
             // 
@@ -1660,7 +1660,7 @@ namespace TellaLia.SubForms
             meldarelCheckControlTimeout1.TabIndex = 3;
             meldarelCheckControlTimeout1.TitleText = "Talk Timeout (s):";
             meldarelCheckControlTimeout1.TitleWidth = 90;
-            meldarelCheckControlTimeout1.Load += meldarelCheckControlGPIO_Load;
+            meldarelCheckControlTimeout1.Load += meldarelCheckControlTimeout_Load;
             // 
             // labelActivationLvl1
             // 
@@ -1742,7 +1742,7 @@ namespace TellaLia.SubForms
             meldarelNumControlACSIAddr1.TitleText = "";
             meldarelNumControlACSIAddr1.TitleWidth = 57;
             meldarelNumControlACSIAddr1.Value = new decimal(new int[] { 32, 0, 0, 0 });
-            meldarelNumControlACSIAddr1.ValueChanged += meldarelCheckVirtualMic_Click;
+            meldarelNumControlACSIAddr1.ValueChanged += meldarelCheckVirtualMic_Changed;
             // 
             // meldarelCheckBusy1
             // 

@@ -216,7 +216,7 @@ namespace TellaLia.SubForms
         /// <summary>
         /// Tells the owner the ACSI addresses the enabled virtual mics use (0 = none).
         /// </summary>
-        private void MeldarelNumControlMicAddr_ValueChanged(object sender, EventArgs e)
+        private void NotifyVirtualMicAddressChanged(object sender, EventArgs e)
         {
             int addr1 = busA1Mode
                 ? (meldarelCheckControlVimc.Any(c => c.Checked) ? (int)meldarelNumControlACSIAddrA1Bus.Value : 0)
@@ -475,7 +475,7 @@ namespace TellaLia.SubForms
             // never again after the flag is set.
             if (!updateVirtualMicAddr)
             {
-                MeldarelNumControlMicAddr_ValueChanged(null, null);
+                NotifyVirtualMicAddressChanged(null, null);
                 updateVirtualMicAddr = true;
             }
         }
@@ -484,11 +484,11 @@ namespace TellaLia.SubForms
         /// Handlers go on the CheckBox found inside each custom control. If a control holds no
         /// CheckBox, that control gets no handler.
         /// </summary>
-        private void meldarelCheckControlGPIO_Load(object sender, EventArgs e)
+        private void meldarelCheckControlTimeout_Load(object sender, EventArgs e)
         {
-            var criControlGPIO1 = meldarelCheckControlTimeout1.Controls.OfType<CheckBox>().FirstOrDefault();
-            var criControlGPIO2 = meldarelCheckControlTimeout2.Controls.OfType<CheckBox>().FirstOrDefault();
-            var criControlGPIOA1Bus = meldarelCheckControlTimeoutA1Bus.Controls.OfType<CheckBox>().FirstOrDefault();
+            var checkTimeout1 = meldarelCheckControlTimeout1.Controls.OfType<CheckBox>().FirstOrDefault();
+            var checkTimeout2 = meldarelCheckControlTimeout2.Controls.OfType<CheckBox>().FirstOrDefault();
+            var checkTimeoutA1Bus = meldarelCheckControlTimeoutA1Bus.Controls.OfType<CheckBox>().FirstOrDefault();
 
             var ciMic1 = meldarelCheck1.Controls.OfType<CheckBox>().FirstOrDefault();
             var ciMic2 = meldarelCheck2.Controls.OfType<CheckBox>().FirstOrDefault();
@@ -496,35 +496,35 @@ namespace TellaLia.SubForms
             var ciMicA1Bus2 = meldarelCheckA1Bus2.Controls.OfType<CheckBox>().FirstOrDefault();
             var ciMicA1Bus3 = meldarelCheckA1Bus3.Controls.OfType<CheckBox>().FirstOrDefault();
             var ciMicA1Bus4 = meldarelCheckA1Bus4.Controls.OfType<CheckBox>().FirstOrDefault();
-            if (criControlGPIO1 != null)
-                criControlGPIO1.CheckedChanged += meldarelCheckControlGPIO_Click;
+            if (checkTimeout1 != null)
+                checkTimeout1.CheckedChanged += meldarelCheckControlTimeout_CheckedChanged;
 
-            if (criControlGPIO2 != null)
-                criControlGPIO2.CheckedChanged += meldarelCheckControlGPIO_Click;
+            if (checkTimeout2 != null)
+                checkTimeout2.CheckedChanged += meldarelCheckControlTimeout_CheckedChanged;
 
-            if (criControlGPIOA1Bus != null)
-                criControlGPIOA1Bus.CheckedChanged += meldarelCheckControlGPIO_Click;
+            if (checkTimeoutA1Bus != null)
+                checkTimeoutA1Bus.CheckedChanged += meldarelCheckControlTimeout_CheckedChanged;
 
             if (ciMic1 != null)
-                ciMic1.CheckedChanged += meldarelCheckVirtualMic_Click;
+                ciMic1.CheckedChanged += meldarelCheckVirtualMic_Changed;
 
             if (ciMic2 != null)
-                ciMic2.CheckedChanged += meldarelCheckVirtualMic_Click;
+                ciMic2.CheckedChanged += meldarelCheckVirtualMic_Changed;
 
             if (ciMicA1Bus1 != null)
-                ciMicA1Bus1.CheckedChanged += meldarelCheckVirtualMic_Click;
+                ciMicA1Bus1.CheckedChanged += meldarelCheckVirtualMic_Changed;
 
             if (ciMicA1Bus2 != null)
-                ciMicA1Bus2.CheckedChanged += meldarelCheckVirtualMic_Click;
+                ciMicA1Bus2.CheckedChanged += meldarelCheckVirtualMic_Changed;
 
             if (ciMicA1Bus3 != null)
-                ciMicA1Bus3.CheckedChanged += meldarelCheckVirtualMic_Click;
+                ciMicA1Bus3.CheckedChanged += meldarelCheckVirtualMic_Changed;
 
             if (ciMicA1Bus4 != null)
-                ciMicA1Bus4.CheckedChanged += meldarelCheckVirtualMic_Click;
+                ciMicA1Bus4.CheckedChanged += meldarelCheckVirtualMic_Changed;
         }
 
-        private void meldarelCheckControlGPIO_Click(object sender, EventArgs e)
+        private void meldarelCheckControlTimeout_CheckedChanged(object sender, EventArgs e)
         {
             UpdateFormLayout();
         }
@@ -532,10 +532,10 @@ namespace TellaLia.SubForms
         /// <summary>
         /// Turning a mic on or off changes the layout and also re-runs the address handler.
         /// </summary>
-        private void meldarelCheckVirtualMic_Click(object sender, EventArgs e)
+        private void meldarelCheckVirtualMic_Changed(object sender, EventArgs e)
         {
             UpdateFormLayout();
-            MeldarelNumControlMicAddr_ValueChanged(null, null);
+            NotifyVirtualMicAddressChanged(null, null);
         }
 
         /// <summary>
