@@ -1047,7 +1047,7 @@ namespace BelraRo
             /// </summary>
             internal static bool Deserialize(byte[] data, ref ClusterRuntimeInfo_t clusterInfo)
             {
-                ushort listCount;
+                ushort structSize;
                 ushort parsedBytes = 0;
                 ushort structVer = BitConverter.ToUInt16(data, parsedBytes); parsedBytes += 2;
 
@@ -1056,8 +1056,8 @@ namespace BelraRo
                     return false;
                 }
 
-                listCount = BitConverter.ToUInt16(data, parsedBytes); parsedBytes += 2;
-                if (listCount < STRUCT_MIN_SIZE)
+                structSize = BitConverter.ToUInt16(data, parsedBytes); parsedBytes += 2;
+                if (structSize < STRUCT_MIN_SIZE)
                 {
                     return false;
                 }

@@ -239,7 +239,7 @@ namespace BelraRo
                 for (int i = 0; i < numEntries; i++)
                 {
                     ushort crc = reader.ReadUInt16(); // por ahora, lo ignoramos
-                    ushort code = reader.ReadUInt16(); // alineación
+                    ushort alignment = reader.ReadUInt16(); // alineación
 
                     // DateTimeFlash (6 bytes)
                     var dateTimeFlash = new DateTimeFlash();
