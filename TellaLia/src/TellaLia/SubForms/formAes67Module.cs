@@ -465,9 +465,7 @@ namespace TellaLia.SubForms
                         row.Cells[colRxQorJ1.Index].Value = rxInfo.qorJ.ToString();
                         if (rxInfo.linked)
                         {
-                            // The Length check guards against rows beyond the size the arrays had
-                            // when they were first created.
-                            row.Cells[colRxQorJMean.Index].Value = (qorMeanJ.Length > rowNum) ? qorMeanJ[rowNum].getMean(rxInfo.qorJ) : 0;
+                            row.Cells[colRxQorJMean.Index].Value = qorMeanJ[rowNum].getMean(rxInfo.qorJ);
                         }
                         else
                         {
@@ -478,7 +476,7 @@ namespace TellaLia.SubForms
                             row.Cells[colRxQorS1.Index].Value = rxInfo.qorS.ToString();
                             if (rxInfo.linked)
                             {
-                                row.Cells[colRxQorSMean.Index].Value = (qorMeanS.Length > rowNum) ? qorMeanS[rowNum].getMean(rxInfo.qorS) : 0;
+                                row.Cells[colRxQorSMean.Index].Value = qorMeanS[rowNum].getMean(rxInfo.qorS);
                             }
                             else
                             {
