@@ -189,10 +189,13 @@ public class PagesTests
         {
             app.WaitFor(() => app.Ui(() => F<Label>(page, "ch1_vum").Text) == "0 dB");
             // Input 1's HPF, stored by DSP Config (port flag 0x10), is not on this page and must stay on.
+            // The device applies a stored audio config to its runtime too (item 10), so the page
+            // shows no "runtime differs" banner over its edit bar.
             byte[] stored = app.Device.Item(2);
             stored[4] |= 0x10;
+            app.Device.Store(10, stored);
             app.Device.Store(2, stored);
-            app.WaitFor(() => device.Config.audio.phyInputs[0].hpf);
+            app.WaitFor(() => device.Config.audio.phyInputs[0].hpf && device.Runtime.audioRuntime.phyInputs[0].hpf);
             Edit(app, page, "btnEnterEdit");
             app.Ui(() => F<RadioButton>(F<meldarelEditBar>(page, "meldarelEditBar1"), "rbAdvanced").Checked = true);
             Assert.True(app.Ui(() => F<TellaLia.CustomControls.meldarelTxStreamControl>(page, "ch1_AesTx").AdvancedMode));
