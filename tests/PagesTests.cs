@@ -366,6 +366,19 @@ public class PagesTests
     }
 
     [Fact]
+    public void LogViewer_ReadLogWithoutLink_LeavesReadLogForARetry()
+    {
+        using (var app = Open("btnLogs", out formLogViewer page, out var device))
+        {
+            app.WaitFor(() => app.Ui(() => F<Label>(page, "labelEntriesCount").Text) == "2", 15);
+            app.Device.Dispose();
+            app.WaitFor(() => !device.Linked);
+            Click(app, page, "btnReadLog");
+            Assert.True(app.Ui(() => F<Button>(page, "btnReadLog").Enabled));
+        }
+    }
+
+    [Fact]
     public void LogViewer_ClearLog()
     {
         using (var app = Open("btnLogs", out formLogViewer page, out _))

@@ -229,7 +229,7 @@ namespace TellaLia.SubForms
         /// <summary>
         /// The click only clears gotLogEntries. The timer then starts the read once the 3000 ms
         /// delay since the last log command has passed. The button stays disabled until step 14
-        /// turns it back on, including when the early returns below leave no read running.
+        /// turns it back on; the early returns below start no read and leave it enabled.
         /// </summary>
         private void btnReadLog_Click(object sender, EventArgs e)
         {
@@ -241,8 +241,6 @@ namespace TellaLia.SubForms
             {
                 messageActive = false;
             }
-
-            btnReadLog.Enabled = false;
 
             if (callavia == null)
             {
@@ -259,6 +257,7 @@ namespace TellaLia.SubForms
                 return;
             }
 
+            btnReadLog.Enabled = false;
             gotLogEntries = false;
         }
 
