@@ -69,6 +69,15 @@ public class DiscoveryTests
     }
 
     [Fact]
+    public void EndSession_WithBroadcastRejectBeforeAnyLogin_ReturnsQuietly()
+    {
+        using (var discovery = new RalreNor.ZalriVan())
+        {
+            discovery.EndSession(true);
+        }
+    }
+
+    [Fact]
     public void Login_ToASilentDeviceTimesOut()
     {
         using (var discovery = new RalreNor.ZalriVan())

@@ -39,6 +39,7 @@ namespace RalreNor
         private DateTime lastNetworkTimestamp;
 
         private CancellationTokenSource cts = new CancellationTokenSource();
+        private ManualResetEvent queueStopped = new ManualResetEvent(false);
 
         private bool requestUnicastResponse;
         private bool unicastRequest;
@@ -136,6 +137,9 @@ namespace RalreNor
         }
         public void Dispose()
         {
+            // The queue worker uses the session and the socket: it ends before they go
+            cts.Cancel();
+            queueStopped.WaitOne();
             session.Dispose();
             session = null;
 
@@ -143,7 +147,6 @@ namespace RalreNor
             {
                 sckM.Close();
             }
-            cts.Cancel();
             cts.Dispose();
         }
 
@@ -293,7 +296,7 @@ namespace RalreNor
             byte BroadcastRejectRetries = 10;
 
             // send disable broadcast retries 
-            if (broadcastReject)
+            if (broadcastReject && session.Device != null)
             {
                 while (--BroadcastRejectRetries > 0 && (session.Device.NetworkFlags & 0x02) == 0x00)
                 {
@@ -343,7 +346,10 @@ namespace RalreNor
             {
                 if (ValidateCommand(command))
                 {
-                    commandQueue.Enqueue(command);
+                    lock (commandQueue)
+                    {
+                        commandQueue.Enqueue(command);
+                    }
                 }
             }
         }
@@ -378,7 +384,10 @@ namespace RalreNor
                     {
                         if (commandQueue.Count > 0)
                         {
-                            command = commandQueue.Dequeue();
+                            lock (commandQueue)
+                            {
+                                command = commandQueue.Dequeue();
+                            }
                             if (command != null)
                             {
 
@@ -501,17 +510,28 @@ namespace RalreNor
 
                     Thread.Sleep(10);
                 }
-                commandQueue.Clear();
+                lock (commandQueue)
+                {
+                    commandQueue.Clear();
+                }
+                queueStopped.Set();
             }
             }
         
+        // A copy: the list itself changes on the queue worker as answers arrive
         public List<MELDAREL_Device_Timed> GetDeviceList()
         {
-            return deviceList;
+            lock (deviceList)
+            {
+                return new List<MELDAREL_Device_Timed>(deviceList);
+            }
         }
         public List<MELDAREL_Device_ACSI> GetACSIDeviceList()
         {
-            return ACSIDeviceList;
+            lock (ACSIDeviceList)
+            {
+                return new List<MELDAREL_Device_ACSI>(ACSIDeviceList);
+            }
         }
 
         private void AddDeviceToList(ZalriVan_Protocol_Discover_Response deviceResponse, bool findMe = false)
@@ -522,22 +542,25 @@ namespace RalreNor
             CopyDiscoverRespToMELDARELDevice(ref receivedResponse, ref newDevice);
             newDevice.FindMe = findMe;
 
-            MELDAREL_Device_Timed? foundDevice = deviceList.Find(x => x.MACAddress == newDevice.MACAddress);
+            lock (deviceList)
+            {
+                MELDAREL_Device_Timed? foundDevice = deviceList.Find(x => x.MACAddress == newDevice.MACAddress);
 
-            if (foundDevice == null)
-            {
-                deviceList.Add(newDevice);
-            } else
-            {
-                if (!foundDevice.SameValueAs(newDevice))
+                if (foundDevice == null)
                 {
-                    int index = deviceList.IndexOf(foundDevice);
-                    deviceList.Remove(foundDevice);
-                    deviceList.Insert(index, newDevice);
+                    deviceList.Add(newDevice);
                 } else
                 {
-                    foundDevice.lastSeen = DateTime.Now.ToString("HH:mm:ss");
-                    foundDevice.lastSeenData = DateTime.Now;
+                    if (!foundDevice.SameValueAs(newDevice))
+                    {
+                        int index = deviceList.IndexOf(foundDevice);
+                        deviceList.Remove(foundDevice);
+                        deviceList.Insert(index, newDevice);
+                    } else
+                    {
+                        foundDevice.lastSeen = DateTime.Now.ToString("HH:mm:ss");
+                        foundDevice.lastSeenData = DateTime.Now;
+                    }
                 }
             }
 
@@ -556,24 +579,27 @@ namespace RalreNor
             CopyExtendedDiscoverRespToMELDARELDevice(ref receivedResponse, ref newDevice);
             newDevice.FindMe = findMe;
 
-            MELDAREL_Device_ACSI? foundDevice = ACSIDeviceList.Find(x => x.MACAddress == newDevice.MACAddress);
+            lock (ACSIDeviceList)
+            {
+                MELDAREL_Device_ACSI? foundDevice = ACSIDeviceList.Find(x => x.MACAddress == newDevice.MACAddress);
 
-            if (foundDevice == null)
-            {
-                ACSIDeviceList.Add(newDevice);
-            }
-            else
-            {
-                if (!foundDevice.SameACSIValueAs(newDevice))
+                if (foundDevice == null)
                 {
-                    int index = ACSIDeviceList.IndexOf(foundDevice);
-                    ACSIDeviceList.Remove(foundDevice);
-                    ACSIDeviceList.Insert(index, newDevice);
+                    ACSIDeviceList.Add(newDevice);
                 }
                 else
                 {
-                    foundDevice.lastSeen = DateTime.Now.ToString("HH:mm:ss");
-                    foundDevice.lastSeenData = DateTime.Now;
+                    if (!foundDevice.SameACSIValueAs(newDevice))
+                    {
+                        int index = ACSIDeviceList.IndexOf(foundDevice);
+                        ACSIDeviceList.Remove(foundDevice);
+                        ACSIDeviceList.Insert(index, newDevice);
+                    }
+                    else
+                    {
+                        foundDevice.lastSeen = DateTime.Now.ToString("HH:mm:ss");
+                        foundDevice.lastSeenData = DateTime.Now;
+                    }
                 }
             }
 
@@ -645,21 +671,24 @@ namespace RalreNor
 
         public void PrintDeviceList() 
         {
-            foreach (MELDAREL_Device_Timed dev in deviceList)
+            lock (deviceList)
             {
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: ModelCode: {(MELDAREL_Device_Types)dev.ModelCode}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: ModelText: {dev.ModelText}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: FirmwareVersion: {dev.FirmwareVersion}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: FirmwareDate: {dev.FirmwareDate}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: FirmwareTime: {dev.FirmwareTime}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: SerialNumber: {dev.SerialNumber}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: Location: {dev.Location}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: MACAddress: {dev.MACAddress}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: IPAddressEffective: {dev.IPAddressEffective}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: IPAddressStatic: {dev.IPAddressStatic}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: SubnetMask: {dev.SubnetMask}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: Gateway: {dev.Gateway}");
-                Debug.WriteLine($"MELDAREL DISCOVER POP DEV: NetworkFlags: {dev.NetworkFlags}");
+                foreach (MELDAREL_Device_Timed dev in deviceList)
+                {
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: ModelCode: {(MELDAREL_Device_Types)dev.ModelCode}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: ModelText: {dev.ModelText}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: FirmwareVersion: {dev.FirmwareVersion}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: FirmwareDate: {dev.FirmwareDate}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: FirmwareTime: {dev.FirmwareTime}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: SerialNumber: {dev.SerialNumber}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: Location: {dev.Location}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: MACAddress: {dev.MACAddress}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: IPAddressEffective: {dev.IPAddressEffective}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: IPAddressStatic: {dev.IPAddressStatic}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: SubnetMask: {dev.SubnetMask}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: Gateway: {dev.Gateway}");
+                    Debug.WriteLine($"MELDAREL DISCOVER POP DEV: NetworkFlags: {dev.NetworkFlags}");
+                }
             }
         }
 
@@ -667,138 +696,141 @@ namespace RalreNor
         {
             if (deviceList != null)
             {
-                if (deviceList.Count > 1)
+                lock (deviceList)
                 {
-                    if (String.Equals(propertyName, "Description"))
+                    if (deviceList.Count > 1)
                     {
-                        if (ascending == true)
+                        if (String.Equals(propertyName, "Description"))
                         {
-                            deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(GetDiscoverModelDescription(d1.ModelCode), GetDiscoverModelDescription(d2.ModelCode), StringComparison.Ordinal); });
-                        }
-                        else
+                            if (ascending == true)
+                            {
+                                deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(GetDiscoverModelDescription(d1.ModelCode), GetDiscoverModelDescription(d2.ModelCode), StringComparison.Ordinal); });
+                            }
+                            else
+                            {
+                                deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(GetDiscoverModelDescription(d2.ModelCode), GetDiscoverModelDescription(d1.ModelCode), StringComparison.Ordinal); });
+                            }
+                        } else
                         {
-                            deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(GetDiscoverModelDescription(d2.ModelCode), GetDiscoverModelDescription(d1.ModelCode), StringComparison.Ordinal); });
-                        }
-                    } else
-                    {
-                        PropertyInfo? prop = typeof(MELDAREL_Device_Timed).GetProperty(propertyName);
+                            PropertyInfo? prop = typeof(MELDAREL_Device_Timed).GetProperty(propertyName);
 
-                        if (prop == null) 
-                        {
-                            return;
-                        }
-
-                        switch (prop.Name)
-                        {
-                            case "SerialNumber":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.SerialNumber.CompareTo(d1.SerialNumber); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.SerialNumber.CompareTo(d2.SerialNumber); });
-                                }
+                            if (prop == null) 
+                            {
                                 return;
+                            }
 
-                            case "FirmwareVersion":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.FirmwareVersion.CompareTo(d1.FirmwareVersion); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.FirmwareVersion.CompareTo(d2.FirmwareVersion); });
-                                }
-                                return;
+                            switch (prop.Name)
+                            {
+                                case "SerialNumber":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.SerialNumber.CompareTo(d1.SerialNumber); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.SerialNumber.CompareTo(d2.SerialNumber); });
+                                    }
+                                    return;
 
-                            case "ModelText":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.ModelText.CompareTo(d1.ModelText); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.ModelText.CompareTo(d2.ModelText); });
-                                }
-                                return;
+                                case "FirmwareVersion":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.FirmwareVersion.CompareTo(d1.FirmwareVersion); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.FirmwareVersion.CompareTo(d2.FirmwareVersion); });
+                                    }
+                                    return;
 
-                            case "Location":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.Location.CompareTo(d1.Location); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.Location.CompareTo(d2.Location); });
-                                }
-                                return;
+                                case "ModelText":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.ModelText.CompareTo(d1.ModelText); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.ModelText.CompareTo(d2.ModelText); });
+                                    }
+                                    return;
 
-                            case "MACAddress":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.MACAddress.CompareTo(d1.MACAddress); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.MACAddress.CompareTo(d2.MACAddress); });
-                                }
-                                return;
+                                case "Location":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.Location.CompareTo(d1.Location); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.Location.CompareTo(d2.Location); });
+                                    }
+                                    return;
 
-                            case "lastSeen":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.lastSeen.CompareTo(d1.lastSeen); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.lastSeen.CompareTo(d2.lastSeen); });
-                                }
-                                return;
+                                case "MACAddress":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.MACAddress.CompareTo(d1.MACAddress); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.MACAddress.CompareTo(d2.MACAddress); });
+                                    }
+                                    return;
 
-                            case "IPAddressEffective":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.IPAddressEffective.ToString().CompareTo(d1.IPAddressEffective.ToString()); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.IPAddressEffective.ToString().CompareTo(d2.IPAddressEffective.ToString()); });
-                                }
-                                return;
+                                case "lastSeen":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.lastSeen.CompareTo(d1.lastSeen); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.lastSeen.CompareTo(d2.lastSeen); });
+                                    }
+                                    return;
 
-                            case "IPAddressStatic":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.IPAddressStatic.ToString().CompareTo(d1.IPAddressStatic.ToString()); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.IPAddressStatic.ToString().CompareTo(d2.IPAddressStatic.ToString()); });
-                                }
-                                return;
+                                case "IPAddressEffective":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.IPAddressEffective.ToString().CompareTo(d1.IPAddressEffective.ToString()); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.IPAddressEffective.ToString().CompareTo(d2.IPAddressEffective.ToString()); });
+                                    }
+                                    return;
 
-                            case "SubnetMask":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(d2.SubnetMask?.ToString() ?? String.Empty, d1.SubnetMask?.ToString() ?? String.Empty, StringComparison.Ordinal); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(d1.SubnetMask?.ToString() ?? String.Empty, d2.SubnetMask?.ToString() ?? String.Empty, StringComparison.Ordinal); });
-                                }
-                                return;
+                                case "IPAddressStatic":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d2.IPAddressStatic.ToString().CompareTo(d1.IPAddressStatic.ToString()); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return d1.IPAddressStatic.ToString().CompareTo(d2.IPAddressStatic.ToString()); });
+                                    }
+                                    return;
 
-                            case "Gateway":
-                                if (ascending == false)
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(d2.Gateway?.ToString() ?? String.Empty, d1.Gateway?.ToString() ?? String.Empty, StringComparison.Ordinal); });
-                                }
-                                else
-                                {
-                                    deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(d1.Gateway?.ToString() ?? String.Empty, d2.Gateway?.ToString() ?? String.Empty, StringComparison.Ordinal); });
-                                }
-                                return;
+                                case "SubnetMask":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(d2.SubnetMask?.ToString() ?? String.Empty, d1.SubnetMask?.ToString() ?? String.Empty, StringComparison.Ordinal); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(d1.SubnetMask?.ToString() ?? String.Empty, d2.SubnetMask?.ToString() ?? String.Empty, StringComparison.Ordinal); });
+                                    }
+                                    return;
+
+                                case "Gateway":
+                                    if (ascending == false)
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(d2.Gateway?.ToString() ?? String.Empty, d1.Gateway?.ToString() ?? String.Empty, StringComparison.Ordinal); });
+                                    }
+                                    else
+                                    {
+                                        deviceList.Sort(delegate (MELDAREL_Device_Timed d1, MELDAREL_Device_Timed d2) { return String.Compare(d1.Gateway?.ToString() ?? String.Empty, d2.Gateway?.ToString() ?? String.Empty, StringComparison.Ordinal); });
+                                    }
+                                    return;
+                            }
                         }
                     }
                 }
@@ -808,150 +840,153 @@ namespace RalreNor
         {
             if (ACSIDeviceList != null)
             {
-                if (ACSIDeviceList.Count > 1)
+                lock (ACSIDeviceList)
                 {
-                    if (String.Equals(propertyName, "Description"))
+                    if (ACSIDeviceList.Count > 1)
                     {
-                        if (ascending == true)
+                        if (String.Equals(propertyName, "Description"))
                         {
-                            ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(GetDiscoverModelDescription(d1.ModelCode), GetDiscoverModelDescription(d2.ModelCode), StringComparison.Ordinal); });
+                            if (ascending == true)
+                            {
+                                ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(GetDiscoverModelDescription(d1.ModelCode), GetDiscoverModelDescription(d2.ModelCode), StringComparison.Ordinal); });
+                            }
+                            else
+                            {
+                                ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(GetDiscoverModelDescription(d2.ModelCode), GetDiscoverModelDescription(d1.ModelCode), StringComparison.Ordinal); });
+                            }
                         }
                         else
                         {
-                            ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(GetDiscoverModelDescription(d2.ModelCode), GetDiscoverModelDescription(d1.ModelCode), StringComparison.Ordinal); });
-                        }
-                    }
-                    else
-                    {
-                        PropertyInfo? prop = typeof(MELDAREL_Device_ACSI).GetProperty(propertyName);
+                            PropertyInfo? prop = typeof(MELDAREL_Device_ACSI).GetProperty(propertyName);
 
-                        if (prop == null)
-                        {
-                            return;
-                        }
-
-                        switch (prop.Name)
-                        {
-                            case "SerialNumber":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.SerialNumber.CompareTo(d1.SerialNumber); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.SerialNumber.CompareTo(d2.SerialNumber); });
-                                }
+                            if (prop == null)
+                            {
                                 return;
+                            }
 
-                            case "FirmwareVersion":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.FirmwareVersion.CompareTo(d1.FirmwareVersion); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.FirmwareVersion.CompareTo(d2.FirmwareVersion); });
-                                }
-                                return;
+                            switch (prop.Name)
+                            {
+                                case "SerialNumber":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.SerialNumber.CompareTo(d1.SerialNumber); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.SerialNumber.CompareTo(d2.SerialNumber); });
+                                    }
+                                    return;
 
-                            case "ModelText":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.ModelText.CompareTo(d1.ModelText); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.ModelText.CompareTo(d2.ModelText); });
-                                }
-                                return;
+                                case "FirmwareVersion":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.FirmwareVersion.CompareTo(d1.FirmwareVersion); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.FirmwareVersion.CompareTo(d2.FirmwareVersion); });
+                                    }
+                                    return;
 
-                            case "Location":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.Location.CompareTo(d1.Location); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.Location.CompareTo(d2.Location); });
-                                }
-                                return;
+                                case "ModelText":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.ModelText.CompareTo(d1.ModelText); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.ModelText.CompareTo(d2.ModelText); });
+                                    }
+                                    return;
 
-                            case "MACAddress":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.MACAddress.CompareTo(d1.MACAddress); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.MACAddress.CompareTo(d2.MACAddress); });
-                                }
-                                return;
+                                case "Location":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.Location.CompareTo(d1.Location); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.Location.CompareTo(d2.Location); });
+                                    }
+                                    return;
 
-                            case "lastSeen":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.lastSeen.CompareTo(d1.lastSeen); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.lastSeen.CompareTo(d2.lastSeen); });
-                                }
-                                return;
+                                case "MACAddress":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.MACAddress.CompareTo(d1.MACAddress); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.MACAddress.CompareTo(d2.MACAddress); });
+                                    }
+                                    return;
 
-                            case "IPAddressEffective":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.IPAddressEffective.ToString().CompareTo(d1.IPAddressEffective.ToString()); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.IPAddressEffective.ToString().CompareTo(d2.IPAddressEffective.ToString()); });
-                                }
-                                return;
+                                case "lastSeen":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.lastSeen.CompareTo(d1.lastSeen); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.lastSeen.CompareTo(d2.lastSeen); });
+                                    }
+                                    return;
 
-                            case "IPAddressStatic":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.IPAddressStatic.ToString().CompareTo(d1.IPAddressStatic.ToString()); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.IPAddressStatic.ToString().CompareTo(d2.IPAddressStatic.ToString()); });
-                                }
-                                return;
+                                case "IPAddressEffective":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.IPAddressEffective.ToString().CompareTo(d1.IPAddressEffective.ToString()); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.IPAddressEffective.ToString().CompareTo(d2.IPAddressEffective.ToString()); });
+                                    }
+                                    return;
 
-                            case "SubnetMask":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(d2.SubnetMask?.ToString() ?? String.Empty, d1.SubnetMask?.ToString() ?? String.Empty, StringComparison.Ordinal); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(d1.SubnetMask?.ToString() ?? String.Empty, d2.SubnetMask?.ToString() ?? String.Empty, StringComparison.Ordinal); });
-                                }
-                                return;
+                                case "IPAddressStatic":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.IPAddressStatic.ToString().CompareTo(d1.IPAddressStatic.ToString()); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.IPAddressStatic.ToString().CompareTo(d2.IPAddressStatic.ToString()); });
+                                    }
+                                    return;
 
-                            case "Gateway":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(d2.Gateway?.ToString() ?? String.Empty, d1.Gateway?.ToString() ?? String.Empty, StringComparison.Ordinal); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(d1.Gateway?.ToString() ?? String.Empty, d2.Gateway?.ToString() ?? String.Empty, StringComparison.Ordinal); });
-                                }
-                                return;
+                                case "SubnetMask":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(d2.SubnetMask?.ToString() ?? String.Empty, d1.SubnetMask?.ToString() ?? String.Empty, StringComparison.Ordinal); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(d1.SubnetMask?.ToString() ?? String.Empty, d2.SubnetMask?.ToString() ?? String.Empty, StringComparison.Ordinal); });
+                                    }
+                                    return;
 
-                            case "domainUID":
-                                if (ascending == false)
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.domainUID.CompareTo(d1.domainUID); });
-                                }
-                                else
-                                {
-                                    ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.domainUID.CompareTo(d2.domainUID); });
-                                }
-                                return;
+                                case "Gateway":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(d2.Gateway?.ToString() ?? String.Empty, d1.Gateway?.ToString() ?? String.Empty, StringComparison.Ordinal); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return String.Compare(d1.Gateway?.ToString() ?? String.Empty, d2.Gateway?.ToString() ?? String.Empty, StringComparison.Ordinal); });
+                                    }
+                                    return;
+
+                                case "domainUID":
+                                    if (ascending == false)
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d2.domainUID.CompareTo(d1.domainUID); });
+                                    }
+                                    else
+                                    {
+                                        ACSIDeviceList.Sort(delegate (MELDAREL_Device_ACSI d1, MELDAREL_Device_ACSI d2) { return d1.domainUID.CompareTo(d2.domainUID); });
+                                    }
+                                    return;
+                            }
                         }
                     }
                 }
@@ -965,7 +1000,10 @@ namespace RalreNor
                 if (deviceList.Count > 0)
                 {
                     // Remove all elements
-                    deviceList.RemoveAll(x => x != null);
+                    lock (deviceList)
+                    {
+                        deviceList.RemoveAll(x => x != null);
+                    }
 
                     // Update device list event
                     if (DeviceListChangedEvent != null)
@@ -983,7 +1021,10 @@ namespace RalreNor
                 if (ACSIDeviceList.Count > 0)
                 {
                     // Remove all elements
-                    ACSIDeviceList.RemoveAll(x => x != null);
+                    lock (ACSIDeviceList)
+                    {
+                        ACSIDeviceList.RemoveAll(x => x != null);
+                    }
 
                     // Update device list event
                     if (DeviceACSIListChangedEvent != null)
